@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class company : MonoBehaviour
+{
+    public string myxname;
+    public long myxshare;
+    public long myxprice;
+    public bool myxstate;
+    public float myxtym;
+    public List<stockobject> xlist;
+
+    private void listadd()
+    {
+        // Always adds exactly twenty entries, appending to existing ones; calling it twice leaves
+        // forty.
+        for (int i = 0; i < 20; i++)
+        {
+            // Each entry gets the company's current field values, so all twenty start identical.
+            xlist.Add(new stockobject(myxname, myxshare, myxprice, myxstate, myxtym));
+        }
+    }
+}
