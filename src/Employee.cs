@@ -3254,6 +3254,7 @@ public class Employee : MonoBehaviour
             empshow.creativityno = newlist[num].eCreativity.ToString();
             empshow.intelligenceno = newlist[num].eintelligence.ToString();
             curid = newlist[num].id;
+            empshow.CheckWhichEmp();
             if (newlist[info].TrainingLvl == 0)
             {
                 EmpInfopanelText.GetComponent<Text>().text = "Training Cost is $1000";

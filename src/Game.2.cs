@@ -24,13 +24,13 @@ public partial class Game : MonoBehaviour {
 		data.Gamerevenue10= this.Gamerevenue10;
 
 		data.stage= this.stage;
-		data.jrdcopy= this.jrdcopy;
-        data.jrdstop = this.jrdstop;
-		data.cname1= this.cname1;
-		data.cname2= this.cname2;
+		data.jrdcopy= Game.jrdcopy;
+        data.jrdstop = Game.jrdstop;
+		data.cname1= Game.cname1;
+		data.cname2= Game.cname2;
 		data.ubig= this.ubig;
 		data.multra= this.multra;
-		data.consolenamez= this.consolenamez;
+		data.consolenamez= Game.consolenamez;
 		data.itischanged= this.itischanged;
 		data.changerelease= this.changerelease;
 		data.mu= this.mu;
@@ -53,25 +53,25 @@ public partial class Game : MonoBehaviour {
 		data.sellstart = this.sellstart;
 		data.sh= this.sh;
 		data.sg= this.sg;
-		data.UserName= this.UserName;
+		data.UserName= Game.UserName;
 
-		data.iroyalty = this.iroyalty;
+		data.iroyalty = Game.iroyalty;
 		data.mroyalty = this.mroyalty;
         data.tname = this.tname;
-        data.quality = this.quality;
-		data.gfx = this.gfx;
-		data.sound = this.sound;
-		data.design = this.design;
-		data.bugs = this.bugs;
-		data.total = this.total;
+        data.quality = Game.quality;
+		data.gfx = Game.gfx;
+		data.sound = Game.sound;
+		data.design = Game.design;
+		data.bugs = Game.bugs;
+		data.total = Game.total;
 
 		data.timesetter = this.timesetter;
         data.ReqTimer = this.ReqTimer;
         data.CurTimer = this.CurTimer;
-        data.StopDev= this.StopDev;
-        data.StartDev = this.StartDev;
+        data.StopDev= Game.StopDev;
+        data.StartDev = Game.StartDev;
 		data.phasechange = this.phasechange;
-		data.StartDevelopment = this.StartDevelopment;
+		data.StartDevelopment = Game.StartDevelopment;
 
 		data.objectsq = this.objectsq;
 		data.objectbin = this.objectbin;
@@ -83,7 +83,7 @@ public partial class Game : MonoBehaviour {
 		data.objectexpansion = this.objectexpansion;
 		data.objectall = this.objectall;
 
-	    data.ResearchPoint= this.ResearchPoint;
+	    data.ResearchPoint= Game.ResearchPoint;
 	    data.IsThisDlcMaster= this.IsThisDlcMaster;
 	    data.timerOn= this.timerOn;
 	    data.timerOff= this.timerOff;
@@ -92,14 +92,14 @@ public partial class Game : MonoBehaviour {
 	    data.Isguiactive = this.Isguiactive;
 	    data.Isrelesedelay= this.Isrelesedelay;
 
-		data.genername= this.genername;
-		data.subgenername= this.subgenername;
+		data.genername= Game.genername;
+		data.subgenername= Game.subgenername;
 		data.gfanz= this.gfanz;
 
 		data.gcost = this.gcost;
 		data.gincome= this.gincome;
 		data.gunitsold= this.gunitsold;
-		data.Rlz= this.Rlz;
+		data.Rlz= Game.Rlz;
 		data.pause = this.pause;
 		data.franchisno= this.franchisno;
 		data.gdsguiactv = this.gdsguiactv;
@@ -107,14 +107,14 @@ public partial class Game : MonoBehaviour {
 		data.sqsetno= this.sqsetno;
 		data.isthisequel= this.isthisequel;
 		data.gametopic= this.gametopic;
-		data.gscale= this.gscale;
-		data.thisgamescale= this.thisgamescale;
-		data.ggovrating= this.ggovrating;
-		data.ggovrating1= this.ggovrating1;
-		data.thisgrating= this.thisgrating;
-		data.ghype= this.ghype;
+		data.gscale= Game.gscale;
+		data.thisgamescale= Game.thisgamescale;
+		data.ggovrating= Game.ggovrating;
+		data.ggovrating1= Game.ggovrating1;
+		data.thisgrating= Game.thisgrating;
+		data.ghype= Game.ghype;
 
-		data.gcrep= this.gcrep;
+		data.gcrep= Game.gcrep;
 		data.salesgradient= this.salesgradient;
 
 		data.Son= this.Son;
@@ -143,14 +143,14 @@ public partial class Game : MonoBehaviour {
 		data.FuckingOver= this.FuckingOver;
 
 		data.zp= this.zp;
-		data.UserShare= this.UserShare;
-		data.InvestrR= this.InvestrR;
-		data.GameRelesed= this.GameRelesed;
-		data.GameExp= this.GameExp;
+		data.UserShare= Game.UserShare;
+		data.InvestrR= Game.InvestrR;
+		data.GameRelesed= Game.GameRelesed;
+		data.GameExp= Game.GameExp;
 
 		data.toend= this.toend;
-		data.bugfree= this.bugfree;
-		data.totalSalesz= this.totalSalesz;
+		data.bugfree= Game.bugfree;
+		data.totalSalesz= Game.totalSalesz;
 		data.MarketshareMy= this.MarketshareMy;
 
 		data.contractfu= this.contractfu;
@@ -171,7 +171,7 @@ public partial class Game : MonoBehaviour {
 		data.expansiontym= this.expansiontym;
 		data.newtymr = this.newtymr;
 		data.toremasterz = this.toremasterz;
-		data.SubscriberCount = this.SubscriberCount;
+		data.SubscriberCount = Game.SubscriberCount;
 		data.ThisDlcz = this.ThisDlcz;
 		data.ThisRemasterz = this.ThisRemasterz;
 		data.dlcsalesz= this.dlcsalesz;
@@ -261,13 +261,13 @@ public partial class Game : MonoBehaviour {
 			this.Gamerevenue10 = data2.Gamerevenue10;
 
 			this.stage = data2.stage;
-			this.jrdcopy = data2.jrdcopy;
-            this.jrdstop = data2.jrdstop;
-			this.cname1 = data2.cname1;
-			this.cname2 = data2.cname2;
+			Game.jrdcopy = data2.jrdcopy;
+            Game.jrdstop = data2.jrdstop;
+			Game.cname1 = data2.cname1;
+			Game.cname2 = data2.cname2;
 			this.ubig = data2.ubig;
 			this.multra = data2.multra;
-			this.consolenamez= data2.consolenamez;
+			Game.consolenamez= data2.consolenamez;
 			this.itischanged= data2.itischanged;
 			this.changerelease= data2.changerelease;
 			this.mu = data2.mu;
@@ -290,25 +290,25 @@ public partial class Game : MonoBehaviour {
 			this.sellstart= data2.sellstart;
 			this.sh = data2.sh;
 			this.sg = data2.sg;
-			this.UserName = data2.UserName;
+			Game.UserName = data2.UserName;
 
-			this.iroyalty = data2.iroyalty;
+			Game.iroyalty = data2.iroyalty;
 			this.mroyalty = data2.mroyalty;
             this.tname = data2.tname;
-            this.quality = data2.quality;
-			this.gfx = data2.gfx;
-			this.sound = data2.sound;
-			this.design = data2.design;
-			this.bugs = data2.bugs;
-			this.total = data2.total;
+            Game.quality = data2.quality;
+			Game.gfx = data2.gfx;
+			Game.sound = data2.sound;
+			Game.design = data2.design;
+			Game.bugs = data2.bugs;
+			Game.total = data2.total;
 
 			this.timesetter = data2.timesetter;
             this.ReqTimer= data2.ReqTimer;
             this.CurTimer= data2.CurTimer;
-            this.StopDev = data2.StopDev;
-            this.StartDev = data2.StartDev;
+            Game.StopDev = data2.StopDev;
+            Game.StartDev = data2.StartDev;
 			this.phasechange= data2.phasechange;
-			this.StartDevelopment = data2.StartDevelopment;
+			Game.StartDevelopment = data2.StartDevelopment;
 
 			this.objectsq = data2.objectsq;
 			this.objectbin = data2.objectbin;
@@ -320,7 +320,7 @@ public partial class Game : MonoBehaviour {
 			this.objectexpansion = data2.objectexpansion;
 			this.objectall = data2.objectall;
 
-			this.ResearchPoint= data2.ResearchPoint;
+			Game.ResearchPoint= data2.ResearchPoint;
 			this.IsThisDlcMaster= data2.IsThisDlcMaster;
 			this.timerOn= data2.timerOn;
 			this.timerOff= data2.timerOff;
@@ -329,14 +329,14 @@ public partial class Game : MonoBehaviour {
 			this.Isguiactive = data2.Isguiactive;
 			this.Isrelesedelay= data2.Isrelesedelay;
 
-			this.genername = data2.genername;
-			this.subgenername = data2.subgenername;
+			Game.genername = data2.genername;
+			Game.subgenername = data2.subgenername;
 			this.gfanz= data2.gfanz;
 
 			this.gcost = data2.gcost;
 			this.gincome = data2.gincome;
 			this.gunitsold= data2.gunitsold;
-			this.Rlz= data2.Rlz;
+			Game.Rlz= data2.Rlz;
 			this.pause= data2.pause;
 			this.franchisno= data2.franchisno;
 			this.gdsguiactv = data2.gdsguiactv;
@@ -344,14 +344,14 @@ public partial class Game : MonoBehaviour {
 			this.sqsetno= data2.sqsetno;
 			this.isthisequel= data2.isthisequel;
 			this.gametopic= data2.gametopic;
-			this.gscale= data2.gscale;
-			this.thisgamescale = data2.thisgamescale;
-			this.ggovrating= data2.ggovrating;
-			this.ggovrating1= data2.ggovrating1;
-			this.thisgrating= data2.thisgrating;
-			this.ghype = data2.ghype;
+			Game.gscale= data2.gscale;
+			Game.thisgamescale = data2.thisgamescale;
+			Game.ggovrating= data2.ggovrating;
+			Game.ggovrating1= data2.ggovrating1;
+			Game.thisgrating= data2.thisgrating;
+			Game.ghype = data2.ghype;
 
-			this.gcrep= data2.gcrep;
+			Game.gcrep= data2.gcrep;
 			this.salesgradient= data2.salesgradient;
 
 			this.Son= data2.Son;
@@ -380,14 +380,14 @@ public partial class Game : MonoBehaviour {
 			this.FuckingOver = data2.FuckingOver;
 
 			this.zp = data2.zp;
-			this.UserShare = data2.UserShare;
-			this.InvestrR = data2.InvestrR;
-			this.GameRelesed= data2.GameRelesed;
-			this.GameExp= data2.GameExp;
+			Game.UserShare = data2.UserShare;
+			Game.InvestrR = data2.InvestrR;
+			Game.GameRelesed= data2.GameRelesed;
+			Game.GameExp= data2.GameExp;
 
 			this.toend= data2.toend;
-			this.bugfree = data2.bugfree;
-			this.totalSalesz= data2.totalSalesz;
+			Game.bugfree = data2.bugfree;
+			Game.totalSalesz= data2.totalSalesz;
 			this.MarketshareMy= data2.MarketshareMy;
 
 			this.contractfu= data2.contractfu;
@@ -408,7 +408,7 @@ public partial class Game : MonoBehaviour {
 			this.expansiontym= data2.expansiontym;
 			this.newtymr = data2.newtymr;
 			this.toremasterz = data2.toremasterz;
-			this.SubscriberCount = data2.SubscriberCount;
+			Game.SubscriberCount = data2.SubscriberCount;
 			this.ThisDlcz = data2.ThisDlcz;
 			this.ThisRemasterz = data2.ThisRemasterz;
 			this.dlcsalesz = data2.dlcsalesz;

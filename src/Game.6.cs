@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System;
-using uesp;
 using System.Linq;
 using UnityEngine.SceneManagement;
 using UnityEngine.Advertisements;

@@ -306,7 +306,7 @@ public partial class Game : MonoBehaviour
                             Officez[i].obugs = 0;
                         }
                     }
-                    this.gcrep = mysalez._reputation;
+                    Game.gcrep = mysalez._reputation;
                     this.gfxtext.text = Officez[i].ographics.ToString();
                     this.soundtext.text = Officez[i].osound.ToString();
                     this.designtext.text = Officez[i].odesign.ToString();
@@ -688,7 +688,7 @@ public void CloseFeedback()
     {
         // The comparisons are exact and ordinal, trailing spaces included. A genre or topic string
         // must match these literals exactly, or it falls to the -3 branch.
-        if (genername == "Action ")
+        if (genername == "Action")
         {
             if (gametopic == "Karate" || gametopic == "Wrestling" || gametopic == "Martial Arts " || gametopic == "Crime" || gametopic == "Medieval" || gametopic == "Military" ||
                 gametopic == "Ninja" || gametopic == "Pirate" || gametopic == "Superheroes" || gametopic == "Spy" || gametopic == "Assasin" || gametopic == "Robot" ||
@@ -848,6 +848,8 @@ public void CloseFeedback()
     /// </summary>
     public void Addgame()
     {
+        // The review is worked out from this office's game, with its remaining bugs, before it is read.
+        officeUrvew(); Review.RvewCalci(Officez[officeno], bugfree);
         // The royalty gathered during development is moved into mroyalty for the record and
         // iroyalty starts again from zero for the next game.
         mroyalty = iroyalty;

@@ -14,13 +14,13 @@ public partial class company : MonoBehaviour
 
         // FindIndex returns -1 when no queued game has this name, and indexing with -1 throws, so
         // cGameName must name a game still in gque.
-        vatsal = gque.FindIndex(x => x.name == cGameName);
+        telleria = gque.FindIndex(x => x.name == cGameName);
         // Hype is clamped at zero, so a game at 0.2 hype drops to 0, not -0.1.
-        gque[vatsal].hype -= 0.3f;
+        gque[telleria].hype -= 0.3f;
 
-        if (gque[vatsal].hype < 0)
+        if (gque[telleria].hype < 0)
         {
-            gque[vatsal].hype = 0;
+            gque[telleria].hype = 0;
         }
 
         // This campaign always costs 10,000,000, whatever hype was actually removed. Money is
@@ -42,14 +42,14 @@ public partial class company : MonoBehaviour
     {
         // Same lookup rule as the large campaign: the name must match a queued game or the index
         // is -1.
-        vatsal = gque.FindIndex(x => x.name == cGameName);
+        telleria = gque.FindIndex(x => x.name == cGameName);
         // The worldwide campaign removes 0.4 hype against 0.3 for the large one, for three times
         // the cost.
-        gque[vatsal].hype -= 0.4f;
+        gque[telleria].hype -= 0.4f;
 
-        if (gque[vatsal].hype < 0)
+        if (gque[telleria].hype < 0)
         {
-            gque[vatsal].hype = 0;
+            gque[telleria].hype = 0;
         }
 
         // Costs 30,000,000 and does not check the balance.
@@ -920,7 +920,7 @@ public partial class company : MonoBehaviour
                 }
             }
 
-            if (person == personality.Aggressive)
+            if (person == personality.Destructive)
             {
 
                 tobuyip = UnityEngine.Random.value > 0.4f;

@@ -61,7 +61,7 @@ public partial class company : MonoBehaviour {
 				}
 			}
 
-			if (person == personality.Toxic) {
+			if (person == personality.Destructive) {
 				tosellip = UnityEngine.Random.value > 6.0f;
 				if (tosellip) {
 					balakant = gselllist.Select (p => p.revew).Min ();
@@ -86,7 +86,7 @@ public partial class company : MonoBehaviour {
 	/// then keeps last week's value.
 	/// </summary>
 	private void MOneyMaker (){
-if (person == personality.Toxic) {
+if (person == personality.Destructive) {
 if (rchker <= 30) {
 // The int overload of Random.Range never returns its upper bound, so this band yields 100000 to
 // 2999999.
@@ -387,14 +387,6 @@ totalcopies = cmoney / 49;
 		}
 	}
 
-public enum personality
-	{
-		Toxic,
-		Steady,
-		Growth,
-		Chillout
-	}
-
 	/// <summary>
 	/// If any rival has no review for the week before compechk, this studio launches without delay.
 	/// compechk must be at least 1, or the index is -1. Once set, these values are not cleared by
@@ -423,7 +415,7 @@ public enum personality
 			if (rivals [a].GetComponent<company> ().WeekReview [compechk - 1] > rchker) {
 				delay = true;
 				rivalpt = rivals [a].GetComponent<company> ().WeekReview [compechk - 1];
-				if (person == personality.Toxic) {
+				if (person == personality.Destructive) {
 					if (rivalpt >= 85) {
 						// Range(2,3) always returns 2.
 						toadd = UnityEngine.Random.Range (2, 3);

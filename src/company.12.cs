@@ -32,7 +32,7 @@ public partial class company : MonoBehaviour
                 // Each week is checked twice: first against a strong rival ("> lowest score"),
                 // then against a weak one ("<= lowest score"). gselllist[0] is read again after
                 // every removal, so a week can receive a game in both passes.
-                if (person == personality.Greedy)
+                if (person == personality.Destructive)
                 {
                     if(rivalpt1 > gselllist[0].revew)
                     {

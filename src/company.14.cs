@@ -30,7 +30,7 @@ public partial class company : MonoBehaviour {
             // weeks where the strongest rival beats our current head title. The second handles
             // weeks where it does not. Both passes compare against gselllist[0] as it stands at
             // that moment, and earlier removals can change which title that is.
-            if ((person == personality.Agressive))
+            if ((person == personality.Destructive))
             {
                 // Aggressive counters a stronger rival with the title whose review is closest to
                 // that rival's score.

@@ -22,7 +22,7 @@ public partial class company : MonoBehaviour {
 
             // Each personality sets its own rule for which weeks get a game. Each check compares
             // the strongest rival score for a week with the review of gselllist[0].
-            if (person == personality.Aggressive) {
+            if (person == personality.Destructive) {
                 if (rivalpt1 > gselllist[0].revew) {
 
 

@@ -30,7 +30,7 @@ public partial class company : MonoBehaviour
             rivalpt5 = Mathf.Max(rivals[0].GetComponent<company>().WeekReview[0], rivals[1].GetComponent<company>().WeekReview[0], rivals[2].GetComponent<company>().WeekReview[0], rivals[3].GetComponent<company>().WeekReview[0]);
             // The personality branches compare person against distinct enum values. Only one of
             // them runs on a call, unless AvgChkr changes person.
-            if (person == personality.Busy)
+            if (person == personality.Destructive)
             {
                 // For each week, the ">" block and the later "<=" block are complementary tests on
                 // the same threshold. While gselllist[0] stays the same, exactly one of them fires

@@ -35,7 +35,7 @@ public partial class company : MonoBehaviour
 
             // Workaholic studios aim a title at each week where a rival beats our current head
             // title. They send the title whose review is closest to that rival's score.
-            if (person == personality.Workaholic)
+            if (person == personality.Destructive)
             {   
                                             // The comparison always uses gselllist[0] as it stands
                                             // now. An earlier pick may have removed the old head,
@@ -514,7 +514,7 @@ public partial class company : MonoBehaviour
             rivalpt3 = Mathf.Max(rivals[0].GetComponent<company>().WeekReview[8], rivals[1].GetComponent<company>().WeekReview[8], rivals[2].GetComponent<company>().WeekReview[8], rivals[3].GetComponent<company>().WeekReview[8]);
             rivalpt4 = Mathf.Max(rivals[0].GetComponent<company>().WeekReview[9], rivals[1].GetComponent<company>().WeekReview[9], rivals[2].GetComponent<company>().WeekReview[9], rivals[3].GetComponent<company>().WeekReview[9]);
 
-            if (person == personality.Workaholic)
+            if (person == personality.Destructive)
             {
                 // Compares against the current head of gselllist, which earlier picks in this pass
                 // may already have replaced.

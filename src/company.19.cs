@@ -24,7 +24,7 @@ public partial class company : MonoBehaviour {
 
 			// Normal answers a stronger rival week with the title whose review is nearest to that
 			// rival's score. Otherwise it takes the middle title of the list.
-			if (person == personality.Normal)
+			if (person == personality.Destructive)
 		    {
 				// gselllist[0] is read fresh at each check, after earlier removals. A week's
 				// condition can therefore compare against a different title than the week before

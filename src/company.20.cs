@@ -25,7 +25,7 @@ public partial class company : MonoBehaviour {
 			// Every check reads gselllist[0] at that moment. Each scheduled title is removed, so
 			// index 0 can change between checks. A week may then pass both its ">" and "<=" tests,
 			// or neither.
-			if (person == personality.Aggressive) {
+			if (person == personality.Destructive) {
 				if (rivalpt1 > gselllist [0].revew) {
 					// Picks the title whose review is nearest the week's top rival score. The
 					// comparison is strict, so on a tie the later title in the list wins.

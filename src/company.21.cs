@@ -7,10 +7,6 @@ using System.Linq;
 
 
 public partial class company:MonoBehaviour{
-	/// <summary>
-	/// Each personality value selects its own scheduling block in the monthly release handlers.
-	/// </summary>
-	public enum personality{Standard,Steady,Chillout,Growth};
 
 
 	/// <summary>
@@ -36,7 +32,7 @@ public partial class company:MonoBehaviour{
 			rivalpt5 = Mathf.Max (rivals [0].GetComponent<company> ().WeekReview [24], rivals [1].GetComponent<company> ().WeekReview [24], rivals [2].GetComponent<company> ().WeekReview [24], rivals [3].GetComponent<company> ().WeekReview [24]);
 
 	// Standard takes candidates from the end of gselllist no matter how each week compares.
-	if (person == personality.Standard)
+	if (person == personality.Destructive)
 			{
 				// gselllist[0] is re-read after every removal. Here the last element is always the
 				// one removed, so index 0 keeps pointing at the same game as long as six or more

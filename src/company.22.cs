@@ -20,7 +20,7 @@ public partial class company : MonoBehaviour
 			rivalpt3 = Mathf.Max(rivals[0].GetComponent<company>().WeekReview[27], rivals[1].GetComponent<company>().WeekReview[27], rivals[2].GetComponent<company>().WeekReview[27], rivals[3].GetComponent<company>().WeekReview[27]);
 			rivalpt4 = Mathf.Max(rivals[0].GetComponent<company>().WeekReview[28], rivals[1].GetComponent<company>().WeekReview[28], rivals[2].GetComponent<company>().WeekReview[28], rivals[3].GetComponent<company>().WeekReview[28]);
 			rivalpt5 = Mathf.Max(rivals[0].GetComponent<company>().WeekReview[29], rivals[1].GetComponent<company>().WeekReview[29], rivals[2].GetComponent<company>().WeekReview[29], rivals[3].GetComponent<company>().WeekReview[29]);
-			if (person == personality.Scared)
+			if (person == personality.Destructive)
 			{
 				// Each slot is tested twice, once with > and once with <=, against whatever
 				// gselllist[0] is at that moment. Every removal can change the list, so the >
@@ -622,7 +622,7 @@ public partial class company : MonoBehaviour
 				cgameh = 0.9f;
 			}
 		}
-		if (person == personality.Scared)
+		if (person == personality.Destructive)
 		{
 			if (cgamer < 70)
 			{

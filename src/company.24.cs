@@ -18,7 +18,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         // Keeps whichever product has the review closest to rivalpt. On a tie the
                         // comparison is not strictly less, so the later entry wins. For example,
@@ -74,7 +74,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         // Takes the last product in the list.
                         product = gselllist.Count - 1;
@@ -112,7 +112,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         product = gselllist.Count - 1;
                         rchker = gselllist[product].revew;
@@ -154,7 +154,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y).id;
                         product = gselllist.FindIndex(x => x.id == product1);
@@ -191,7 +191,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y).id;
                         product = gselllist.FindIndex(x => x.id == product1);
@@ -228,7 +228,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         product = gselllist.Count - 1;
                         rchker = gselllist[product].revew;
@@ -358,7 +358,7 @@ public partial class company : MonoBehaviour
                     bmarket = 0;
                 }
             }
-            if (person == personality.Criminal)
+            if (person == personality.Destructive)
             {
                 badMarketing = Random.value > 4;
                 if (badMarketing == true)
@@ -400,7 +400,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         // Adds up every rival's WeekReview entry at position compechk - 1.
                         // compechk must be at least 1 and within each rival's WeekReview, and
@@ -491,7 +491,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
@@ -565,7 +565,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
@@ -639,7 +639,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
@@ -713,7 +713,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
@@ -786,7 +786,7 @@ public partial class company : MonoBehaviour
             {
                 if (delay)
                 {
-                    if (person == personality.Criminal)
+                    if (person == personality.Destructive)
                     {
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);

@@ -38,7 +38,7 @@ public partial class company : MonoBehaviour {
 		data.totalcopies = totalcopies;
 		data.TotalSales = TotalSales;
 		data.MarketShare = MarketShare;
-		data.vatsal = vatsal;
+		data.telleria = telleria;
 		data.cGameName = cGameName;
 		data.Chkr = Chkr;
 		data.thisgamechanger = thisgamechanger;
@@ -303,7 +303,7 @@ public partial class company : MonoBehaviour {
 			totalcopies = data.totalcopies;
 			TotalSales = data.TotalSales;
 			MarketShare = data.MarketShare;
-			vatsal = data.vatsal;
+			telleria = data.telleria;
 			cGameName = data.cGameName;
 			Chkr = data.Chkr;
 			thisgamechanger = data.thisgamechanger;
@@ -571,7 +571,7 @@ public partial class company : MonoBehaviour {
 		data.totalcopies = totalcopies;
 		data.TotalSales = TotalSales;
 		data.MarketShare = MarketShare;
-		data.vatsal = vatsal;
+		data.telleria = telleria;
 		data.cGameName = cGameName;
 		data.Chkr = Chkr;
 		data.thisgamechanger = thisgamechanger;

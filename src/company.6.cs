@@ -1,15 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class company : MonoBehaviour
+public partial class company : MonoBehaviour
 {
-    public string myxname;
-    public long myxshare;
-    public long myxprice;
-    public bool myxstate;
-    public float myxtym;
-    public List<stockobject> xlist;
-
     private void listadd()
     {
         // Always adds exactly twenty entries, appending to existing ones; calling it twice leaves

@@ -15,7 +15,7 @@ public partial class company : MonoBehaviour
 	/// </summary>
 	void stocky()
 	{
-		if(person == personality.Risk_taking)
+		if(person == personality.Destructive)
 		{
 			if(iq>80 && iq <= 85)
 			{
@@ -702,7 +702,7 @@ public partial class company : MonoBehaviour
 			// A holding qualifies only when xshare > 1 and xstate is false. The index i is used
 			// for both xlist and market.clist, which relies on the two lists having the same
 			// order.
-			if(person == personality.Risk_taking && xlist[i].xshare > 1 && xlist[i].xstate == false && xlist[i].xtym > UnityEngine.Random.Range(10,20))
+			if(person == personality.Destructive && xlist[i].xshare > 1 && xlist[i].xstate == false && xlist[i].xtym > UnityEngine.Random.Range(10,20))
 			{
 				CSsell.SetActive(true);
 				CSsell.GetComponentInChildren<Text>().text = name + NshareSell[UnityEngine.Random.Range(0,NshareSell.Count)] + market.clist[i].name;
@@ -872,13 +872,13 @@ public partial class company : MonoBehaviour
 	{
 		// FindIndex returns -1 when no entry in gque has the name cGameName. Indexing with -1 then
 		// throws, so the selected game must be in gque.
-		vatsal = gque.FindIndex(x=>x.name == cGameName);
+		telleria = gque.FindIndex(x=>x.name == cGameName);
 		// Hype drops by 0.1 for the small action and is clamped at 0. A hype of 0.05 therefore
 		// ends at 0, not -0.05.
-		gque[vatsal].hype -= 0.1f;
-		if(gque[vatsal].hype<0f)
+		gque[telleria].hype -= 0.1f;
+		if(gque[telleria].hype<0f)
 		{
-			gque[vatsal].hype=0f;
+			gque[telleria].hype=0f;
 		}
 		// The small action costs 100000 with no balance check, so Amount may go below zero.
 		money.Amount -= 100000;
@@ -890,12 +890,12 @@ public partial class company : MonoBehaviour
 	}
 	public void MediumBadMarket()
 	{
-		vatsal = gque.FindIndex(x=>x.name == cGameName);
+		telleria = gque.FindIndex(x=>x.name == cGameName);
 		// The medium action doubles the hype drop to 0.2, with the same clamp at 0.
-		gque[vatsal].hype -= 0.2f;
-		if(gque[vatsal].hype<0f)
+		gque[telleria].hype -= 0.2f;
+		if(gque[telleria].hype<0f)
 		{
-			gque[vatsal].hype=0f;
+			gque[telleria].hype=0f;
 		}
 		// The medium action costs ten times the small one, also with no balance check.
 		money.Amount -= 1000000;

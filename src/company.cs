@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
-using AssemblyCSharp;
 using UnityEngine.UI;
 using UnityEngine.Advertisements;
 
@@ -115,14 +114,6 @@ public partial class company : MonoBehaviour
     private bool bg;
     private bool drm;
 
-    /// <summary>
-    /// The personality value is not among the fields copied in csave1, so the rival's chosen
-    /// personality is not part of this save file.
-    /// </summary>
-    public enum personality
-    {
-    nothing,aggressive1,Modest1,generousbuyingip, generousstory,shortup,slowdown,teeniebopper
-    }
     public personality person;
     public long smoney;
     public long mdiff;

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using EZCameraShake;
 
 /// <summary>
 /// Bidding screen with three offer slots, chosen by changer (0 to 2); each slot keeps its own bid

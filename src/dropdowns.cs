@@ -17,7 +17,8 @@ public class dropdowns : MonoBehaviour {
 	}
 	
 	void generselect (Dropdown gdropdown) {
-        
+        // The options are the seven genres in the order of Game.maingener.
+        subdown.GenerSet(Game.maingener[gdropdown.value]);
     }
 
     

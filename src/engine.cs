@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine.Advertisements;
 
 using UnityEngine.UI;
-using EZCameraShake;
 using UnityEngine;
 
 public class engine : MonoBehaviour {
