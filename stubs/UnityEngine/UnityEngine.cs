@@ -60,6 +60,8 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.owner = this;
             c.name = name;
+            // Missing art: the host's images show a blank sprite named after their object.
+            if (hostFills && c is UI.Image image) image.sprite = new Sprite { name = name };
             components.Add(c);
             return c;
         }
