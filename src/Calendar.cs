@@ -1209,6 +1209,14 @@ public class Calendar : MonoBehaviour {
                     tymrstrt = true;
                 }
             }
+            // The armed event opens its panel and pauses through oscar.up1 until the event ends.
+            if (tymrstrt)
+            {
+                if (Convoz) Convention.SetActive(true);
+                if (Awardz) Oscarz.GetComponent<oscar>().AwardP.SetActive(true);
+                Oscarz.GetComponent<oscar>().up1 = true;
+                tymrstrt = Convoz = Awardz = false;
+            }
         }
         if(iweek==3 && smonth == 1)
         {   
@@ -1486,8 +1494,7 @@ public class Calendar : MonoBehaviour {
     /// </summary>
     private void companyinfo()
     {
-        // Week 5 matches none of the bands, so when cweek is 5 cinfo keeps its previous value.
-        if (cweek < 5)
+        if (cweek <= 5)
         {
             cinfo = "January";
         }

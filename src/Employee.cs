@@ -493,7 +493,7 @@ public class Employee : MonoBehaviour
                 hirebutn.transform.gameObject.SetActive(true);
             }
             var q = myemp.Where(x => x.officeno == Gamemanager.GetComponent<Game>().officeno).ToList();
-            if (q.Count < 20)
+            if (q.Count < 20 && signamnt <= money.Amount)
             {
                 hiretext.text = "Are you sure you want to hire employee.";
                 hirebutn.transform.gameObject.SetActive(true);
@@ -680,7 +680,8 @@ public class Employee : MonoBehaviour
         {
             if (founderage > 60)
             {
-                retire();
+                founderage = 0;
+                mikepanel.SetActive(true);
             }
             if (myemp.Count > 0)
             {
@@ -1389,6 +1390,7 @@ public class Employee : MonoBehaviour
         //INDIA STARTS
 
         officezno = Gamemanager.GetComponent<Game>().officeno;
+        myempgender = EmpGender[UnityEngine.Random.Range(0, EmpGender.Length)];
         if (emptry == 1)
         {
             if (Gamemanager.GetComponent<Game>().Officez[officezno].officeregion == "India")
@@ -1407,7 +1409,6 @@ public class Employee : MonoBehaviour
                 mysatisfylvl = 5;
                 myage = UnityEngine.Random.Range(25, 20);
                 signamount = UnityEngine.Random.Range(3000, 4000);
-                myempgender = EmpGender[UnityEngine.Random.Range(0, EmpGender.Length)];
 
                 if (myempgender == "Male")
                 {
@@ -2720,7 +2721,6 @@ public class Employee : MonoBehaviour
             {
                 money.Amount -= 1000;
                 money.stafftrain += 1000;
-                q[info].TrainingLvl += 1;
                 q[info].Salary += 3000;
                 one1 = UnityEngine.Random.Range(1, 3);
                 two1 = UnityEngine.Random.Range(1, 3);
@@ -2867,6 +2867,7 @@ public class Employee : MonoBehaviour
                     q[info].esound = 100;
                 }
             }
+            q[info].TrainingLvl += 1;
             if (q[info].TrainingLvl > 5)
             {
                 q[info].TrainingLvl = 5;
@@ -2881,7 +2882,6 @@ public class Employee : MonoBehaviour
             {
                 money.Amount -= 1000;
                 money.stafftrain += 1000;
-                myemp[0].TrainingLvl += 1;
                 myemp[0].Salary += 3000;
                 myemp[0].edesign += UnityEngine.Random.Range(1, 3);
                 myemp[0].egfx += UnityEngine.Random.Range(1, 3);
@@ -3008,6 +3008,7 @@ public class Employee : MonoBehaviour
                     myemp[0].esound = 100;
                 }
             }
+            myemp[0].TrainingLvl += 1;
             if (myemp[0].TrainingLvl > 5)
             {
                 myemp[0].TrainingLvl = 5;
@@ -3021,10 +3022,10 @@ public class Employee : MonoBehaviour
     {
         if (!tofounder)
         {
-            var newlist = myemp.Where(x => x.officeno == Gamemanager.GetComponent<Game>().officeno && !x.Founder).ToList();
+            var newlist = myemp.Where(x => x.officeno == Gamemanager.GetComponent<Game>().officeno).ToList();
             var objj = EventSystem.current.currentSelectedGameObject.transform.parent.gameObject;
             string numName = objj.name;
-            int num = int.Parse(numName) - 1;
+            int num = newlist.IndexOf(newlist.Where(x => !x.Founder).ElementAt(int.Parse(numName) - 1));
             info = num;
             EmpShowpanel.SetActive(true);
             EmpMenu.SetActive(false);
@@ -3185,6 +3186,7 @@ public class Employee : MonoBehaviour
     public void EmpHire()
     {
         var not = genemp.FindIndex(k => k.id == curid);
+        money.Amount -= genemp[not].signingamount;
         myemp.Add(genemp[not]);
         genemp.RemoveAt(not);
         Gamemanager.GetComponent<Game>().switchofyemp();
@@ -3568,6 +3570,7 @@ public class Employee : MonoBehaviour
         empshow.creativityno = genemp[empcount].eCreativity.ToString();
         empshow.intelligenceno = genemp[empcount].eintelligence.ToString();
         curid = genemp[empcount].id;
+        signamnt = genemp[empcount].signingamount;
         empshow.CheckWhichEmp();
     }
 #endregion

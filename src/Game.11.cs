@@ -581,9 +581,8 @@ public partial class Game : MonoBehaviour
 					toremasterz = false;
 				}
 				IsThisDlcMaster = false;
-				// After the remaster path, i is an index into objectall, not objectsq. It is still
-				// used here against objectsq.
-				Officez[officeno].oid = objectsq[i].id;
+				// Either path has just added the chosen title to objectdlcmaster.
+				Officez[officeno].oid = objectdlcmaster[objectdlcmaster.Count - 1].id;
 				Officez[officeno].working=true;
                
 			}
@@ -1016,23 +1015,23 @@ public partial class Game : MonoBehaviour
 
 
 
-			// Unreleased mode lists objectall, but SequelBttonINfo reads the clicked index against
+			// Unreleased mode lists objectPlot, as SequelBttonINfo reads the clicked index against
 			// objectPlot.
 			if (unrealesdez == true)
 			{
-				if (objectall.Count > 0)
+				if (objectPlot.Count > 0)
 				{
-					for (int s = 0; s < objectall.Count; s++)
+					for (int s = 0; s < objectPlot.Count; s++)
 					{
-						SequelButtons[s].GetComponentInChildren<Text>().text = objectall[s].gamename;
-						for (int j = objectall.Count; j < SequelButtons.Count; j++)
+						SequelButtons[s].GetComponentInChildren<Text>().text = objectPlot[s].gamename;
+						for (int j = objectPlot.Count; j < SequelButtons.Count; j++)
 						{
 							SequelButtons[j].gameObject.SetActive(false);
 						}
 					}
 				}
 
-				if (objectall.Count == 0)
+				if (objectPlot.Count == 0)
 				{
 					SequelShow.SetActive(false);
 					GameDevPanel.SetActive(true);

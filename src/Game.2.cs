@@ -245,7 +245,7 @@ public partial class Game : MonoBehaviour {
 	}
 
 	public void gload(){
-        if (File.Exists (Application.persistentDataPath + "/fsave.tgp")) {
+        if (File.Exists (Application.persistentDataPath + "/gsavez.tgp")) {
             
             BinaryFormatter bf = new BinaryFormatter ();
 			FileStream file2 = File.Open (Application.persistentDataPath + "/gsavez.tgp", FileMode.Open);

@@ -321,6 +321,14 @@ public partial class Game : MonoBehaviour {
     }
     
 
+    /// <summary>
+    /// Handler of the scale buttons, each named after one entry of thisgamescale.
+    /// </summary>
+    public void ScaleSelect()
+    {
+        gscale = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
+    }
+
     public void SetCost()
     {
         // Cost and duration are only shown for non-exclusive projects. Exclusive ones leave

@@ -24,9 +24,7 @@ public partial class Game: MonoBehaviour {
 					if (objectsales [i].MainGener == "Action") {
 						fanatic.faction += objectsales [i].fanz;
 					}
-					// The genre key is matched exactly as "Adevnture". The stored genre names must
-					// use the same spelling.
-					if (objectsales [i].MainGener == "Adevnture") {
+					if (objectsales [i].MainGener == "Adventure") {
 						fanatic.fadv += objectsales [i].fanz;
 					}
 					if (objectsales [i].MainGener == "Rpg") {
@@ -289,7 +287,7 @@ GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString 
 					if (objectsales [i].MainGener == "Action") {
 						fanatic.faction += objectsales [i].fanz;
 					}
-					if (objectsales [i].MainGener == "Adevnture") {
+					if (objectsales [i].MainGener == "Adventure") {
 						fanatic.fadv += objectsales [i].fanz;
 					}
 					if (objectsales [i].MainGener == "Rpg") {

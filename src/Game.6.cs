@@ -24,14 +24,14 @@ public partial class Game : MonoBehaviour
                 // saleweektotal is at least 60.
                 if (objectsales[z]._gs == 10 && objectsales[z].weekunit < 10000 && objectsales[z].saleweektotal >= 60)
                 {
-                    // Genre strings must match these labels exactly, including the spelling
-                    // "Adevnture". A genre not listed here credits no fans and raises no error.
+                    // Genre strings must match these labels exactly. A genre not listed here
+                    // credits no fans and raises no error.
                     switch (objectsales[z].MainGener)
                     {
                         case "Action":
                             fanatic.faction += objectsales[z].fanz;
                             break;
-                        case "Adevnture":
+                        case "Adventure":
                             fanatic.fadv += objectsales[z].fanz;
                             break;
                         case "Rpg":
@@ -323,7 +323,7 @@ public partial class Game : MonoBehaviour
                         case "Action":
                             fanatic.faction += objectsales[z].fanz;
                             break;
-                        case "Adevnture":
+                        case "Adventure":
                             fanatic.fadv += objectsales[z].fanz;
                             break;
                         case "Rpg":

@@ -75,10 +75,10 @@ public partial class Game : MonoBehaviour
 				// FindIndex returns -1 when no scene object's name equals OfficeShow, and indexing
 				// with -1 throws. OfficeShow must therefore match an entry's name exactly,
 				// including case.
-				int i; for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[1].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();officeno=officevalue;Progress();
+				int i; for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[1].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();
 				// Slot 1 advances startdev by 1 past each stage, like slot 0. Slots 2 to 5 advance
 				// it by 2.
-				officevalue=1;stage=1;Officez[1].startdev++;
+				officevalue=1;officeno=officevalue;Progress();stage=1;Officez[1].startdev++;
 				subgenername =Officez[officevalue].oSubGener ;subgnr.CheckSubG();
 				Ogener1.text=Officez[1].oMainGener + "/" + Officez[1].oSubGener; Oname1.text=Officez[1].ogname;PauseIt();
 				GenerSubGener.text=Officez[officevalue].oMainGener + "/" + Officez[officevalue].oSubGener;}
@@ -108,18 +108,16 @@ public partial class Game : MonoBehaviour
 			if((int)Officez[2].startdev==2){ game_state.gstate = gamestate._gamestate.Concept; Gstatetext.text = game_state.gstate.ToString();officevalue=2; }//concept
 			if((int)Officez[2].startdev==Officez[2].otime1){
 				game_state.gstate = gamestate._gamestate.PreProduction;preprdpanel1.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
-				int i; for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[2].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();officeno=officevalue;
+				int i; for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[2].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();
 				// This slot skips ahead by 2. Since the checks are exact matches, later thresholds
 				// are reached only if the ongoing tick lands on them. The extra step also means a
 				// following threshold two or fewer above this one is hit in the same call.
-				officevalue=2;stage=1;Progress();Officez[2].startdev+=2;
+				officevalue=2;officeno=officevalue;stage=1;Progress();Officez[2].startdev+=2;
 				subgenername =Officez[officevalue].oSubGener ;subgnr.CheckSubG();
 				Ogener1.text=Officez[2].oMainGener + "/" + Officez[2].oSubGener; Oname1.text=Officez[2].ogname;PauseIt();
 				GenerSubGener.text=Officez[officevalue].oMainGener + "/" + Officez[officevalue].oSubGener;}
 			if((int)Officez[2].startdev==Officez[2].otime2){
-				// Slots 2 to 5 open productionpanel2 at both the otime2 and otime3 stages, while
-				// slots 0 and 1 use productionpanel1 for otime2.
-				game_state.gstate = gamestate._gamestate.Production;productionpanel2.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
+				game_state.gstate = gamestate._gamestate.Production;productionpanel1.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
 				// Here Progress runs before the scene objects are switched. It still sees officeno
 				// already set to this slot.
 				officevalue=2;stage=2;officeno=officevalue;Progress();int i;for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[2].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();Officez[2].startdev+=2;
@@ -148,7 +146,7 @@ public partial class Game : MonoBehaviour
 				subgenername =Officez[officevalue].oSubGener ;officeno=officevalue;Progress();subgnr.CheckSubG();
 				Ogener1.text=Officez[3].oMainGener + "/" + Officez[3].oSubGener; Oname1.text=Officez[3].ogname;PauseIt();
 				GenerSubGener.text=Officez[officevalue].oMainGener + "/" + Officez[officevalue].oSubGener;}
-			if((int)Officez[3].startdev==Officez[3].otime2){ game_state.gstate = gamestate._gamestate.Production;productionpanel2.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
+			if((int)Officez[3].startdev==Officez[3].otime2){ game_state.gstate = gamestate._gamestate.Production;productionpanel1.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
 				officevalue=3;officeno=officevalue;Progress();stage=2;int i;for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[3].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();Officez[3].startdev+=2;
 				subgenername =Officez[officevalue].oSubGener ;subgnr.CheckSubG();
 				Ogener2.text=Officez[3].oMainGener + "/" + Officez[3].oSubGener; Oname2.text=Officez[3].ogname;PauseIt();
@@ -175,7 +173,7 @@ public partial class Game : MonoBehaviour
 				subgenername =Officez[officevalue].oSubGener ;subgnr.CheckSubG();
 				Ogener1.text=Officez[4].oMainGener + "/" + Officez[4].oSubGener; Oname1.text=Officez[4].ogname;PauseIt();
 				GenerSubGener.text=Officez[officevalue].oMainGener + "/" + Officez[officevalue].oSubGener;}
-			if((int)Officez[4].startdev==Officez[4].otime2){ game_state.gstate = gamestate._gamestate.Production;productionpanel2.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
+			if((int)Officez[4].startdev==Officez[4].otime2){ game_state.gstate = gamestate._gamestate.Production;productionpanel1.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
 				officevalue=4;stage=2;int i;for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[4].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();officeno=officevalue;Progress();Officez[4].startdev+=2;
 				subgenername =Officez[officevalue].oSubGener ;subgnr.CheckSubG();
 				Ogener2.text=Officez[4].oMainGener + "/" + Officez[4].oSubGener; Oname2.text=Officez[4].ogname;PauseIt();
@@ -210,7 +208,7 @@ public partial class Game : MonoBehaviour
 				GenerSubGener.text=Officez[officevalue].oMainGener + "/" + Officez[officevalue].oSubGener;}
 			if((int)Officez[5].startdev==Officez[5].otime2){
 				game_state.gstate = gamestate._gamestate.Production;
-				productionpanel2.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
+				productionpanel1.SetActive(true);Gstatetext.text = game_state.gstate.ToString();
 				officevalue=5;stage=2;officeno=officevalue;Progress();int i;for (i=0;i<officeobjects.Count;i++){officeobjects[i].gameObject.SetActive(false);}var oi=officeobjects.FindIndex(x => x.name==Officez[5].OfficeShow);officeobjects[oi].SetActive(true);switchofyemp();Officez[5].startdev+=2;
 				subgenername =Officez[officevalue].oSubGener ;subgnr.CheckSubG();
 				Ogener2.text=Officez[5].oMainGener + "/" + Officez[5].oSubGener; Oname2.text=Officez[5].ogname;PauseIt();

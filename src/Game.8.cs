@@ -40,11 +40,8 @@ public partial class Game : MonoBehaviour
 			int idx = objectbin.FindIndex(x => x.id == Officez[officeno].pid);
 			objectbin [idx].sequno--;
 			objectbin [idx].IsSequl = false;
-			for (int i = 0; i < objectall.Count; i++) {
-				if (objectsq [i].id == objectbin [idx].id)
-					continue;
+			if (!objectsq.Exists (x => x.id == objectbin [idx].id))
 				objectsq.Add (objectbin [idx]);
-			}
 			objectbin.RemoveAt (idx);
 			Officez [officeno].IsSequel = false;
 
@@ -176,8 +173,9 @@ public partial class Game : MonoBehaviour
 		if (itischanged == false) {
 			objectPlot [mu].releaseweek = greleaseweek;
 			objecttogosales.Add (objectPlot [mu]);
-			ggovrating1 = objecttogosales [mu].govrating;
+			ggovrating1 = objectPlot [mu].govrating;
 			objectPlot.RemoveAt (mu);
+			mu = objecttogosales.Count - 1;
 		}
 
 

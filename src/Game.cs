@@ -541,12 +541,11 @@ public partial class Game : MonoBehaviour {
 	private Vector2 scrollPosition = Vector2.zero;
 
 	/// <summary>
-	/// Hides the sales panel only when objectsales.Count is below zero; a List count is never
-	/// negative, so this call never changes the panel.
+	/// Hides the sales panel (the close button); the next week's sales open it again.
 	/// </summary>
 	public void Closesellinfo(){
 
-		if (objectsales.Count < 0) {
+		if (objectsales.Count >= 0) {
 			Sellinfo.SetActive (false);
 		}
 	}

@@ -80,6 +80,7 @@ public partial class Game : MonoBehaviour
                     Officez[i].working = false;
 
                 }
+            }
 
                 // A DLC ships after more than 20 ticks, at copy cost 5 and a sale period of 15
                 // weeks.
@@ -184,7 +185,6 @@ public partial class Game : MonoBehaviour
                         Officez[i].working = false;
                     }
                 }
-            }
         }
 
         
@@ -275,7 +275,6 @@ public partial class Game : MonoBehaviour
             if (Officez[i].working == true && Officez[i].ThisDlc == false && Officez[i].ThisExpansion == false
                 && Officez[i].ThisRemaster == false && Officez[i].ToRemake == false && Officez[i].IsExclusive == false && Officez[i].IsRemastered == false)
             {
-                Gamephases();
                 OfficeGamephases();
 
                 Officez[i].curtyme += Time.deltaTime;
@@ -690,14 +689,14 @@ public void CloseFeedback()
         // must match these literals exactly, or it falls to the -3 branch.
         if (genername == "Action")
         {
-            if (gametopic == "Karate" || gametopic == "Wrestling" || gametopic == "Martial Arts " || gametopic == "Crime" || gametopic == "Medieval" || gametopic == "Military" ||
+            if (gametopic == "Karate" || gametopic == "Wrestling" || gametopic == "Martial Arts" || gametopic == "Crime" || gametopic == "Medieval" || gametopic == "Military" ||
                 gametopic == "Ninja" || gametopic == "Pirate" || gametopic == "Superheroes" || gametopic == "Spy" || gametopic == "Assasin" || gametopic == "Robot" ||
                 gametopic == "Zombies" || gametopic == "Gangster" || gametopic == "Vikings" || gametopic == "War" || gametopic == "Survival" || gametopic == "Apocalypse" ||
                 gametopic == "Space" || gametopic == "Werewolf")
             {
                 Review.Combo = 3;
             }
-            else if (gametopic == "Post Apocalyptic" || gametopic == "Aliens" || gametopic == "Sci-Fi " || gametopic == "Fantasy" || gametopic == "Prison" || gametopic == "Demons" ||
+            else if (gametopic == "Post Apocalyptic" || gametopic == "Aliens" || gametopic == "Sci-Fi" || gametopic == "Fantasy" || gametopic == "Prison" || gametopic == "Demons" ||
                 gametopic == "Ghosts" || gametopic == "Wild West" || gametopic == "Dragons" || gametopic == "Aliens" || gametopic == "TimeTravel" ||
                 gametopic == "Vampire" || gametopic == "Mafia")
             {
@@ -717,7 +716,7 @@ public void CloseFeedback()
             {
                 Review.Combo = 3;
             }
-            else if (gametopic == "Mafia" || gametopic == "City" || gametopic == "Crime " || gametopic == "War" || gametopic == "Robot" || gametopic == "Ninja" || gametopic == "Vikings" || gametopic == "Space" || gametopic == "Apocalypse")
+            else if (gametopic == "Mafia" || gametopic == "City" || gametopic == "Crime" || gametopic == "War" || gametopic == "Robot" || gametopic == "Ninja" || gametopic == "Vikings" || gametopic == "Space" || gametopic == "Apocalypse")
             {
                 Review.Combo = 1;
             }
@@ -735,7 +734,7 @@ public void CloseFeedback()
             {
                 Review.Combo = 3;
             }
-            else if (gametopic == "Assasin" || gametopic == "Crime " ||gametopic == "War" || gametopic == "History" || gametopic == "Demons" || gametopic == "War" ||
+            else if (gametopic == "Assasin" || gametopic == "Crime" ||gametopic == "War" || gametopic == "History" || gametopic == "Demons" || gametopic == "War" ||
                 gametopic == "Apocalypse" || gametopic == "Military" || gametopic == "Wild West" || gametopic == "Treasure")
             {
                 Review.Combo = 1;

@@ -36,7 +36,7 @@ public class GamePlayPanel : MonoBehaviour
         // A null text shows as an empty field, which IName treats as missing.
         name1.text = null;
         Generz.GetComponentInChildren<Text>().text = "Genre";
-        SunGenerz.GetComponentInChildren<Text>().text = "SunGenre";
+        SunGenerz.GetComponentInChildren<Text>().text = "SubGenre";
         Topicz.GetComponentInChildren<Text>().text = "Topic";
         Audiencez.GetComponentInChildren<Text>().text = "Audience";
         Scalez.GetComponentInChildren<Text>().text = "Scale";

@@ -219,7 +219,7 @@ public class Investor : MonoBehaviour {
     {
         if (Ishare > 0 && CReputation.Reputation > 2)
         {
-            bool ishsoldz = UnityEngine.Random.value > 4;
+            bool ishsoldz = UnityEngine.Random.value > 0.4f;
 
             if (ishsoldz)
             {
@@ -288,12 +288,13 @@ public class Investor : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Clears all investor shares, then charges sharetosellz at the per-share rate for the current
-    /// reputation. At reputation 1 or 2 the shares are still cleared and no money is taken.
+    /// Moves sharetosellz shares from the investors back to the player, charged at the per-share
+    /// rate for the current reputation. At reputation 1 or 2 no money is taken.
     /// </summary>
     public void BuyS()
     {
-        Ishare = 0;
+        Ishare -= sharetosellz;
+        Game.UserShare += sharetosellz;
         if (CReputation.Reputation == 3)
         {
             money.Amount -= sharetosellz * 1900000;
@@ -603,7 +604,7 @@ public class Investor : MonoBehaviour {
 
     /// <summary>
     /// Offers are shown only when the current office's scale string is exactly "Large" or "AAA" and
-    /// the player holds under 40 percent. Any other scale string leaves the buttons and info panel
+    /// the player holds over 40 percent. Any other scale string leaves the buttons and info panel
     /// as they were.
     /// </summary>
     public void CHkScale()
@@ -625,7 +626,7 @@ public class Investor : MonoBehaviour {
        
         if (GameManagerz.GetComponent<Game>().Officez[onumber].oscale == "Large" || GameManagerz.GetComponent<Game>().Officez[onumber].oscale == "AAA")
         {
-           if( Game.UserShare < 40)
+           if( Game.UserShare > 40)
             {
                 ib1.gameObject.SetActive(true);
                 ib2.gameObject.SetActive(true);

@@ -796,7 +796,7 @@ public class platformz: MonoBehaviour {
         release.GetComponentInChildren<Text>().text = gameObject.name + " Release Next Generation console " + pname;
         NewsContentPlatform[0] = gameObject.name + " release next generation console " + pname;
         lifespan.GetComponentInChildren<Text>().text = " How long will the " + pname + "lifespan last?";
-        NewsContentPlatform[8] = " LifeSpan of pname  is " + mlifespan + " years.";
+        NewsContentPlatform[8] = " LifeSpan of " + pname + " is " + mlifespan + " years.";
         Price.GetComponentInChildren<Text>().text = pname + " Price Revealed. ";
         if (mfair == true)
             NewsContentPlatform[9] = " Cost of " + pname + " is fair.";

@@ -2162,7 +2162,7 @@ public class Research : MonoBehaviour
     }
     void m5()
     {
-        if (Calendar.syear <= 2 && Calendar.syear < 10)
+        if (Calendar.syear >= 2 && Calendar.syear < 10)
         {
             int randint5 = UnityEngine.Random.Range(minx5, maxx5);
             if (initial5 > randint5 && t5v.Count != 0)
@@ -2546,7 +2546,7 @@ public class Research : MonoBehaviour
 
     void m15()
     {
-        if (Calendar.syear <= 1 && Calendar.syear < 7)
+        if (Calendar.syear >= 1 && Calendar.syear < 7)
         {
             int randint15 = UnityEngine.Random.Range(minx15, maxx15);
             if (initial15 > randint15 && t15v <= 14)

@@ -64,8 +64,8 @@ public partial class company : MonoBehaviour
     //Releases every queued game whose release week has come
     private void SChedular()
     {
-        // gque shrinks inside this loop when a game is released, so j is reassigned below before
-        // the loop continues.
+        // gque shrinks inside this loop when a game is released, so j is reset at the end of a
+        // release before the loop continues.
         for (int j = 0; j < gque.Count; j++)
         {
             // A game is released only in the week that exactly equals its calendardate. A game
@@ -110,24 +110,24 @@ public partial class company : MonoBehaviour
                 {
                     // A game enters only if it beats the current lowest. Equal values leave the
                     // list unchanged.
-                    if (gque[j].mearn > GameManager.GetComponent<Game>().Gamerevew10[0].revenue)
+                    if (gque[j].revew > GameManager.GetComponent<Game>().Gamerevew10[0].revew)
                     {
                         GameManager.GetComponent<Game>().Gamerevew10.RemoveAt(0);
 
                         GameManager.GetComponent<Game>().Gamerevew10.Add(new Game.TopTen(gque[j].name, gque[j].revew, gque[j].mearn, name, Calendar.yearzsq));
                         // The list is re-sorted ascending after each replacement, so element 0 is
                         // again the lowest for the next release.
-                        GameManager.GetComponent<Game>().Gamerevew10 = GameManager.GetComponent<Game>().Gamerevew10.OrderBy(x => x.revenue).ToList();
+                        GameManager.GetComponent<Game>().Gamerevew10 = GameManager.GetComponent<Game>().Gamerevew10.OrderBy(x => x.revew).ToList();
                     }
 
-                    // The review list uses the same rule as the revenue list: replace the lowest
+                    // The revenue list uses the same rule as the review list: replace the lowest
                     // only when strictly higher.
-                    if (gque[j].revew > GameManager.GetComponent<Game>().Gamerevenue10[0].revew)
+                    if (gque[j].mearn > GameManager.GetComponent<Game>().Gamerevenue10[0].revenue)
                     {
                         GameManager.GetComponent<Game>().Gamerevenue10.RemoveAt(0);
 
                         GameManager.GetComponent<Game>().Gamerevenue10.Add(new Game.TopTen(gque[j].name, gque[j].revew, gque[j].mearn, name, Calendar.yearzsq));
-                        GameManager.GetComponent<Game>().Gamerevenue10 = GameManager.GetComponent<Game>().Gamerevenue10.OrderBy(x => x.revew).ToList();
+                        GameManager.GetComponent<Game>().Gamerevenue10 = GameManager.GetComponent<Game>().Gamerevenue10.OrderBy(x => x.revenue).ToList();
                     }
                 }
                 else
@@ -732,6 +732,7 @@ public partial class company : MonoBehaviour
 
                 // Runs after the genre totals are updated, so it sees this release.
                 AvgChkr();
+                j = -1;                         //scan the queue again from the start for other games due this week
             }
 
         }
@@ -764,14 +765,14 @@ public partial class company : MonoBehaviour
             {
                 Cstaff.SetActive(true);
                 Cstaff.GetComponentInChildren<Text>().text = gameObject.name + NStaff[UnityEngine.Random.Range(0, NStaff.Count)];
-                NewsContentCompany[4] = gameObject.name + " staff quality is now decreased to " + cstaff / 10f + "/10.";
+                NewsContentCompany[4] = gameObject.name + " staff quality is now increased to " + cstaff / 10f + "/10.";
             }
 
             if (stf > cstaff)
             {
                 Cstaff.SetActive(true);
                 Cstaff.GetComponentInChildren<Text>().text = gameObject.name + NStaff[UnityEngine.Random.Range(0, NStaff.Count)];
-                NewsContentCompany[4] = gameObject.name + " staff quality is increased to  " + cstaff/10f+ "/10.";
+                NewsContentCompany[4] = gameObject.name + " staff quality is decreased to  " + cstaff/10f+ "/10.";
             }
 
             if (stf == cstaff)
@@ -788,14 +789,14 @@ public partial class company : MonoBehaviour
             {
                 CRep.SetActive(true);
                 CRep.GetComponentInChildren<Text>().text = gameObject.name + Nrep[UnityEngine.Random.Range(0, Nrep.Count)];
-                NewsContentCompany[6] = gameObject.name + " reputation in market now decreased to " + creputation + "/5.";
+                NewsContentCompany[6] = gameObject.name + " reputation in market now increased to " + creputation + "/5.";
             }
 
             if (rep > creputation)
             {
                 CRep.SetActive(true);
                 CRep.GetComponentInChildren<Text>().text = gameObject.name + Nrep[UnityEngine.Random.Range(0, Nrep.Count)];
-                NewsContentCompany[6] = gameObject.name + " reputation in market now increased to " + creputation + "/5.";
+                NewsContentCompany[6] = gameObject.name + " reputation in market now decreased to " + creputation + "/5.";
             }
 
             if (rep == creputation)
@@ -812,14 +813,14 @@ public partial class company : MonoBehaviour
             {
                 Cfan.SetActive(true);
                 Cfan.GetComponentInChildren<Text>().text = gameObject.name + Nfan[UnityEngine.Random.Range(0, Nfan.Count)];
-                NewsContentCompany[5] = gameObject.name + " fan support is now decreased to " + cfrating + "/5.";
+                NewsContentCompany[5] = gameObject.name + " fan support is now increased to " + cfrating + "/5.";
             }
 
             if (frate > cfrating)
             {
                 Cfan.SetActive(true);
                 Cfan.GetComponentInChildren<Text>().text = gameObject.name + Nfan[UnityEngine.Random.Range(0, Nfan.Count)];
-                NewsContentCompany[5] = gameObject.name + " fan support is now increased to " + cfrating + "/5.";
+                NewsContentCompany[5] = gameObject.name + " fan support is now decreased to " + cfrating + "/5.";
             }
 
             // The snapshot must be refreshed after all three comparisons. Refreshing it earlier

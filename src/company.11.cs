@@ -11,7 +11,7 @@ public partial class company : MonoBehaviour {
 	void SellIp (){
 		if (gselllist.Count >= 5) {
 			if (person == personality.Chillout) {
-				tosellip = UnityEngine.Random.value > 8.0f;
+				tosellip = UnityEngine.Random.value > 0.8f;
 				if (tosellip) {
 					// The lowest review score comes first, then the first title that matches it.
 					// If several titles tie, the one earliest in the list is the one offered.
@@ -27,12 +27,11 @@ public partial class company : MonoBehaviour {
 					NewsContentCompany [11] = gameObject.name + "decides to sell " + gselllist [gbm].name + " ip.";
 					gtrader.Add (gselllist [gbm]);
 					gselllist.RemoveAt (gbm);
-					gtrader.Add (gselllist [gbm]);
 				}
 			}
 
 			if (person == personality.Growth) {
-				tosellip = UnityEngine.Random.value > 6.0f;
+				tosellip = UnityEngine.Random.value > 0.6f;
 				if (tosellip) {
 					balakant = gselllist.Select (p => p.revew).Min ();
 					gbm = gselllist.FindIndex (k => k.revew == balakant);
@@ -42,12 +41,11 @@ public partial class company : MonoBehaviour {
 					NewsContentCompany [11] = gameObject.name + "decides to sell " + gselllist [gbm].name + " ip.";
 					gtrader.Add (gselllist [gbm]);
 					gselllist.RemoveAt (gbm);
-					gtrader.Add (gselllist [gbm]);
 				}
 			}
 
 			if (person == personality.Steady) {
-				tosellip = UnityEngine.Random.value > 7.0f;
+				tosellip = UnityEngine.Random.value > 0.7f;
 				if (tosellip) {
 					balakant = gselllist.Select (p => p.revew).Min ();
 					gbm = gselllist.FindIndex (k => k.revew == balakant);
@@ -57,12 +55,11 @@ public partial class company : MonoBehaviour {
 					NewsContentCompany [11] = gameObject.name + "decides to sell " +gselllist [gbm].name + " ip.";
 					gtrader.Add (gselllist [gbm]);
 					gselllist.RemoveAt (gbm);
-					gtrader.Add (gselllist [gbm]);
 				}
 			}
 
 			if (person == personality.Destructive) {
-				tosellip = UnityEngine.Random.value > 6.0f;
+				tosellip = UnityEngine.Random.value > 0.6f;
 				if (tosellip) {
 					balakant = gselllist.Select (p => p.revew).Min ();
 					gbm = gselllist.FindIndex (k => k.revew == balakant);

@@ -465,6 +465,7 @@ public partial class company : MonoBehaviour
 		{
 			gselllist = gselllist.OrderBy((companyasset x) => x.revew).ToList();
 			weekfind++;
+			product = 0;
 			nameanddatesetter();
 			CompanyCalendar2();
 			WeekCheckFrst();
@@ -481,6 +482,7 @@ public partial class company : MonoBehaviour
 				NewsContentCompany[14] = base.gameObject.name + " has announced that " + gselllist[product].name + " will launch in " + nama + ".";
 				CompanyCalendar();
 				gselllist[product].compechk = compechk;
+				gselllist[product].calendardate = compechk;
 				// The title is queued first and removed from gselllist at the end. Until then,
 				// product has to keep pointing at the same element.
 				gque.Add(gselllist[product]);

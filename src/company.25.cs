@@ -179,7 +179,7 @@ public partial class company : MonoBehaviour
             {
                 if (yaka > yaru)
                 {
-                    yaka += 1;
+                    yaru += 1;
                     camount += ltezadd;
                     main = 0f;
                 }
@@ -209,13 +209,12 @@ public partial class company : MonoBehaviour
 
 
 
-                // Calendar.itischanged is a shared static flag cleared here. Once one company
-                // consumes a week change, any other company reading it later in the same frame
-                // will not see it.
-                if (Calendar.itischanged)
+                // Each company keeps the week it last counted, so all five see every week change.
+                if (seenweek != Calendar.cweek)
                 {
                     crweek += 1;
-                    Calendar.itischanged = false;
+                    seenweek = Calendar.cweek;
+                    Recycler();
                 }
                 SChedular();
 
@@ -402,8 +401,7 @@ public partial class company : MonoBehaviour
     {
         Gameinfopanel.SetActive(true);
         comname.text = this.gameObject.name;
-        // This handler shows week3 rather than week13.
-        GameInfo.text = week3;
+        GameInfo.text = week13;
     }
     public void info14()
     {

@@ -387,7 +387,7 @@ public partial class company : MonoBehaviour
     
     private void updateprice()
     {
-        if (market.mymonth == true)
+        if (seenmonth != Calendar.smonth)
         {
             if (mymonthplus == 1 || mymonthplus ==11 || mymonthplus == 6)
             {
@@ -413,7 +413,7 @@ public partial class company : MonoBehaviour
             {
                 five1 = camount;
             }
-            market.mymonth = false;
+            seenmonth = Calendar.smonth;
             mymonthplus++;
             if (mymonthplus > 12)
             {

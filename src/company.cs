@@ -248,6 +248,7 @@ public partial class company : MonoBehaviour
     /// </summary>
     internal float roffer;
     private int crweek;
+    private int seenweek = 1, seenmonth;
     private int rpoint;
     public string Currentgame;
     public float one1;

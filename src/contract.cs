@@ -199,8 +199,8 @@ public class contract : MonoBehaviour {
         
     }
 	/// <summary>
-	/// Adds one generated offer per call. SHow reads Clist[changer], so at least changer+1 offers
-	/// must exist before SHow runs.
+	/// Adds one generated offer per call. SHow reads Clist[changer], so it runs only once that
+	/// offer exists.
 	/// </summary>
 	public void Contract(){
 		
@@ -231,6 +231,7 @@ public class contract : MonoBehaviour {
         cid++;
 		
 		Clist.Add (new ContractAdd (ctitlez, gfx, sound, design, diff, money, week,cid));
+		if (Clist.Count > changer)
 		SHow ();
 		
 		
@@ -632,10 +633,13 @@ public class contract : MonoBehaviour {
 						}
                                     }
 
+									if (!contraactwin)
+									{
 									ContractLost ();
 									Clossinfo.text = "Contract Lost to" + rivalz [leg].gameObject.name;
 									// Closes this slot until Generator runs again.
 									value1 = false;
+									}
 								}
 
 
@@ -680,9 +684,12 @@ public class contract : MonoBehaviour {
 
 							}
 
+                            if (!contraactwin)
+                            {
                             ContractLost ();
 							Clossinfo.text = "Contract Lost to"+ rivalz [lag].gameObject.name;
 							value1 = false;
+                            }
 							
 						}else{
 							ContractWin();
@@ -742,9 +749,12 @@ public class contract : MonoBehaviour {
 
 
 
+                                    if (!contraactwin)
+                                    {
                                     ContractLost();
                                     Clossinfo.text = "Contract Lost to " + rivalz[leg].gameObject.name;
                                     value2 = false;
+                                    }
                                 
                             }
                             else
@@ -788,9 +798,12 @@ public class contract : MonoBehaviour {
                                 }
 
                             }
+                            if (!contraactwin)
+                            {
                             ContractLost ();
 							Clossinfo.text = "Contract Lost to " + rivalz [lag].gameObject.name;
 							value2 = false;
+                            }
 							
 						}else{
 							ContractWin();
@@ -844,9 +857,12 @@ public class contract : MonoBehaviour {
                                         }
                                     }
                                 }
+                                if (!contraactwin)
+                                {
                                 ContractLost();
                                 Clossinfo.text = "Contract Lost to " + rivalz[leg].gameObject.name;
                                 value3 = false;
+                                }
 
                             }
                             else
@@ -889,9 +905,12 @@ public class contract : MonoBehaviour {
                                     }
                                 }
                             }
+                            if (!contraactwin)
+                            {
                             ContractLost ();
 							Clossinfo.text = "Contract Lost to " + rivalz [lag].gameObject.name;
 							value3 = false;
+                            }
 							
 						}else{
 							ContractWin();

@@ -259,7 +259,7 @@ public class market : MonoBehaviour {
 				toadd = UnityEngine.Random.Range (15000000, 30000000);
 			}
 
-			clist[a].mv = mhmoney + toadd;
+			clist[a].mv = clist[a].hmoney + toadd;
 			// Integer division by 100 gives the share price. For example, a market value of
 			// 45,000,000 gives a price of 450,000, which the table shows as "$450.0K".
 			clist [a].sprice = clist[a].mv / 100;
@@ -345,7 +345,7 @@ public class market : MonoBehaviour {
 				required = clist [a].rmoney - clist [a].hmoney;
 				if (required < 1) {
 					clist [a].ssell = 0;
-					clist [a].hmoney -= required;
+					clist [a].hmoney -= clist [a].rmoney;
 					clist [a].rmoney = 0;
 				}
 				// The company sells shares to investors to raise the shortfall. A required value

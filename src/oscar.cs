@@ -55,13 +55,11 @@ public class oscar : MonoBehaviour
     }
     
     
-    /// <summary>
-    /// Unlike the other awards, this writes only the announcer text, not the Best panel's label.
-    /// </summary>
     public void bbest()
     {
         int us = Emmy.Max(x => x.review);
         var go = Emmy.Where(u => u.review == us).ToList();
+        Best.GetComponentInChildren<Text>().text = go[k].name;
         Changer.text = "And Emmy for best game  goes to " + go[k].name + " from " + go[k].cnamz;
     }
     public void bworst()

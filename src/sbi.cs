@@ -816,11 +816,6 @@ public class sbi : MonoBehaviour
         // Integer division drops the remainder, so any debt under 9 gives zero interest.
         cloan = uloan / 9;
         Limiter();
-
-        if (iloan > 0)
-        {
-            money.Amount = -iloan / 11;
-        }
     }
 
     /// <summary>

@@ -27,12 +27,12 @@ static class Play
         };
         info.Environment["UNITY_PERSISTENT_DATA_PATH"] = saves;
         using var p = Process.Start(info);
+        var err = p.StandardError.ReadToEndAsync();
+        var output = p.StandardOutput.ReadToEndAsync();
         p.StandardInput.Write(session.Replace("\n    ", "\n").Trim() + "\nquit\n");
         p.StandardInput.Close();
-        var err = p.StandardError.ReadToEndAsync();
-        string output = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
-        return output + err.Result;
+        return output.Result + err.Result;
     }
 
     // The value that "show X" printed, the last time it did.

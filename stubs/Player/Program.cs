@@ -318,15 +318,15 @@ class Host
 
     static GameObject Find(string name)
     {
-        return GameObject.all.FirstOrDefault(g => g.name == name) ?? throw new Exception("no object " + name);
+        return GameObject.all.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? GameObject.all.FirstOrDefault(g => g.name == name) ?? throw new Exception("no object " + name);
     }
 
     // The clicked button becomes the selected object, as a real click makes it; a button the scene
-    // doesn't hold is made on a panel of its own.
+    // doesn't hold is made on a panel of its own. Where names repeat, the shown one is clicked.
     static void Select(string name)
     {
         if (name == null) return;
-        var obj = GameObject.all.FirstOrDefault(g => g.name == name);
+        var obj = GameObject.all.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? GameObject.all.FirstOrDefault(g => g.name == name);
         if (obj == null)
         {
             obj = NewObject(name);
@@ -351,12 +351,14 @@ class Host
         Guard(head, () => method.Invoke(method.IsStatic ? null : target, values));
     }
 
-    Component Target(string spec)
+    // "Object/GameObject" is the object itself, as a scene's OnClick can call its SetActive.
+    object Target(string spec)
     {
         int slash = spec.IndexOf('/');
+        if (slash >= 0 && spec.EndsWith("/GameObject")) return Find(spec.Substring(0, slash));
         if (slash >= 0) return Find(spec.Substring(0, slash)).GetComponent(TypeNamed(spec.Substring(slash + 1)));
         var type = TypeNamed(spec);
-        return (Component)scripts.FirstOrDefault(type.IsInstanceOfType) ?? throw new Exception("no " + spec + " in the scene");
+        return scripts.FirstOrDefault(type.IsInstanceOfType) ?? throw new Exception("no " + spec + " in the scene");
     }
 
     // What the screen shows at an object (its active state and its Text, Slider, InputField), or a
@@ -369,8 +371,8 @@ class Host
             var parts = new List<string> { what + (obj.activeInHierarchy ? " (active)" : " (inactive)") };
             var text = obj.GetComponentsInChildren<Text>().FirstOrDefault();
             if (text != null) parts.Add("text: " + text.text);
-            if (obj.GetComponent(typeof(Slider)) is Slider slider) parts.Add("value: " + slider.value.ToString(CultureInfo.InvariantCulture));
-            if (obj.GetComponent(typeof(InputField)) is InputField field) parts.Add("input: " + field.text);
+            if (obj.components.OfType<Slider>().FirstOrDefault() is Slider slider) parts.Add("value: " + slider.value.ToString(CultureInfo.InvariantCulture));
+            if (obj.components.OfType<InputField>().FirstOrDefault() is InputField field) parts.Add("input: " + field.text);
             return string.Join(" | ", parts);
         }
         var steps = what.Replace("[", ".[").Split('.');

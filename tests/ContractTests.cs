@@ -1,0 +1,71 @@
+using Xunit;
+
+// Contracts: the calendar's three monthly offers, bids against the five rival bidders, the work and the payout.
+public class ContractTests
+{
+    const string Found = @"
+        type Cname Pixel Forge
+        type Pname Ada
+        click Employee.founderface Face1
+        click Employee.AddFounder
+        click MainMenuAnim.startpanel
+        click Game.StartLocation Tokyo
+        run 30
+        press NewsClose
+    ";
+
+    [Fact]
+    public void ABidAboveTheRivalsLosesAndTheFloorBidWinsAndPays()
+    {
+        string output = Play.Run(Found + @"
+            show Contract/contract.Clist
+            click contract.cwindow Contracts
+            type mycost 5000
+            press BidB
+            press SubmitB
+            run 3
+            show ContractLost
+            press CloseLost
+            click contract.cwindow Contracts
+            show SubmitB
+            press NextOffer
+            type mycost 0
+            press BidB
+            show mycost
+            press SubmitB
+            run 3
+            show contract.contraactwin
+            show ContractLost
+            run 20
+            show money.contractmoney
+            show Game.Officez[0].subworking");
+        Assert.StartsWith("[3]", Play.Value(output, "Contract/contract.Clist"));
+        Assert.Contains("(inactive)", output.Split("show SubmitB")[1].Split('\n')[1]);
+        Assert.Contains("input: 500", Play.Value(output, "mycost"));
+        Assert.Equal("True", Play.Value(output, "contract.contraactwin"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "ContractLost"));
+        Assert.Equal("500", Play.Value(output, "money.contractmoney"));
+        Assert.Equal("False", Play.Value(output, "Game.Officez[0].subworking"));
+        Assert.Contains("ContractLost (active) | text: Contract Lost to", output);
+    }
+
+    [Fact]
+    public void OffersRenewAtTheMonthEvenWhileTheThirdOfferIsShown()
+    {
+        string output = Play.Run(Found + @"
+            click contract.cwindow Contracts
+            press NextOffer
+            press NextOffer
+            press NextOffer
+            show Contract/contract.changer
+            run 41
+            show Calendar.smonth
+            show Contract/contract.Clist
+            show Contract/contract.cid");
+        Assert.Equal("2", Play.Value(output, "Contract/contract.changer"));
+        Assert.Equal("3", Play.Value(output, "Calendar.smonth"));
+        Assert.StartsWith("[3]", Play.Value(output, "Contract/contract.Clist"));
+        Assert.Equal("6", Play.Value(output, "Contract/contract.cid"));
+        Assert.DoesNotContain("contract.SHow", output);
+    }
+}

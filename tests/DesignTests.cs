@@ -1,0 +1,211 @@
+using Xunit;
+
+// Job 4: designing a game on the concept form (Game.Pcontent) and starting its development.
+public class DesignTests
+{
+    // The studio founded as a player founds it; one frame lets the console makers launch.
+    public const string Found = @"
+        slide Leadership 10
+        click Employee.chk
+        slide TechnicalSkill 10
+        click Employee.chk
+        slide Creative 1
+        click Employee.chk
+        type Cname Pixel Forge
+        type Pname Ada
+        press Face2
+        press Found studio
+        press Tokyo
+        run 0.1
+        ";
+
+    // The form filled in (name, genre, sub-genre, topic, audience, scale, platform); the
+    // sub-genre is the argument.
+    public static string Form(string subgenre) => @"
+        click Game.Officeworkchk
+        type GameName Star Quest
+        click PcontentExit.IName
+        press Action
+        press SubGenre " + subgenre + @"
+        press Topic Fantasy
+        run 1
+        press Teen
+        press Small
+        press Msoft slot 1
+        press Msoft PC
+        ";
+
+    // Story and characters, then the start.
+    public const string Story = @"
+        press Next
+        press Story depth Deep
+        press Ending Happy
+        press World Imagined
+        press Gameplay Open
+        press Length Long
+        press Game depth Hardcore
+        press Story next
+        type CharName Kira
+        press Age Young
+        press Race Elf
+        press Persona Hero
+        press Outlook Good
+        press Start development
+        ";
+
+    [Fact]
+    public void ADesignedGameStartsDevelopmentInTheOfficeWithEveryChoice()
+    {
+        string output = Play.Run(Found + Form("3") + @"
+            show Cost
+            show Time
+            show Next/Button.interactable
+            show money.Amount
+            " + Story + @"
+            show money.Amount
+            show Game.Officez[0].working
+            show Game.Officez[0].ogname
+            show Game.Officez[0].oMainGener
+            show Game.Officez[0].oSubGener
+            show Game.Officez[0].otopicname
+            show Game.Officez[0].oscale
+            show Game.Officez[0].ogovrating
+            show Game.Officez[0].oConsoleName1
+            show Game.Officez[0].ogsdepth
+            show Game.Officez[0].ogcname
+            show Game.Officez[0].ogcrace
+            show Game.Officez[0].stopdev
+            show CharacterP
+            run 5
+            show Game.Officez[0].startdev");
+        Assert.Equal("text:  Cost: 10.0K", Play.Value(output, "Cost").Split('|')[1].Trim());
+        Assert.Contains("text: 4 months", Play.Value(output, "Time"));
+        Assert.Equal("True", Play.Value(output, "Next/Button.interactable"));
+        var money = System.Text.RegularExpressions.Regex.Matches(output, @"money.Amount = (-?\d+)");
+        Assert.Equal(10000, long.Parse(money[0].Groups[1].Value) - long.Parse(money[1].Groups[1].Value));
+        Assert.Equal("True", Play.Value(output, "Game.Officez[0].working"));
+        Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[0].ogname"));
+        Assert.Equal("Action", Play.Value(output, "Game.Officez[0].oMainGener"));
+        Assert.Equal("SubGenre 3", Play.Value(output, "Game.Officez[0].oSubGener"));
+        Assert.Equal("Fantasy", Play.Value(output, "Game.Officez[0].otopicname"));
+        Assert.Equal("Small", Play.Value(output, "Game.Officez[0].oscale"));
+        Assert.Equal("Teen", Play.Value(output, "Game.Officez[0].ogovrating"));
+        Assert.Equal("PC", Play.Value(output, "Game.Officez[0].oConsoleName1"));
+        Assert.Equal("Deep", Play.Value(output, "Game.Officez[0].ogsdepth"));
+        Assert.Equal("Kira", Play.Value(output, "Game.Officez[0].ogcname"));
+        Assert.Equal("Elf", Play.Value(output, "Game.Officez[0].ogcrace"));
+        Assert.Equal("140", Play.Value(output, "Game.Officez[0].stopdev"));
+        Assert.Contains("(inactive)", Play.Value(output, "CharacterP"));
+        Assert.True(Play.Number(output, "Game.Officez[0].startdev") > 4);
+    }
+
+    // A second game on other controls: the genre from the dropdown, a console in each platform
+    // slot, a Mature rating, and the Medium scale's cost looked at before Small is chosen.
+    [Fact]
+    public void ASecondDesignTakesTheDropdownGenreAndTwoConsoles()
+    {
+        string output = Play.Run(Found + @"
+            click Game.Officeworkchk
+            type GameName Sky Racer
+            click PcontentExit.IName
+            pick GenreDropdown 6
+            press SubGenre 18
+            press Topic Rhythm
+            run 1
+            press Audience
+            press Mature
+            press Medium
+            show Cost
+            show Time
+            press Small
+            press sony slot 1
+            press sony console
+            press Nintendo slot 2
+            press Nintendo console
+            show Platform1
+            show Platform2
+            " + Story + @"
+            show Game.Officez[0].working
+            show Game.Officez[0].oMainGener
+            show Game.Officez[0].oSubGener
+            show Game.Officez[0].otopicname
+            show Game.Officez[0].ogovrating
+            show Game.Officez[0].oscale
+            show Game.Officez[0].oConsoleName1
+            show Game.Officez[0].oConsoleName2");
+        Assert.Contains("Cost: 500.0K", Play.Value(output, "Cost"));
+        Assert.Contains("text: 1 year", Play.Value(output, "Time"));
+        Assert.Contains("text: sony", Play.Value(output, "Platform1"));
+        Assert.Contains("text: Nintendo", Play.Value(output, "Platform2"));
+        Assert.Equal("True", Play.Value(output, "Game.Officez[0].working"));
+        Assert.Equal("Sports", Play.Value(output, "Game.Officez[0].oMainGener"));
+        Assert.Equal("SubGenre 18", Play.Value(output, "Game.Officez[0].oSubGener"));
+        Assert.Equal("Rhythm", Play.Value(output, "Game.Officez[0].otopicname"));
+        Assert.Equal("Mature", Play.Value(output, "Game.Officez[0].ogovrating"));
+        Assert.Equal("Small", Play.Value(output, "Game.Officez[0].oscale"));
+        Assert.Equal("sony", Play.Value(output, "Game.Officez[0].oConsoleName1"));
+        Assert.Equal("Nintendo", Play.Value(output, "Game.Officez[0].oConsoleName2"));
+    }
+
+    // The form check: an empty name keeps Next disabled (and pressing it does nothing); after the
+    // form is closed and opened again, a sub-genre not chosen again keeps Next disabled too.
+    [Fact]
+    public void TheFormCheckKeepsNextDisabledUntilEveryFieldIsChosen()
+    {
+        string output = Play.Run(Found + @"
+            click Game.Officeworkchk
+            type GameName
+            click PcontentExit.IName
+            press Action
+            press SubGenre 3
+            press Topic Fantasy
+            press Teen
+            press Small
+            press Msoft slot 1
+            press Msoft PC
+            show Next/Button.interactable
+            press Next
+            show StoryP
+            type GameName Star Quest
+            click PcontentExit.IName
+            click PcontentExit.allchk
+            show Next/Button.interactable
+            press Close form
+            show Pcontent
+            show SubGenre
+            click Game.Officeworkchk
+            type GameName Star Quest
+            click PcontentExit.IName
+            pick GenreDropdown 0
+            press Topic Fantasy
+            press Audience
+            press Teen
+            press Small
+            press Msoft slot 1
+            press Msoft PC
+            show Next/Button.interactable");
+        var shown = System.Text.RegularExpressions.Regex.Matches(output, @"Next/Button.interactable = (\w+)");
+        Assert.Equal("False", shown[0].Groups[1].Value);
+        Assert.Contains("(inactive)", Play.Value(output, "StoryP"));
+        Assert.Equal("True", shown[1].Groups[1].Value);
+        Assert.Contains("(inactive)", Play.Value(output, "Pcontent"));
+        Assert.Contains("text: SubGenre", Play.Value(output, "SubGenre"));
+        Assert.Equal("False", shown[2].Groups[1].Value);
+    }
+
+    // Only an idle office can start a game: a second design while the first is in development
+    // shows the message and leaves the form closed.
+    [Fact]
+    public void ABusyOfficeCannotStartAnotherGame()
+    {
+        string output = Play.Run(Found + Form("3") + Story + @"
+            run 2
+            click Game.Officeworkchk
+            show Pcontent
+            show GameDevPanel
+            show Game.Officez[0].ogname");
+        Assert.Contains("(inactive)", Play.Value(output, "Pcontent"));
+        Assert.Contains("The Studio is already working on the project.", Play.Value(output, "GameDevPanel"));
+        Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[0].ogname"));
+    }
+}

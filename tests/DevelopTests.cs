@@ -1,0 +1,212 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Job 5: developing the designed game: the phase panels rate the sliders per sub-genre, the
+// office keeps the ratings, the testers' feedback, the end of development and the review.
+public class DevelopTests
+{
+    // From the start of development to the pre-production panel: the month's newspaper first.
+    const string ToPreProduction = @"
+        run 30
+        press NewsClose
+        run 30
+        ";
+
+    // The rest of development with the given slider positions: story, gameplay; content, level,
+    // world; graphics, sound; AI, UI. Month changes open the newspaper; the awards in month 3 are
+    // held only if there are entries (their buttons do nothing otherwise).
+    static string Develop(int story, int gameplay, int content, int level, int world, int graphics, int sound, int ai, int ui) => $@"
+        show PreProdPanel
+        show Game.game_state.gstate
+        slide StorySlider {story}
+        slide GameplaySlider {gameplay}
+        run 0.2
+        press PreProd done
+        run 35
+        show Production panel 1
+        show Game.game_state.gstate
+        slide ContentSlider {content}
+        slide LevelSlider {level}
+        slide WorldSlider {world}
+        run 0.2
+        press Production 1 done
+        run 5
+        show Game.game_state.gstate
+        press NewsClose
+        run 12
+        press AwardNext1
+        press AwardNext2
+        press AwardNext3
+        press AwardNext4
+        press AwardNext5
+        press AwardNext6
+        run 30
+        show Production panel 2
+        slide GraphicsSlider {graphics}
+        slide SoundSlider {sound}
+        run 0.2
+        press Production 2 done
+        run 20
+        press NewsClose
+        run 30
+        show Production panel 3
+        slide AISlider {ai}
+        slide UISlider {ui}
+        run 0.2
+        press Production 3 done
+        run 20
+        show FeedbackPanel
+        press Close feedback
+        run 10
+        press NewsClose
+        run 30
+        ";
+
+    static string Session(string subgenre, string develop) =>
+        DesignTests.Found + DesignTests.Form(subgenre) + DesignTests.Story + ToPreProduction + develop;
+
+    const string Ratings = @"
+        show Game.Officez[0].rstory
+        show Game.Officez[0].rgplay
+        show Game.Officez[0].rcontent
+        show Game.Officez[0].rlevel
+        show Game.Officez[0].rworld
+        show Game.Officez[0].rgrafik
+        show Game.Officez[0].rsound
+        show Game.Officez[0].rai
+        show Game.Officez[0].rui
+        ";
+
+    [Fact]
+    public void DevelopmentOpensEachPanelInTurnKeepsTheRatingsAndEndsInBugFixing()
+    {
+        string output = Play.Run(Session("3", Develop(7, 8, 6, 6, 6, 6, 6, 6, 6)) + Ratings + @"
+            show Game.Officez[0].working
+            show Game.Officez[0].Testing
+            show Game.Officez[0].obugs
+            show Game.Officez[0].oreview
+            show Review.revew
+            show FinishB
+            show oscar.ptym");
+        Assert.Contains("PreProdPanel (active)", output);
+        Assert.Contains("Production panel 1 (active)", output);
+        Assert.Contains("Production panel 2 (active)", output);
+        Assert.Contains("Production panel 3 (active)", output);
+        var phases = Regex.Matches(output, @"gstate = (\w+)");
+        Assert.Equal("PreProduction", phases[0].Groups[1].Value);
+        Assert.Equal("Production", phases[1].Groups[1].Value);
+        // The phase stays shown while development goes on after the panel.
+        Assert.Equal("Production", phases[2].Groups[1].Value);
+        // Sub-genre 3's tables at these positions.
+        Assert.Equal(3, Play.Number(output, "Game.Officez[0].rstory"));
+        Assert.Equal(3, Play.Number(output, "Game.Officez[0].rgplay"));
+        Assert.Equal(2, Play.Number(output, "Game.Officez[0].rcontent"));
+        Assert.Equal(3, Play.Number(output, "Game.Officez[0].rgrafik"));
+        Assert.Equal(2, Play.Number(output, "Game.Officez[0].rui"));
+        // The testers rate the game as the critics will.
+        Assert.Matches(@"Expected review \d+/100", output);
+        Assert.Equal("False", Play.Value(output, "Game.Officez[0].working"));
+        Assert.Equal("True", Play.Value(output, "Game.Officez[0].Testing"));
+        Assert.Equal(0, Play.Number(output, "Game.Officez[0].obugs"));
+        Assert.Contains("FinishB (active)", output);
+        Assert.Equal("False", Play.Value(output, "oscar.ptym"));
+        Assert.Equal(Play.Number(output, "Game.Officez[0].oreview"), Play.Number(output, "Review.revew"));
+        Assert.InRange(Play.Number(output, "Review.revew"), 1, 100);
+    }
+
+    // Offices 3 to 6 (Officez[2..5]) open the production stage at otime2 with production panel 1,
+    // as the first two do, and its ratings go to that office.
+    [Fact]
+    public void AThirdOfficeOpensProductionPanelOneAtItsProductionStage()
+    {
+        string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
+        System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
+        string output = Play.Run(DesignTests.Found + @"
+            click money.mload
+            click MainMenuAnim.opnoffy
+            press New office
+            press Paris
+            press Open office
+            press New office
+            press London
+            press Open office
+            click Game.officestatus 2
+            click Game.switchoffice
+            click Employee.Empgeneration
+            click Employee.EmpHire
+            " + DesignTests.Form("3") + DesignTests.Story + ToPreProduction + @"
+            show PreProdPanel
+            press PreProd done
+            run 35
+            show Production panel 1
+            show Production panel 2
+            show Game.game_state.gstate
+            slide ContentSlider 9
+            run 0.2
+            press Production 1 done
+            show Game.Officez[2].ogname
+            show Game.Officez[2].rcontent", saves);
+        Assert.Contains("PreProdPanel (active)", output);
+        Assert.StartsWith("(active)", Play.Value(output, "Production panel 1"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Production panel 2"));
+        Assert.Equal("Production", Play.Value(output, "Game.game_state.gstate"));
+        Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[2].ogname"));
+        Assert.Equal(4, Play.Number(output, "Game.Officez[2].rcontent"));
+    }
+
+    // Issue 4: the sub-genre picked on the form sets the tables the sliders are rated against.
+    [Fact]
+    public void TwoSubGenresRateTheSameSliderPositionDifferently()
+    {
+        const string PreProduction = @"
+            slide StorySlider 1
+            slide GameplaySlider 1
+            run 0.2
+            press PreProd done
+            show subgnr.Gnrno
+            show Game.Officez[0].rstory
+            show Game.Officez[0].rgplay";
+        string three = Play.Run(Session("3", PreProduction));
+        string eighteen = Play.Run(Session("18", PreProduction));
+        Assert.Equal(3, Play.Number(three, "subgnr.Gnrno"));
+        Assert.Equal(18, Play.Number(eighteen, "subgnr.Gnrno"));
+        Assert.Equal(1, Play.Number(three, "Game.Officez[0].rstory"));
+        Assert.Equal(5, Play.Number(eighteen, "Game.Officez[0].rstory"));
+    }
+
+    // Issue 5: good and poor slider choices give different reviews, and at release (Finish) the
+    // studio's reputation and the fans' faith follow the review.
+    [Fact]
+    public void GoodAndPoorSliderChoicesGetDifferentReviewsAndReputation()
+    {
+        const string Release = @"
+            show Review.revew
+            show CReputation.RvewRep
+            press FinishB
+            show Review.revew
+            show CReputation.RvewRep
+            show Game.objectPlot[0].gamename
+            show Game.objectPlot[0].gamereview
+            show Calendar.cweek
+            click Game.OnClkRelease 22
+            run 6
+            press NewsClose
+            run 10
+            show Game.objectsales
+            show fanatic.fanfaith";
+        // Sub-genre 3's best positions (each rated at the top: 5 or 4), and its worst.
+        string good = Play.Run(Session("3", Develop(5, 9, 9, 10, 10, 10, 9, 7, 5)) + Ratings + Release);
+        string poor = Play.Run(Session("3", Develop(1, 1, 1, 1, 1, 1, 1, 1, 1)) + Ratings + Release);
+        int goodReview = (int)Play.Number(good, "Review.revew"), poorReview = (int)Play.Number(poor, "Review.revew");
+        Assert.True(goodReview >= poorReview + 30);
+        Assert.True(Play.Number(good, "CReputation.RvewRep") > Play.Number(poor, "CReputation.RvewRep"));
+        Assert.Equal("Star Quest", Play.Value(good, "Game.objectPlot[0].gamename"));
+        Assert.Equal(goodReview, Play.Number(good, "Game.objectPlot[0].gamereview"));
+        // Released the next week, the game's fans follow its review.
+        Assert.Equal(21, Play.Number(good, "Calendar.cweek"));
+        Assert.StartsWith("[1]", Play.Value(good, "Game.objectsales"));
+        Assert.True(Play.Number(good, "fanatic.fanfaith") > 0);
+        // A poor review's negative faith is held at 0 by fanatic.
+        Assert.Equal(0, Play.Number(poor, "fanatic.fanfaith"));
+    }
+}

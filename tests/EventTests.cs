@@ -1,0 +1,135 @@
+using Xunit;
+
+// The yearly events the calendar opens (awards show in month 3, trade show in month 6) and the monthly newspaper.
+public class EventTests
+{
+    const string Found = @"
+        type Cname Pixel Forge
+        type Pname Ada
+        click Employee.founderface Face1
+        click Employee.AddFounder
+        click MainMenuAnim.startpanel
+        click Game.StartLocation Tokyo
+        run 30
+        press NewsClose
+        run 41
+        press NewsClose
+        run 12
+    ";
+
+    const string Awards = @"
+        press AwardNext1
+        show Best graphics
+        press AwardNext2
+        press AwardNext3
+        press AwardNext4
+        show Worst game
+        press AwardNext5
+        show Best game
+        show Awards announcer
+        press AwardNext6
+    ";
+
+    [Fact]
+    public void TheAwardsShowOpensInMonthThreeNamesEachWinnerAndEnds()
+    {
+        string output = Play.Run(Found + @"
+            show Calendar.iweek
+            show Awards
+            show oscar.ptym
+            " + Awards + @"
+            show Awards
+            show oscar.Emmy
+            run 10
+            show Awards
+            show Calendar.iweek");
+        Assert.Contains("> show Awards\nAwards (active)", output);
+        Assert.Contains("oscar.ptym = True", output);
+        Assert.DoesNotContain("| text: And the award goes to", Play.Value(output, "Best graphics"));
+        Assert.DoesNotContain("| text: And the award goes to", Play.Value(output, "Worst game"));
+        string best = Play.Value(output, "Best game");
+        Assert.DoesNotContain("| text: And the award goes to", best);
+        Assert.Contains("best game  goes to " + best.Split("text: ")[1].Trim(), Play.Value(output, "Awards announcer"));
+        Assert.StartsWith("[0]", Play.Value(output, "oscar.Emmy"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Awards"));
+        Assert.Equal("3", Play.Value(output, "Calendar.iweek"));
+    }
+
+    [Fact]
+    public void TheTradeShowOpensInMonthSixRefusesATooDearBoothAndSellsASmallOne()
+    {
+        string output = Play.Run(Found + Awards + @"
+            run 35
+            press NewsClose
+            run 41
+            press NewsClose
+            run 41
+            press NewsClose
+            run 12
+            show Calendar.smonth
+            show convention
+            show oscar.ptym
+            press LargeBooth
+            show BoothYes
+            show BoothNo
+            press BoothNo
+            press SmallBooth
+            show Booth confirm
+            press BoothYes
+            show convention
+            show money.Amount
+            show Calendar.iweek
+            run 10
+            show convention");
+        Assert.Equal("6", Play.Value(output, "Calendar.smonth"));
+        Assert.Contains("> show convention\nconvention (active)", output);
+        Assert.Contains("oscar.ptym = True", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "BoothYes"));
+        Assert.Contains("text: Ok", Play.Value(output, "BoothNo"));
+        Assert.Contains("$10000", Play.Value(output, "Booth confirm"));
+        Assert.Equal("30000", Play.Value(output, "money.Amount"));
+        Assert.Equal("4", Play.Value(output, "Calendar.iweek"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "convention"));
+    }
+
+    [Fact]
+    public void TheNewspaperOpensEachMonthPausesShowsHeadlinesAndCloses()
+    {
+        string output = Play.Run(@"
+            type Cname Pixel Forge
+            type Pname Ada
+            click Employee.founderface Face1
+            click Employee.AddFounder
+            click MainMenuAnim.startpanel
+            click Game.StartLocation Tokyo
+            run 30
+            show Newspaper
+            show oscar.ptym
+            show News shares count
+            run 10
+            show Calendar.iweek
+            click NewsPaper.OPenstock
+            press 114
+            show News summary
+            press 113
+            show sony/platformz.NewsContentPlatform[5]
+            show News summary
+            click NewsPaper.Cstock
+            show News shares
+            press NewsClose
+            show 114
+            show oscar.ptym
+            run 10
+            show Calendar.iweek");
+        Assert.StartsWith("(active)", Play.Value(output, "Newspaper"));
+        Assert.Contains("> show oscar.ptym\noscar.ptym = True", output);
+        Assert.NotEqual("0", Play.Value(output, "News shares count").Split("text: ")[1]);
+        Assert.Contains("Calendar.iweek = 1", output);
+        Assert.Contains("Orion", output.Split("> press 114")[1].Split("> press 113")[0]);
+        Assert.EndsWith("text: " + Play.Value(output, "sony/platformz.NewsContentPlatform[5]"), Play.Value(output, "News summary"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "News shares"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "114"));
+        Assert.Equal("False", Play.Value(output, "oscar.ptym"));
+        Assert.Equal("2", Play.Value(output, "Calendar.iweek"));
+    }
+}

@@ -1,0 +1,134 @@
+using System.IO;
+using Xunit;
+
+public class OfficeTests
+{
+    // The founded studio with a saved amount of money loaded, as a loaded game would have it.
+    static string PlayWithMoney(long amount, string session)
+    {
+        string saves = Directory.CreateTempSubdirectory("studio").FullName;
+        File.WriteAllText(Path.Combine(saves, "msave.tgp"), "{\"Amount\": " + amount + ", \"Amount1\": " + amount + "}");
+        return Play.Run(StartTests.Found + "\nclick money.mload\n" + session, saves);
+    }
+
+    const string OpenParis = @"
+        click MainMenuAnim.opnoffy
+        press New office
+        press Paris
+        show Game.purchasetxt.text
+        press Open office";
+
+    [Fact]
+    public void ANewOfficeInACityCostsTenMillion()
+    {
+        string output = PlayWithMoney(25000000, OpenParis + @"
+            show Officep
+            show OfficeDebug
+            show money.Amount
+            show Game.Officez[1].Ispurchased
+            show Game.Officez[1].Location
+            show Game.Officez[1].officeregion
+            show Game.Officez[1].OfficeShow
+            show Game.regions[5]
+            show Game.officeobjects1");
+        Assert.Equal("Are you sure you want to open office in Paris for  $ 10 Million", Play.Value(output, "Game.purchasetxt.text"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Officep"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "OfficeDebug"));
+        Assert.Equal("15000000", Play.Value(output, "money.Amount"));
+        Assert.Equal("True", Play.Value(output, "Game.Officez[1].Ispurchased"));
+        Assert.Equal("Paris", Play.Value(output, "Game.Officez[1].Location"));
+        Assert.Equal("France", Play.Value(output, "Game.Officez[1].officeregion"));
+        Assert.Equal("office 2", Play.Value(output, "Game.Officez[1].OfficeShow"));
+        Assert.Equal("Paris (inactive)", Play.Value(output, "Game.regions[5]"));
+        Assert.StartsWith("[4] office 3", Play.Value(output, "Game.officeobjects1"));
+    }
+
+    [Fact]
+    public void WithoutTenMillionOrWithSixOfficesNoCityCanBeChosen()
+    {
+        string poor = Play.Run(StartTests.Found + OpenParis + @"
+            show Game.GameDevText.text
+            show OfficeDebug
+            show Game.Officez[1].Ispurchased");
+        Assert.Equal("You at least 10million to open a new office.", Play.Value(poor, "Game.GameDevText.text"));
+        Assert.StartsWith("(inactive)", Play.Value(poor, "OfficeDebug"));
+        Assert.Equal("False", Play.Value(poor, "Game.Officez[1].Ispurchased"));
+
+        string six = PlayWithMoney(60000000, OpenParis + @"
+            press London
+            press Open office
+            press Berlin
+            press Open office
+            press Toronto
+            press Open office
+            press Beijing
+            press Open office
+            show Game.GameDevText.text
+            press Mumbai
+            show OfficeDebug
+            show money.Amount");
+        Assert.Equal("You can't open more than six office.", Play.Value(six, "Game.GameDevText.text"));
+        Assert.StartsWith("(inactive)", Play.Value(six, "OfficeDebug"));
+        Assert.Equal("10000000", Play.Value(six, "money.Amount"));
+    }
+
+    [Fact]
+    public void SwitchingOfficeShowsThatOffice()
+    {
+        string output = PlayWithMoney(25000000, OpenParis + @"
+            click Game.PauseIt
+            click Game.officestatus 1
+            click Game.switchoffice
+            show office 1
+            show office 2
+            show Game.officeno
+            show oscar.ptym");
+        Assert.StartsWith("(inactive)", Play.Value(output, "office 1"));
+        Assert.StartsWith("(active)", Play.Value(output, "office 2"));
+        Assert.Equal("1", Play.Value(output, "Game.officeno"));
+        Assert.Equal("False", Play.Value(output, "oscar.ptym"));
+    }
+
+    [Fact]
+    public void StatusBonusSettingsAndClosingAnOffice()
+    {
+        string output = PlayWithMoney(25000000, OpenParis + @"
+            click Game.officestatus 0
+            show Ofystatus
+            show Game.textofylocation.text
+            show Game.textofystatus.text
+            show Game.textofyetotal.text
+            click Game.OfyGiveBonus 2000
+            show money.Amount
+            show Employee.myemp[0].SatisfictionLvL
+            click Game.offysettingOpen
+            show officeclose
+            click Game.officestatus 1
+            click Game.offysettingOpen
+            show officeclose
+            click Game.officeclosez officeclose
+            show OffysettingP
+            show Game.Officez[1].Ispurchased
+            show Game.regions[5]
+            show Game.officeobjects1
+            click Game.OffystatusClosed
+            show Office status 0
+            show Office status 1");
+        Assert.Contains("Ofystatus (active)", output);
+        Assert.Contains("Game.textofylocation.text = Tokyo", output);
+        Assert.Equal("Not Working", Play.Value(output, "Game.textofystatus.text"));
+        Assert.Equal("1/20", Play.Value(output, "Game.textofyetotal.text"));
+        // A 2000 bonus raises the satisfaction of the office's staff by 2.
+        Assert.Equal("14998000", Play.Value(output, "money.Amount"));
+        Assert.Equal("7", Play.Value(output, "Employee.myemp[0].SatisfictionLvL"));
+        // The first office can't be closed; the others can.
+        Assert.Contains("officeclose (inactive)", output);
+        Assert.Contains("officeclose (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "OffysettingP"));
+        Assert.Equal("False", Play.Value(output, "Game.Officez[1].Ispurchased"));
+        Assert.Equal("Paris (active)", Play.Value(output, "Game.regions[5]"));
+        Assert.EndsWith("office 2 (inactive)", Play.Value(output, "Game.officeobjects1"));
+        Assert.StartsWith("(active)", Play.Value(output, "Office status 0"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Office status 1"));
+    }
+}

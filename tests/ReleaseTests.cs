@@ -1,0 +1,222 @@
+using System.Linq;
+using Xunit;
+
+// Sessions for the release, sales and follow-up jobs: found the studio, design and develop a game
+// to its end, release it. The clock is run in short steps, each followed by what a player clicks
+// when a month's newspaper or a show pauses the game (these buttons do nothing otherwise).
+public static class Studio
+{
+    public const string Found = @"
+        slide Leadership 10
+        click Employee.chk
+        slide TechnicalSkill 10
+        click Employee.chk
+        slide Creative 1
+        click Employee.chk
+        type Cname Pixel Forge
+        type Pname Ada
+        press Face2
+        press Found studio
+        press Tokyo
+        run 0.1
+        ";
+
+    // About n seconds of play.
+    public static string Run(int seconds) => string.Concat(Enumerable.Repeat(@"
+        run 2
+        press NewsClose
+        press ExitBooth
+        press AwardNext1
+        press AwardNext2
+        press AwardNext3
+        press AwardNext4
+        press AwardNext5
+        press AwardNext6", seconds / 2)) + "\n";
+
+    public static string Design(string name, string genre, string scale) => @"
+        click Game.Officeworkchk
+        type GameName " + name + @"
+        click PcontentExit.IName
+        press Genre
+        press " + genre + @"
+        press SubGenre
+        press SubGenre 3
+        press Topic
+        press Topic Fantasy
+        run 1
+        press Audience
+        press Teen
+        press Scale
+        press " + scale + @"
+        press Msoft slot 1
+        press Msoft PC
+        press Next
+        press Story depth Deep
+        press Ending Happy
+        press World Imagined
+        press Gameplay Open
+        press Length Long
+        press Game depth Hardcore
+        press Story next
+        type CharName Kira
+        press Age Young
+        press Race Elf
+        press Persona Hero
+        press Outlook Good
+        press Start development
+        ";
+
+    // The phases' sliders, each set once its panel is open (waits in seconds of development: a
+    // Small game's phases open at 25, 55, 85 and 120 s, a Large game's at 40, 200, 330 and 500 s),
+    // then the testers' feedback and bug fixing, until FinishB shows.
+    public static string Develop(bool large = false)
+    {
+        int[] w = large ? new[] { 50, 160, 140, 180, 230, 120 } : new[] { 30, 30, 35, 40, 25, 60 };
+        return Run(w[0]) + @"
+            slide StorySlider 7
+            slide GameplaySlider 8
+            run 0.2
+            press PreProd done
+            " + Run(w[1]) + @"
+            slide ContentSlider 6
+            slide LevelSlider 6
+            slide WorldSlider 6
+            run 0.2
+            press Production 1 done
+            " + Run(w[2]) + @"
+            slide GraphicsSlider 6
+            slide SoundSlider 6
+            run 0.2
+            press Production 2 done
+            " + Run(w[3]) + @"
+            slide AISlider 6
+            slide UISlider 6
+            run 0.2
+            press Production 3 done
+            " + Run(w[4]) + @"
+            press Close feedback
+            " + Run(w[5]);
+    }
+
+    // Advertising style, Finish, then the release week picked on the calendar (week buttons "1".."59").
+    public static string Release(int week, string style = "None") => @"
+        press " + style + @"
+        press FinishB
+        click Game.Showdelay
+        click Game.SequelBttonINfo Pick 1
+        click Game.OnClkRelease " + week + "\n";
+
+    // An Adventure game (Small: development ends in week 26), released in week 33.
+    public static readonly string Released = Found + Design("Star Quest", "Adventure", "Small") + Develop() + Release(33);
+}
+
+// Job: release and sell (release week, advertising, weekly sales, hype, fans, close-out, top tens, history).
+public class ReleaseTests
+{
+    [Fact]
+    public void AReleasedGameSellsWeeklyThenClosesOutIntoFansTopTenAndHistory()
+    {
+        string output = Play.Run(Studio.Released + @"
+            show GameDevText
+            show 33
+            show Game.objecttogosales
+            " + Studio.Run(80) + @"
+            show Game.objectsales
+            show Game.objectsales[0].unitsold
+            show Game.objectsales[0].income
+            show Sellinfo
+            click Game.Closesellinfo
+            show Sellinfo
+            " + Studio.Run(200) + @"
+            show Game.objectsales
+            show Game.objectsq[0].gamename
+            show GameDevText
+            show fanatic.fadv
+            show Game.Myrevew10
+            click Game.MyGameRevew
+            show Top 10 name
+            click Game.GDShow
+            click Game.SequelBttonINfo Pick 1
+            show mpname
+            show unitsold");
+        Assert.Contains("Announced Star Quest To Be Realeased", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
+        Assert.Contains("text: Pixel Forge", Play.Value(output, "33"));
+        Assert.Contains("Game.objectsales = [1]", output);
+        Assert.True(Play.Number(output, "Game.objectsales[0].unitsold") > 0);
+        Assert.True(Play.Number(output, "Game.objectsales[0].income") > 0);
+        Assert.Contains("Sellinfo (active)", output);
+        Assert.StartsWith("(inactive)", output.Split('\n').Where(l => l.StartsWith("Sellinfo (")).ElementAt(1).Substring(9));
+        // Closed out: off the sales list, its fans credited to its genre, in the studio's top ten and history.
+        Assert.Equal("[0]", Play.Value(output, "Game.objectsales"));
+        Assert.Contains("Star Quest Sold", Play.Value(output, "GameDevText"));
+        Assert.True(Play.Number(output, "fanatic.fadv") > 0);
+        Assert.StartsWith("[1]", Play.Value(output, "Game.Myrevew10"));
+        Assert.Contains("text: Star Quest", Play.Value(output, "Top 10 name"));
+        Assert.Contains("Name:~ Star Quest", Play.Value(output, "mpname"));
+        Assert.Contains("Unit Sold:~", Play.Value(output, "unitsold"));
+    }
+
+    [Fact]
+    public void ChangingTheReleaseDateFreesTheOldWeekAndTakesTheNewOne()
+    {
+        string output = Play.Run(Studio.Released + @"
+            click Game.ChangeDate
+            click Game.SequelBttonINfo Pick 1
+            click Game.OnClkRelease 40
+            show 33
+            show 40
+            show Game.objecttogosales
+            show Game.objecttogosales[0].releaseweek
+            show GameDevText
+            click Game.UNrealeasd
+            show GameDevText");
+        Assert.Contains("text: Button", Play.Value(output, "33"));
+        Assert.Contains("text: Pixel Forge", Play.Value(output, "40"));
+        Assert.StartsWith("[1]", Play.Value(output, "Game.objecttogosales"));
+        Assert.Equal("40", Play.Value(output, "Game.objecttogosales[0].releaseweek"));
+        Assert.Contains("Announced Star Quest", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
+        // Scheduled, it is no longer an unreleased game.
+        Assert.Contains("No game is available.", Play.Value(output, "GameDevText"));
+    }
+
+    [Fact]
+    public void WithNoFinishedGameTheReleaseListSaysSoAndCloses()
+    {
+        string output = Play.Run(Studio.Found + @"
+            click Game.Showdelay
+            show SequelShow
+            show GameDevText
+            show Game.objecttogosales");
+        Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
+        Assert.Contains("No game available to delay the release.", Play.Value(output, "GameDevText"));
+        Assert.Equal("[0]", Play.Value(output, "Game.objecttogosales"));
+    }
+
+    // Issue 6: the advertising style picked after the review and before Finish moves the game's hype
+    // by the review (no advertising leaves it), and the finished game carries the studio reputation.
+    [Fact]
+    public void TheAdvertisingStyleSetsTheReleasedGamesHype()
+    {
+        string Hype(string style) => Play.Value(Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
+            press " + style + @"
+            press FinishB
+            show Game.objectPlot[0].hype"), "Game.objectPlot[0].hype");
+        string none = Hype("None"), open = Hype("Open"), secretive = Hype("Secretive");
+        Assert.Equal("0", none);
+        Assert.NotEqual("0", open);
+        Assert.NotEqual("0", secretive);
+    }
+
+    [Fact]
+    public void AFinishedGameCarriesTheStudioReputation()
+    {
+        string output = Play.Run(Studio.Found + @"
+            show Game.gcrep
+            " + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
+            press FinishB
+            show CReputation.Reputation
+            show Game.objectPlot[0].crep");
+        Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> click Game.Officeworkchk")), "Game.gcrep"));
+        Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
+    }
+}

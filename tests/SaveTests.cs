@@ -1,0 +1,58 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class SaveTests
+{
+    // Values across the game's parts, the rivals' records (games, share holdings) included.
+    const string Look = @"
+        show Calendar.cweek
+        show Calendar.smonth
+        show money.Amount
+        show Game.UserName
+        show Game.Gamerevew10[0].name
+        show Game.Gamerevenue10[9].revenue
+        show EA/company.camount
+        show EA/company.telleria
+        show EA/company.gselllist[0].name
+        show EA/company.gselllist[0].revew
+        show EA/company.gselllist[0].hype
+        show EA/company.gque
+        show EA/company.xlist[3].xname
+        show EA/company.week1
+        show ActiV/company.camount
+        show ActiV/company.glist[0].name
+        show company.gtrader";
+
+    [Fact]
+    public void TheWholeGameSavesAndLoadsIntoAFreshStart()
+    {
+        string saves = Directory.CreateTempSubdirectory("studio").FullName;
+        string before = Play.Run(StartTests.Found + RivalTests.Months(8) + @"
+            press EA week 1
+            press EA bad marketing
+            press EA small bad marketing
+            press Save" + Look, saves);
+        string after = Play.Run("press Load" + Look + "\nrun 20\nshow Calendar.cweek", saves);
+        foreach (var what in Look.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).Select(l => l.Substring(5)))
+            Assert.Equal(Play.Value(before, what), RivalTests.All(after, what)[0]);
+        Assert.NotEqual("[0]", Play.Value(after, "EA/company.gque").Substring(0, 3));
+        Assert.DoesNotContain("! exception in press", before + after);
+        // The loaded game runs on.
+        Assert.NotEqual(RivalTests.All(after, "Calendar.cweek")[0], Play.Value(after, "Calendar.cweek"));
+    }
+
+    [Fact]
+    public void LoadingFindsEachPartsOwnFileAndNeedsNoSave()
+    {
+        // With no save at all, Load leaves the fresh start as it is.
+        string nothing = Play.Run("press Load\nrun 10\nshow Calendar.cweek");
+        Assert.DoesNotContain("! exception", nothing);
+        // The game's own file is enough for the game's part (not the fans' file).
+        string saves = Directory.CreateTempSubdirectory("studio").FullName;
+        string before = Play.Run(StartTests.Found + RivalTests.Months(8) + "\nclick Game.gsave\nshow Game.UserName\nshow Game.Gamerevew10[0].name", saves);
+        string after = Play.Run("click Game.gload\nshow Game.UserName\nshow Game.Gamerevew10[0].name", saves);
+        Assert.Equal("Pixel Forge", Play.Value(after, "Game.UserName"));
+        Assert.Equal(Play.Value(before, "Game.Gamerevew10[0].name"), Play.Value(after, "Game.Gamerevew10[0].name"));
+    }
+}
