@@ -23,6 +23,7 @@ public class MarketTests
                 RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = root,
             };
             info.Environment["UNITY_PERSISTENT_DATA_PATH"] = Directory.CreateTempSubdirectory("studio").FullName;
+            info.Environment["UNITY_RANDOM_SEED"] = "1";
             p = Process.Start(info);
         }
 

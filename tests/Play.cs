@@ -26,6 +26,7 @@ static class Play
             RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = root,
         };
         info.Environment["UNITY_PERSISTENT_DATA_PATH"] = saves;
+        info.Environment["UNITY_RANDOM_SEED"] = "1";
         using var p = Process.Start(info);
         var err = p.StandardError.ReadToEndAsync();
         var output = p.StandardOutput.ReadToEndAsync();

@@ -203,7 +203,9 @@ namespace UnityEngine
 
     public static class Random
     {
-        internal static System.Random source = new System.Random();
+        // UNITY_RANDOM_SEED makes a run repeatable (the tests set it).
+        internal static System.Random source = int.TryParse(Environment.GetEnvironmentVariable("UNITY_RANDOM_SEED"), out int seed)
+            ? new System.Random(seed) : new System.Random();
         public static float value { get { return (float)source.NextDouble(); } }
         public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
         public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
