@@ -294,11 +294,11 @@ public class Calendar : MonoBehaviour {
     }
     void try1()
     {
-        // Each entry in objectsales gets one sales2() call and one extra week of sales, so
-        // sales2() runs once per title per week.
+        // sales2() sells one week of every title in objectsales, and each entry counts one more
+        // week of sales.
+        gz.GetComponent<Game>().sales2();
         for (int a = 0; a < gz.GetComponent<Game>().objectsales.Count; a++)
         {
-            gz.GetComponent<Game>().sales2();
             gz.GetComponent<Game>().objectsales[a].saleweektotal++;
         }
     }

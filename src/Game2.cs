@@ -847,8 +847,9 @@ public void CloseFeedback()
     /// </summary>
     public void Addgame()
     {
-        // The review is worked out from this office's game, with its remaining bugs, before it is read.
-        officeUrvew(); Review.RvewCalci(Officez[officeno], bugfree);
+        // The review is worked out from this office's game, with its remaining bugs, before it is
+        // read; an exclusive deal is paid or penalised by it.
+        officeUrvew(); Review.RvewCalci(Officez[officeno], bugfree); ContractMoney();
         // The royalty gathered during development is moved into mroyalty for the record and
         // iroyalty starts again from zero for the next game.
         mroyalty = iroyalty;

@@ -65,15 +65,15 @@ public class ConsoleTests
             show Game.Officez[0].IsItExclusive
             show 030
             show money.Amount
+            click Game.Addgame
             show Review.revew
-            click Game.ContractMoney
             show money.Amount");
         Assert.Contains("Cexluz = Cexluz (active)", output);
         Assert.Contains("IsItExclusive = False", output);
         Assert.Contains("MainCexluz = MainCexluz (active)", output);
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsItExclusive"));
         Assert.Contains("text: Pixel Forge And Msoft collaborate.", Play.Value(output, "030"));
-        Assert.Equal("0", Play.Value(output, "Review.revew"));
+        Assert.True(Play.Number(output, "Review.revew") < 80);
         double penalty = Play.Number(output, "platformz.Penalty");
         Assert.InRange(penalty, 1000000, 2000000);
         Assert.Equal(40000 - penalty, Play.Number(output, "money.Amount"));
