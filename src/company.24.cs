@@ -264,7 +264,7 @@ public partial class company : MonoBehaviour
             {
                 // badMarketing is reassigned on every call, so a result from an earlier month
                 // never carries over into this one.
-                badMarketing = Random.value > 7;
+                badMarketing = Random.value > 0.7f;
                 if (badMarketing == true)
                 {
                     if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
@@ -298,7 +298,7 @@ public partial class company : MonoBehaviour
             }
             if (person == personality.Growth)
             {
-                badMarketing = Random.value > 6;
+                badMarketing = Random.value > 0.6f;
                 if (badMarketing == true)
                 {
                     if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
@@ -329,7 +329,7 @@ public partial class company : MonoBehaviour
             }
             if (person == personality.Steady)
             {
-                badMarketing = Random.value > 5;
+                badMarketing = Random.value > 0.5f;
                 if (badMarketing == true)
                 {
                     if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
@@ -360,7 +360,7 @@ public partial class company : MonoBehaviour
             }
             if (person == personality.Destructive)
             {
-                badMarketing = Random.value > 4;
+                badMarketing = Random.value > 0.4f;
                 if (badMarketing == true)
                 {
                     if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)

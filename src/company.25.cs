@@ -252,9 +252,7 @@ public partial class company : MonoBehaviour
                 ibuy += Time.deltaTime * 3;
                 if (ibuy > 100 && CReputation.Reputation > 3 && ibuy > 1)
                 {
-                    // Random.value never exceeds 1, so this is never true and the investor share
-                    // is never transferred.
-                    bool chanxe = Random.value > 6;
+                    bool chanxe = Random.value > 0.6f;
                     if (chanxe)
                     {
                         usershare += Investor.Ishare;
