@@ -465,14 +465,13 @@ public partial class Game : MonoBehaviour {
 
     public void DevCost()
     {
-        // This charges the price shown by SetCost and records it in GameProd. It only runs for
-        // non-exclusive projects, matching SetCost.
-        if (Officez[officeno].IsItExclusive == false)
+        // This charges the price shown by SetCost and records it in GameProd, for non-exclusive
+        // projects only, matching SetCost. Every project gets its milestone times.
         {
             if (gscale == "Small")
             {
-                money.Amount -= DevSmallcost;
-                money.GameProd += DevSmallcost;
+                if (Officez[officeno].IsItExclusive == false) { money.Amount -= DevSmallcost;
+                money.GameProd += DevSmallcost; }
                 // Milestone times depend on the calendar speed. At speed 8 each value is about
                 // double the speed-4 value, and reqtymr is 2 instead of 1. Only speeds 4 and 8 set
                 // timings; any other speed leaves the office's previous values in place.
@@ -502,8 +501,8 @@ public partial class Game : MonoBehaviour {
             }
             if (gscale == "Medium")
             {
-                money.Amount -= DevMediumcost;
-                money.GameProd += DevMediumcost;
+                if (Officez[officeno].IsItExclusive == false) { money.Amount -= DevMediumcost;
+                money.GameProd += DevMediumcost; }
                 if (Calendar.speedster == 8)
                 {
                     // Medium at speed 8 is not a clean doubling of speed 4: otime1 is 40 here
@@ -530,8 +529,8 @@ public partial class Game : MonoBehaviour {
             }
             if (gscale == "Large")
             {
-                money.Amount -= DevLargecost;
-                money.GameProd += DevLargecost;
+                if (Officez[officeno].IsItExclusive == false) { money.Amount -= DevLargecost;
+                money.GameProd += DevLargecost; }
                 if (Calendar.speedster == 8)
                 {
                     Officez[officeno].otime1 = 40;
@@ -556,8 +555,8 @@ public partial class Game : MonoBehaviour {
             }
             if (gscale == "AAA")
             {
-                money.Amount -= DevAAAcost;
-                money.GameProd += DevAAAcost;
+                if (Officez[officeno].IsItExclusive == false) { money.Amount -= DevAAAcost;
+                money.GameProd += DevAAAcost; }
                 if (Calendar.speedster == 8)
                 {
                     Officez[officeno].otime1 = 80;

@@ -209,4 +209,54 @@ public class DevelopTests
         // A poor review's negative faith is held at 0 by fanatic.
         Assert.Equal(0, Play.Number(poor, "fanatic.fanfaith"));
     }
+
+    // Issue 5: a game made under an exclusive deal with Msoft is paid the deal's reward at release
+    // when it reviews 80 or more, and pays the penalty below. A founder alone tops out under 80, so
+    // the studio (money loaded from a save) hires 19 staff in Berlin and trains each twice (a
+    // trained member moves to the end of the list, so "staff 1" is always the next one). The deal
+    // is signed before the game is designed; Game.DevCost gives the exclusive project its
+    // development time without charging for it.
+    [Fact]
+    public void AnExclusiveGameMadeWellEarnsTheRewardAndOneMadePoorlyPaysThePenalty()
+    {
+        string Exclusive(string develop)
+        {
+            string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
+            string Repeat(string s, int n) => string.Concat(System.Linq.Enumerable.Repeat(s + "\n", n));
+            return Play.Run(DesignTests.Found.Replace("press Tokyo", "press Berlin") + @"
+                click money.mload
+                " + Repeat("click Employee.Empgeneration", 10) + Repeat("click Employee.EmpHire", 19) + @"
+                click Employee.ToCloseEmp
+                " + Repeat("click Employee.EmpShowing\nclick Employee.onclkstats staff 1\nclick Employee.TrainEmp", 38) + @"
+                click Employee.ToCloseEmp
+                click Msoft/platformz.onclkQ
+                " + Repeat("click Msoft/platformz.onclkQ1", 5) + @"
+                click Msoft/platformz.OnSelect
+                " + DesignTests.Form("3").Replace("Topic Fantasy", "Topic Medieval") + DesignTests.Story + @"
+                show Game.Officez[0].IsItExclusive
+                show platformz.Reward
+                show platformz.Penalty
+                " + ToPreProduction + develop + @"
+                show money.Amount
+                press FinishB
+                show Review.revew
+                show money.Amount", saves);
+        }
+        string good = Exclusive(Develop(5, 9, 9, 10, 10, 10, 9, 7, 5));
+        string poor = Exclusive(Develop(1, 1, 1, 1, 1, 1, 1, 1, 1));
+        long Paid(string output)
+        {
+            var money = Regex.Matches(output, @"money\.Amount = (-?\d+)");
+            return long.Parse(money[money.Count - 1].Groups[1].Value) - long.Parse(money[money.Count - 2].Groups[1].Value);
+        }
+        Assert.Equal("True", Play.Value(good, "Game.Officez[0].IsItExclusive"));
+        Assert.True(Play.Number(good, "platformz.Reward") > 0);
+        Assert.True(Play.Number(good, "Review.revew") >= 80);
+        Assert.Equal((long)Play.Number(good, "platformz.Reward"), Paid(good));
+        Assert.Equal("True", Play.Value(poor, "Game.Officez[0].IsItExclusive"));
+        Assert.True(Play.Number(poor, "Review.revew") < 80);
+        Assert.Equal(-(long)Play.Number(poor, "platformz.Penalty"), Paid(poor));
+        Assert.Contains("exceptions: 0", good);
+    }
 }

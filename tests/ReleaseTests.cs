@@ -219,4 +219,51 @@ public class ReleaseTests
         Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> click Game.Officeworkchk")), "Game.gcrep"));
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
     }
+
+    // Two games finished (week 52) and released in weeks 54 and 55: each week every title on sale
+    // sells one week's units (sales2 sells every title, so the calendar calls it once a week, not
+    // once per title). Watched each second, a week's step in saleweektotal adds that week's units.
+    [Fact]
+    public void WithTwoGamesOnSaleEachSellsOneWeekPerWeek()
+    {
+        const string Watch = @"
+            run 1
+            press NewsClose
+            press ExitBooth
+            show Game.objectsales[0].saleweektotal
+            show Game.objectsales[0].unitsold
+            show Game.objectsales[0].weekunit
+            show Game.objectsales[1].saleweektotal
+            show Game.objectsales[1].unitsold
+            show Game.objectsales[1].weekunit";
+        string output = Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
+            press None
+            press FinishB
+            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(54) + @"
+            click Game.Showdelay
+            click Game.SequelBttonINfo Pick 1
+            click Game.OnClkRelease 55
+            " + Studio.Run(30) + @"
+            show Game.objectsales
+            " + string.Concat(Enumerable.Repeat(Watch, 20)));
+        Assert.StartsWith("[2]", Play.Value(output, "Game.objectsales"));
+        long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
+            .Select(m => long.Parse(m.Groups[1].Value)).ToArray();
+        int weeks = 0;
+        for (int i = 0; i < 2; i++)
+        {
+            long[] week = Seen(i, "saleweektotal"), units = Seen(i, "unitsold"), weekunit = Seen(i, "weekunit");
+            for (int s = 1; s < week.Length; s++)
+            {
+                if (week[s] == week[s - 1])
+                {
+                    continue;
+                }
+                weeks++;
+                Assert.Equal(week[s - 1] + 1, week[s]);
+                Assert.Equal(units[s - 1] + weekunit[s], units[s]);
+            }
+        }
+        Assert.True(weeks >= 4);
+    }
 }
