@@ -3,13 +3,7 @@ using Xunit;
 // The three console makers: launches, market share, news headlines, console info and the exclusive deal.
 public class ConsoleTests
 {
-    const string Found = @"
-        type Cname Pixel Forge
-        type Pname Ada
-        click Employee.founderface Face1
-        click Employee.AddFounder
-        click MainMenuAnim.startpanel
-        click Game.StartLocation Tokyo
+    const string Found = StartTests.Found + @"
         run 5
     ";
 

@@ -3,13 +3,7 @@ using Xunit;
 // Contracts: the calendar's three monthly offers, bids against the five rival bidders, the work and the payout.
 public class ContractTests
 {
-    const string Found = @"
-        type Cname Pixel Forge
-        type Pname Ada
-        click Employee.founderface Face1
-        click Employee.AddFounder
-        click MainMenuAnim.startpanel
-        click Game.StartLocation Tokyo
+    const string Found = StartTests.Found + @"
         run 30
         press NewsClose
     ";

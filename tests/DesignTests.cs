@@ -4,33 +4,25 @@ using Xunit;
 public class DesignTests
 {
     // The studio founded as a player founds it; one frame lets the console makers launch.
-    public const string Found = @"
-        slide Leadership 10
-        click Employee.chk
-        slide TechnicalSkill 10
-        click Employee.chk
-        slide Creative 1
-        click Employee.chk
-        type Cname Pixel Forge
-        type Pname Ada
-        press Face2
-        press Found studio
-        press Tokyo
-        run 0.1
-        ";
+    public const string Found = StartTests.Found + "\nrun 0.1\n";
 
-    // The form filled in (name, genre, sub-genre, topic, audience, scale, platform); the
-    // sub-genre is the argument.
-    public static string Form(string subgenre) => @"
+    // The form filled in (name, genre, sub-genre, topic, audience, scale, platform), each picker
+    // opened from its slot on the form.
+    public static string Form(string subgenre, string name = "Star Quest", string genre = "Action", string scale = "Small") => @"
         click Game.Officeworkchk
-        type GameName Star Quest
+        type GameName " + name + @"
         click PcontentExit.IName
-        press Action
+        press Genre
+        press " + genre + @"
+        press SubGenre
         press SubGenre " + subgenre + @"
+        press Topic
         press Topic Fantasy
         run 1
+        press Audience
         press Teen
-        press Small
+        press Scale
+        press " + scale + @"
         press Msoft slot 1
         press Msoft PC
         ";

@@ -3,13 +3,7 @@ using Xunit;
 // The yearly events the calendar opens (awards show in month 3, trade show in month 6) and the monthly newspaper.
 public class EventTests
 {
-    const string Found = @"
-        type Cname Pixel Forge
-        type Pname Ada
-        click Employee.founderface Face1
-        click Employee.AddFounder
-        click MainMenuAnim.startpanel
-        click Game.StartLocation Tokyo
+    const string Found = StartTests.Found + @"
         run 30
         press NewsClose
         run 41
@@ -95,13 +89,7 @@ public class EventTests
     [Fact]
     public void TheNewspaperOpensEachMonthPausesShowsHeadlinesAndCloses()
     {
-        string output = Play.Run(@"
-            type Cname Pixel Forge
-            type Pname Ada
-            click Employee.founderface Face1
-            click Employee.AddFounder
-            click MainMenuAnim.startpanel
-            click Game.StartLocation Tokyo
+        string output = Play.Run(StartTests.Found + @"
             run 30
             show Newspaper
             show oscar.ptym

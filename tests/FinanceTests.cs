@@ -8,49 +8,12 @@ using Xunit;
 // plays them.
 public class FinanceTests
 {
-    internal const string Found = @"
-        slide Leadership 10
-        click Employee.chk
-        slide TechnicalSkill 10
-        click Employee.chk
-        slide Creative 1
-        click Employee.chk
-        type Cname Pixel Forge
-        type Pname Ada
-        press Face2
-        press Found studio
-        press Tokyo";
+    internal const string Found = StartTests.Found;
 
     // Designs a game of that scale and starts its development, which pays its cost.
     static string Design(string scale)
     {
-        return @"
-            run 0.1
-            click Game.Officeworkchk
-            type GameName Star Quest
-            click PcontentExit.IName
-            press Action
-            press SubGenre 3
-            press Topic Fantasy
-            run 1
-            press Teen
-            press " + scale + @"
-            press Msoft slot 1
-            press Msoft PC
-            press Next
-            press Story depth Deep
-            press Ending Happy
-            press World Imagined
-            press Gameplay Open
-            press Length Long
-            press Game depth Hardcore
-            press Story next
-            type CharName Kira
-            press Age Young
-            press Race Elf
-            press Persona Hero
-            press Outlook Good
-            press Start development";
+        return "\nrun 0.1\n" + DesignTests.Form("3", scale: scale) + DesignTests.Story;
     }
 
     // Game time with the monthly newspaper closed each time it opens (it pauses the game).

@@ -6,20 +6,7 @@ using Xunit;
 // when a month's newspaper or a show pauses the game (these buttons do nothing otherwise).
 public static class Studio
 {
-    public const string Found = @"
-        slide Leadership 10
-        click Employee.chk
-        slide TechnicalSkill 10
-        click Employee.chk
-        slide Creative 1
-        click Employee.chk
-        type Cname Pixel Forge
-        type Pname Ada
-        press Face2
-        press Found studio
-        press Tokyo
-        run 0.1
-        ";
+    public const string Found = DesignTests.Found;
 
     // About n seconds of play.
     public static string Run(int seconds) => string.Concat(Enumerable.Repeat(@"
@@ -33,38 +20,7 @@ public static class Studio
         press AwardNext5
         press AwardNext6", seconds / 2)) + "\n";
 
-    public static string Design(string name, string genre, string scale) => @"
-        click Game.Officeworkchk
-        type GameName " + name + @"
-        click PcontentExit.IName
-        press Genre
-        press " + genre + @"
-        press SubGenre
-        press SubGenre 3
-        press Topic
-        press Topic Fantasy
-        run 1
-        press Audience
-        press Teen
-        press Scale
-        press " + scale + @"
-        press Msoft slot 1
-        press Msoft PC
-        press Next
-        press Story depth Deep
-        press Ending Happy
-        press World Imagined
-        press Gameplay Open
-        press Length Long
-        press Game depth Hardcore
-        press Story next
-        type CharName Kira
-        press Age Young
-        press Race Elf
-        press Persona Hero
-        press Outlook Good
-        press Start development
-        ";
+    public static string Design(string name, string genre, string scale) => DesignTests.Form("3", name, genre, scale) + DesignTests.Story;
 
     // The phases' sliders, each set once its panel is open (waits in seconds of development: a
     // Small game's phases open at 25, 55, 85 and 120 s, a Large game's at 40, 200, 330 and 500 s),
