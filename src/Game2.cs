@@ -944,6 +944,7 @@ public void CloseFeedback()
             Officez[officeno].IsSequel = false;
 
         }
+        Officez[officeno].ographics = Officez[officeno].odesign = Officez[officeno].osound = Officez[officeno].obugs = 0;
         GameRelesed = true;
     }
 

@@ -195,6 +195,7 @@ public class ReleaseTests
         string output = Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
             press None
             press FinishB
+            show Game.Officez[0].ographics
             " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(54) + @"
             click Game.Showdelay
             click Game.SequelBttonINfo Pick 1
@@ -203,6 +204,8 @@ public class ReleaseTests
             show Game.objectsales
             " + string.Concat(Enumerable.Repeat(Watch, 20)));
         Assert.StartsWith("[2]", Play.Value(output, "Game.objectsales"));
+        // The office starts the second game with none of the first one's points.
+        Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
         long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
             .Select(m => long.Parse(m.Groups[1].Value)).ToArray();
         int weeks = 0;
