@@ -870,7 +870,7 @@ public class Employee : MonoBehaviour
             {
                 EChkScale = 5;
             }
-            if (myemp.Count >= 4 && myemp.Count < 6)
+            else if (myemp.Count >= 4 && myemp.Count < 6)
             {
                 EChkScale = UnityEngine.Random.Range(1, 4);
             }
@@ -886,7 +886,7 @@ public class Employee : MonoBehaviour
             {
                 EChkScale = 5;
             }
-            if (myemp.Count >= 10 && myemp.Count < 15)
+            else if (myemp.Count >= 10 && myemp.Count < 15)
             {
                 EChkScale = UnityEngine.Random.Range(1, 4);
             }
@@ -902,7 +902,7 @@ public class Employee : MonoBehaviour
             {
                 EChkScale = 5;
             }
-            if (myemp.Count >= 14 && myemp.Count < 18)
+            else if (myemp.Count >= 14 && myemp.Count < 18)
             {
                 EChkScale = UnityEngine.Random.Range(1, 4);
             }

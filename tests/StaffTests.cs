@@ -13,6 +13,23 @@ public class StaffTests
     // The text that "show OBJ" printed for a Text object.
     static string Text(string output, string obj) => System.Text.RegularExpressions.Regex.Match(Play.Value(output, obj), @"text: (.*?)( \||$)").Groups[1].Value;
 
+    // The staffing check for a game's scale: a Medium game made by more than six gets the full
+    // bonus, not the short-staffed penalty.
+    [Fact]
+    public void AFullTeamGetsTheScaleBonus()
+    {
+        string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
+        System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
+        string output = Play.Run(FoundIn("Berlin") + @"
+            click money.mload
+            " + string.Concat(Enumerable.Repeat("click Employee.Empgeneration\n", 4)) + string.Concat(Enumerable.Repeat("click Employee.EmpHire\n", 7)) + @"
+            show Employee.myemp
+            " + DesignTests.Form("3", scale: "Medium") + DesignTests.Story + @"
+            show Employee.EChkScale", saves);
+        Assert.StartsWith("[8]", Play.Value(output, "Employee.myemp"));
+        Assert.Equal("5", Play.Value(output, "Employee.EChkScale"));
+    }
+
     [Fact]
     public void HireACandidateAndPayTheSigningAmount()
     {
