@@ -316,17 +316,23 @@ class Host
         }
     }
 
+    // Where names repeat, the shown object is the one a player sees and clicks.
+    static GameObject Named(string name)
+    {
+        return GameObject.all.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? GameObject.all.FirstOrDefault(g => g.name == name);
+    }
+
     static GameObject Find(string name)
     {
-        return GameObject.all.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? GameObject.all.FirstOrDefault(g => g.name == name) ?? throw new Exception("no object " + name);
+        return Named(name) ?? throw new Exception("no object " + name);
     }
 
     // The clicked button becomes the selected object, as a real click makes it; a button the scene
-    // doesn't hold is made on a panel of its own. Where names repeat, the shown one is clicked.
+    // doesn't hold is made on a panel of its own.
     static void Select(string name)
     {
         if (name == null) return;
-        var obj = GameObject.all.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? GameObject.all.FirstOrDefault(g => g.name == name);
+        var obj = Named(name);
         if (obj == null)
         {
             obj = NewObject(name);
@@ -365,7 +371,7 @@ class Host
     // value: "Type.member" or "Object/Type.member", with ".member" steps and "[index]" after it.
     string Show(string what)
     {
-        var obj = GameObject.all.FirstOrDefault(g => g.name == what);
+        var obj = Named(what);
         if (obj != null)
         {
             var parts = new List<string> { what + (obj.activeInHierarchy ? " (active)" : " (inactive)") };
@@ -376,14 +382,13 @@ class Host
             return string.Join(" | ", parts);
         }
         var steps = what.Replace("[", ".[").Split('.');
-        int start = steps[0].Contains('/') ? 1 : 1;
         object value = steps[0].Contains('/') ? Target(steps[0]) : null;
         Type type = value?.GetType() ?? TypeNamed(steps[0]);
         var firstField = type.GetField(steps[1], Any);
         var firstProp = firstField == null ? type.GetProperty(steps[1], Any) : null;
         bool isStatic = (firstField != null && firstField.IsStatic) || (firstProp != null && firstProp.GetGetMethod(true).IsStatic);
         if (value == null && !isStatic) value = Target(steps[0]);
-        for (int i = start; i < steps.Length; i++)
+        for (int i = 1; i < steps.Length; i++)
         {
             string step = steps[i];
             if (step.StartsWith("["))
