@@ -158,7 +158,7 @@ namespace UnityEngine
 
     public struct Vector2
     {
-        public float x, y;
+        internal float x, y;
         public static Vector2 zero { get { return new Vector2(); } }
     }
 
@@ -170,7 +170,7 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
+        internal float r, g, b, a;
         Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; a = 1; }
         public static Color red { get { return new Color(1, 0, 0); } }
         public static Color white { get { return new Color(1, 1, 1); } }
