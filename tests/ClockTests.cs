@@ -4,8 +4,7 @@ public class ClockTests
 {
     // Each new month brings the newspaper, and the year the trade show and the awards; each holds
     // the clock until the player closes it (a press does nothing while its button isn't shown).
-    static string Months(int times) => string.Concat(System.Linq.Enumerable.Repeat(
-        "run 5\npress NewsClose\npress ExitBooth\npress AwardNext1\npress AwardNext2\npress AwardNext3\npress AwardNext4\npress AwardNext5\npress AwardNext6\n", times));
+    static string Months(int times) => Play.Steps(times, 5);
 
     [Fact]
     public void WeeksMonthsAndYearsAdvance()

@@ -36,6 +36,11 @@ static class Play
         return output.Result + err.Result;
     }
 
+    // n steps of that many seconds, each closing what pauses the game as a player closes it (the
+    // month's newspaper, the trade show, the awards); the presses do nothing when none is showing.
+    public static string Steps(int n, int seconds) => string.Concat(Enumerable.Repeat(
+        "run " + seconds + "\npress NewsClose\npress ExitBooth\npress AwardNext1\npress AwardNext2\npress AwardNext3\npress AwardNext4\npress AwardNext5\npress AwardNext6\n", n));
+
     // The value that "show X" printed, the last time it did.
     public static string Value(string output, string what)
     {

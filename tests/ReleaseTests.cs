@@ -9,16 +9,7 @@ public static class Studio
     public const string Found = DesignTests.Found;
 
     // About n seconds of play.
-    public static string Run(int seconds) => string.Concat(Enumerable.Repeat(@"
-        run 2
-        press NewsClose
-        press ExitBooth
-        press AwardNext1
-        press AwardNext2
-        press AwardNext3
-        press AwardNext4
-        press AwardNext5
-        press AwardNext6", seconds / 2)) + "\n";
+    public static string Run(int seconds) => "\n" + Play.Steps(seconds / 2, 2);
 
     public static string Design(string name, string genre, string scale) => DesignTests.Form("3", name, genre, scale) + DesignTests.Story;
 

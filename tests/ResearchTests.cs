@@ -6,8 +6,7 @@ public class ResearchTests
 {
     // A month or less: each "run 50" ends paused at the next month's newspaper (or the trade show
     // or awards), which the player closes.
-    static string Months(int times) => string.Concat(Enumerable.Repeat(
-        "run 50\npress NewsClose\npress ExitBooth\npress AwardNext1\npress AwardNext2\npress AwardNext3\npress AwardNext4\npress AwardNext5\npress AwardNext6\n", times));
+    static string Months(int times) => Play.Steps(times, 50);
 
     // Into the fifth year, when the single-version "Mono Sound" (money only, no research points) is on offer.
     static readonly string FifthYear = StartTests.Found + "\n" + Months(4 * 14 + 5);

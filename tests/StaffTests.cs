@@ -5,8 +5,7 @@ public class StaffTests
 {
     // A month or less: each "run 50" ends paused at the next month's newspaper (or the trade show
     // or awards), which the player closes.
-    static string Months(int times) => string.Concat(Enumerable.Repeat(
-        "run 50\npress NewsClose\npress ExitBooth\npress AwardNext1\npress AwardNext2\npress AwardNext3\npress AwardNext4\npress AwardNext5\npress AwardNext6\n", times));
+    static string Months(int times) => Play.Steps(times, 50);
 
     static string FoundIn(string city) => StartTests.Found.Replace("press Tokyo", "press " + city);
 
