@@ -46,6 +46,10 @@ class Host
     readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
     readonly HashSet<MonoBehaviour> awake = new HashSet<MonoBehaviour>(), started = new HashSet<MonoBehaviour>();
     readonly HashSet<string> reported = new HashSet<string>();
+    // The scene's buttons with their OnClick lists, and the controls' own events (onValueChanged of
+    // a Slider or Toggle, onEndEdit of an InputField) with the handlers that the scene lists.
+    readonly Dictionary<Button, List<string>> clicks = new Dictionary<Button, List<string>>();
+    readonly Dictionary<(GameObject, string), List<string>> events = new Dictionary<(GameObject, string), List<string>>();
     public int Exceptions;
 
     public void Load(string path)
@@ -66,12 +70,12 @@ class Host
             if (json.TryGetProperty("onClick", out var calls))
             {
                 var button = obj.GetComponent<Button>();
-                foreach (var call in calls.EnumerateArray())
-                {
-                    string text = call.GetString();
-                    button.onClick.AddListener(() => Call(text));
-                }
+                var list = calls.EnumerateArray().Select(c => c.GetString()).ToList();
+                clicks[button] = list;
+                foreach (var text in list) button.onClick.AddListener(() => Call(text));
             }
+            foreach (var e in new[] { "onValueChanged", "onEndEdit" })
+                if (json.TryGetProperty(e, out var handlers)) events[(obj, e)] = handlers.EnumerateArray().Select(c => c.GetString()).ToList();
             if (json.TryGetProperty("active", out var active)) obj.SetActive(active.GetBoolean());
         }
         foreach (var s in scripts.ToList()) Fill(s, 0);
@@ -280,26 +284,31 @@ class Host
         switch (verb)
         {
             case "click":
-                Select(rest);
-                Call(a);
+                var holder = ButtonFor(a, rest);
+                if (holder == null) Console.WriteLine("no button of the scene calls " + a + (rest == null ? "" : " as " + rest));
+                else Press(holder);
                 break;
             case "press":
-                var button = Find(line.Substring(6).Trim()).GetComponent<Button>();
-                EventSystem.current.currentSelectedGameObject = button.gameObject;
-                Guard("press " + button.name, () => button.OnPointerClick(new PointerEventData()));
+                Press(Find(line.Substring(6).Trim()).GetComponent<Button>() ?? throw new Exception(line.Substring(6).Trim() + " is not a button"));
                 break;
             case "type":
-                Find(a).GetComponent<InputField>().text = rest ?? "";
+                var field = Find(a);
+                field.GetComponent<InputField>().text = rest ?? "";
+                Raise(field, "onEndEdit");
                 break;
             case "slide":
-                Find(a).GetComponent<Slider>().value = float.Parse(rest, CultureInfo.InvariantCulture);
+                var slider = Find(a);
+                slider.GetComponent<Slider>().value = float.Parse(rest, CultureInfo.InvariantCulture);
+                Raise(slider, "onValueChanged");
                 break;
             case "pick":
                 var dropdown = Find(a).GetComponent<Dropdown>();
                 Guard("pick " + a, () => dropdown.Pick(int.Parse(rest)));
                 break;
             case "toggle":
-                Find(a).GetComponent<Toggle>().isOn = rest == "on";
+                var toggle = Find(a);
+                toggle.GetComponent<Toggle>().isOn = rest == "on";
+                Raise(toggle, "onValueChanged");
                 break;
             case "run":
                 int frames = (int)Math.Round(float.Parse(a, CultureInfo.InvariantCulture) / FrameTime);
@@ -327,19 +336,27 @@ class Host
         return Named(name) ?? throw new Exception("no object " + name);
     }
 
-    // The clicked button becomes the selected object, as a real click makes it; a button the scene
-    // doesn't hold is made on a panel of its own.
-    static void Select(string name)
+    // The clicked button becomes the selected object, as a real click makes it; a hidden or
+    // disabled button takes no click.
+    void Press(Button button)
     {
-        if (name == null) return;
-        var obj = Named(name);
-        if (obj == null)
-        {
-            obj = NewObject(name);
-            obj.AddComponent(typeof(Button));
-            obj.transform.parent = NewObject(name + " panel").transform;
-        }
-        EventSystem.current.currentSelectedGameObject = obj;
+        EventSystem.current.currentSelectedGameObject = button.gameObject;
+        if (!button.gameObject.activeInHierarchy) Console.WriteLine(button.name + " is not showing");
+        else if (!button.interactable) Console.WriteLine(button.name + " is disabled");
+        else Guard("press " + button.name, () => button.OnPointerClick(new PointerEventData()));
+    }
+
+    // The scene's button whose OnClick holds that handler (the one named so, where a name is given),
+    // a shown one before a hidden one.
+    Button ButtonFor(string call, string name)
+    {
+        var holders = clicks.Where(c => c.Value.Contains(call) && (name == null || c.Key.name == name)).Select(c => c.Key).ToList();
+        return holders.FirstOrDefault(b => b.gameObject.activeInHierarchy) ?? holders.FirstOrDefault();
+    }
+
+    void Raise(GameObject control, string e)
+    {
+        if (events.TryGetValue((control, e), out var handlers)) foreach (var h in handlers) Call(h);
     }
 
     // "Type.method", "Type.method(arg, ...)" or "Object/Type.method": a handler of the scene's
