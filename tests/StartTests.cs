@@ -5,11 +5,8 @@ public class StartTests
     // Founding as a player does it: trait sliders, face, names, the found button, the first city.
     internal const string Found = @"
         slide Leadership 10
-        click Employee.chk
         slide TechnicalSkill 10
-        click Employee.chk
         slide Creative 1
-        click Employee.chk
         type Cname Pixel Forge
         type Pname Ada
         press Face2
