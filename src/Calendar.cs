@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
@@ -1342,6 +1343,7 @@ public class Calendar : MonoBehaviour {
         if (week > weetymreq)
         {
             try1();
+            Game.ResearchPoint += Employeez.GetComponent<Employee>().myemp.Sum(x => x.eResearch) / 10;
             aka++;
             iweek++;
             sweek++;

@@ -1556,8 +1556,8 @@ public class Research : MonoBehaviour
     public void bu0()
     {
         t0b = true;
-        money.Amount -= t0c;
-        Game.ResearchPoint -= t0r;
+        money.Amount -= Tech[0].rcost;
+        Game.ResearchPoint -= Tech[0].rpoints;
         myT0 = t0p;
         bcopy0.GetComponentInChildren<Text>().text = b0.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1566,8 +1566,8 @@ public class Research : MonoBehaviour
     public void bu1()
     {
         t1b = true;
-        money.Amount -= t1c;
-        Game.ResearchPoint -= t1r;
+        money.Amount -= Tech[1].rcost;
+        Game.ResearchPoint -= Tech[1].rpoints;
         myT1 = t1p;
         bcopy1.GetComponentInChildren<Text>().text = b1.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1576,8 +1576,8 @@ public class Research : MonoBehaviour
     public void bu2()
     {
         t2b = true;
-        money.Amount -= t2c;
-        Game.ResearchPoint -= t2r;
+        money.Amount -= Tech[2].rcost;
+        Game.ResearchPoint -= Tech[2].rpoints;
         myT2 = t2p;
         bcopy2.GetComponentInChildren<Text>().text = b2.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1585,9 +1585,9 @@ public class Research : MonoBehaviour
     }
     public void bu3()
     {
-        Game.ResearchPoint -= t3r;
+        Game.ResearchPoint -= Tech[3].rpoints;
         t3b = true;
-        money.Amount -= t3c;
+        money.Amount -= Tech[3].rcost;
         myT3 = t3p;
         bcopy3.GetComponentInChildren<Text>().text = b3.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1595,9 +1595,9 @@ public class Research : MonoBehaviour
     }
     public void bu4()
     {
-        Game.ResearchPoint -= t4r;
+        Game.ResearchPoint -= Tech[4].rpoints;
         t4b = true;
-        money.Amount -= t4c;
+        money.Amount -= Tech[4].rcost;
         myT4 = t4p;
         bcopy4.GetComponentInChildren<Text>().text = b4.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1605,9 +1605,9 @@ public class Research : MonoBehaviour
     }
     public void bu5()
     {
-        Game.ResearchPoint -= t5r;
+        Game.ResearchPoint -= Tech[5].rpoints;
         t5b = true;
-        money.Amount -= t5c;
+        money.Amount -= Tech[5].rcost;
         myT5 = t5p;
         bcopy5.GetComponentInChildren<Text>().text = b5.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1615,9 +1615,9 @@ public class Research : MonoBehaviour
     }
     public void bu6()
     {
-        Game.ResearchPoint -= t6r;
+        Game.ResearchPoint -= Tech[6].rpoints;
         t6b = true;
-        money.Amount -= t6c;
+        money.Amount -= Tech[6].rcost;
         myT6 = t6p;
         bcopy6.GetComponentInChildren<Text>().text = b6.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1625,9 +1625,9 @@ public class Research : MonoBehaviour
     }
     public void bu7()
     {
-        Game.ResearchPoint -= t7r;
+        Game.ResearchPoint -= Tech[7].rpoints;
         t7b = true;
-        money.Amount -= t7c;
+        money.Amount -= Tech[7].rcost;
         myT7 = t7p;
         bcopy7.GetComponentInChildren<Text>().text = b7.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1635,9 +1635,9 @@ public class Research : MonoBehaviour
     }
     public void bu8()
     {
-        Game.ResearchPoint -= t8r;
+        Game.ResearchPoint -= Tech[8].rpoints;
         t8b = true;
-        money.Amount -= t8c;
+        money.Amount -= Tech[8].rcost;
         myT8 = t8p;
         bcopy8.GetComponentInChildren<Text>().text = b8.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1645,9 +1645,9 @@ public class Research : MonoBehaviour
     }
     public void bu9()
     {
-        Game.ResearchPoint -= t9r;
+        Game.ResearchPoint -= Tech[9].rpoints;
         t9b = true;
-        money.Amount -= t9c;
+        money.Amount -= Tech[9].rcost;
         myT9 = t9p;
         bcopy9.GetComponentInChildren<Text>().text = b9.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1655,9 +1655,9 @@ public class Research : MonoBehaviour
     }
     public void bu10()
     {
-        Game.ResearchPoint -= t10r;
+        Game.ResearchPoint -= Tech[10].rpoints;
         t10b = true;
-        money.Amount -= t10c;
+        money.Amount -= Tech[10].rcost;
         myT10 = t10p;
         bcopy10.GetComponentInChildren<Text>().text = b10.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1665,19 +1665,19 @@ public class Research : MonoBehaviour
     }
     public void bu11()
     {
-        Game.ResearchPoint -= t11r;
+        Game.ResearchPoint -= Tech[11].rpoints;
         myT11 = t11p;
         t11b = true;
-        money.Amount -= t11c;
+        money.Amount -= Tech[11].rcost;
         bcopy11.GetComponentInChildren<Text>().text = b11.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
         oscar.ptym = false;
     }
     public void bu12()
     {
-        Game.ResearchPoint -= t12r;
+        Game.ResearchPoint -= Tech[12].rpoints;
         t12b = true;
-        money.Amount -= t12c;
+        money.Amount -= Tech[12].rcost;
         myT12 = t12p;
         bcopy12.GetComponentInChildren<Text>().text = b12.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1685,9 +1685,9 @@ public class Research : MonoBehaviour
     }
     public void bu13()
     {
-        Game.ResearchPoint -= t13r;
+        Game.ResearchPoint -= Tech[13].rpoints;
         t13b = true;
-        money.Amount -= t13c;
+        money.Amount -= Tech[13].rcost;
         myT13 = t13p;
         bcopy13.GetComponentInChildren<Text>().text = b13.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1695,9 +1695,9 @@ public class Research : MonoBehaviour
     }
     public void bu14()
     {
-        Game.ResearchPoint -= t14r;
+        Game.ResearchPoint -= Tech[14].rpoints;
         t14b = true;
-        money.Amount -= t14c;
+        money.Amount -= Tech[14].rcost;
         myT14 = t14p;
         bcopy14.GetComponentInChildren<Text>().text = b14.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1705,9 +1705,9 @@ public class Research : MonoBehaviour
     }
     public void bu15()
     {
-        Game.ResearchPoint -= t15r;
+        Game.ResearchPoint -= Tech[15].rpoints;
         t15b = true;
-        money.Amount -= t15c;
+        money.Amount -= Tech[15].rcost;
         myT15 = t15p;
         bcopy15.GetComponentInChildren<Text>().text = b15.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1715,9 +1715,9 @@ public class Research : MonoBehaviour
     }
     public void bu16()
     {
-        Game.ResearchPoint -= t16r;
+        Game.ResearchPoint -= Tech[16].rpoints;
         t16b = true;
-        money.Amount -= t16c;
+        money.Amount -= Tech[16].rcost;
         myT16 = t16p;
         bcopy16.GetComponentInChildren<Text>().text = b16.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1725,9 +1725,9 @@ public class Research : MonoBehaviour
     }
     public void bu17()
     {
-        Game.ResearchPoint -= t17r;
+        Game.ResearchPoint -= Tech[17].rpoints;
         t17b = true;
-        money.Amount -= t17c;
+        money.Amount -= Tech[17].rcost;
         myT17 = t17p;
         bcopy17.GetComponentInChildren<Text>().text = b17.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1735,9 +1735,9 @@ public class Research : MonoBehaviour
     }
     public void bu18()
     {
-        Game.ResearchPoint -= t18r;
+        Game.ResearchPoint -= Tech[18].rpoints;
         t18b = true;
-        money.Amount -= t18c;
+        money.Amount -= Tech[18].rcost;
         myT18 = t18p;
         bcopy18.GetComponentInChildren<Text>().text = b18.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1745,9 +1745,9 @@ public class Research : MonoBehaviour
     }
     public void bu19()
     {
-        Game.ResearchPoint -= t19r;
+        Game.ResearchPoint -= Tech[19].rpoints;
         t19b = true;
-        money.Amount -= t19c;
+        money.Amount -= Tech[19].rcost;
         myT19 = t19p;
         bcopy19.GetComponentInChildren<Text>().text = b19.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1755,9 +1755,9 @@ public class Research : MonoBehaviour
     }
     public void bu20()
     {
-        Game.ResearchPoint -= t20r;
+        Game.ResearchPoint -= Tech[20].rpoints;
         t20b = true;
-        money.Amount -= t20c;
+        money.Amount -= Tech[20].rcost;
         myT20 = t20p;
         bcopy20.GetComponentInChildren<Text>().text = b20.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1765,9 +1765,9 @@ public class Research : MonoBehaviour
     }
     public void bu21()
     {
-        Game.ResearchPoint -= t21r;
+        Game.ResearchPoint -= Tech[21].rpoints;
         t21b = true;
-        money.Amount -= t21c;
+        money.Amount -= Tech[21].rcost;
         myT21 = t21p;
         bcopy21.GetComponentInChildren<Text>().text = b21.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1775,9 +1775,9 @@ public class Research : MonoBehaviour
     }
     public void bu22()
     {
-        Game.ResearchPoint -= t22r;
+        Game.ResearchPoint -= Tech[22].rpoints;
         t22b = true;
-        money.Amount -= t22c;
+        money.Amount -= Tech[22].rcost;
         myT22 = t22p;
         bcopy22.GetComponentInChildren<Text>().text = b22.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1785,9 +1785,9 @@ public class Research : MonoBehaviour
     }
     public void bu23()
     {
-        Game.ResearchPoint -= t23r;
+        Game.ResearchPoint -= Tech[23].rpoints;
         t23b = true;
-        money.Amount -= t23c;
+        money.Amount -= Tech[23].rcost;
         myT23 = t23p;
         bcopy23.GetComponentInChildren<Text>().text = b23.GetComponentInChildren<Text>().text;
         RPanel.SetActive(false);
@@ -1798,123 +1798,123 @@ public class Research : MonoBehaviour
     public void Tochk() //Определение что можем мы купить
     {
         #region 0
-        if (money.Amount >= t0c && Game.ResearchPoint >= t0r) { b0.interactable = true; }
-        if (!(money.Amount >= t0c && Game.ResearchPoint >= t0r)) { b0.interactable = false; }
+        if (money.Amount >= Tech[0].rcost && Game.ResearchPoint >= Tech[0].rpoints) { b0.interactable = true; }
+        if (!(money.Amount >= Tech[0].rcost && Game.ResearchPoint >= Tech[0].rpoints)) { b0.interactable = false; }
         #endregion
 
         #region 1
-        if (money.Amount >= t1c && Game.ResearchPoint >= t1r) { b1.interactable = true; }
-        if (!(money.Amount >= t1c && Game.ResearchPoint >= t1r)) { b1.interactable = false; }
+        if (money.Amount >= Tech[1].rcost && Game.ResearchPoint >= Tech[1].rpoints) { b1.interactable = true; }
+        if (!(money.Amount >= Tech[1].rcost && Game.ResearchPoint >= Tech[1].rpoints)) { b1.interactable = false; }
         #endregion
 
         #region 2
-        if (money.Amount >= t2c && Game.ResearchPoint >= t2r) { b2.interactable = true; }
-        if (!(money.Amount >= t2c && Game.ResearchPoint >= t2r)) { b2.interactable = false; }
+        if (money.Amount >= Tech[2].rcost && Game.ResearchPoint >= Tech[2].rpoints) { b2.interactable = true; }
+        if (!(money.Amount >= Tech[2].rcost && Game.ResearchPoint >= Tech[2].rpoints)) { b2.interactable = false; }
         #endregion
 
         #region 3
-        if (money.Amount >= t3c && Game.ResearchPoint >= t3r) { b3.interactable = true; }
-        if (!(money.Amount >= t3c && Game.ResearchPoint >= t3r)) { b3.interactable = false; }
+        if (money.Amount >= Tech[3].rcost && Game.ResearchPoint >= Tech[3].rpoints) { b3.interactable = true; }
+        if (!(money.Amount >= Tech[3].rcost && Game.ResearchPoint >= Tech[3].rpoints)) { b3.interactable = false; }
         #endregion
 
         #region 4
-        if (money.Amount >= t4c && Game.ResearchPoint >= t4r) { b4.interactable = true; }
-        if (!(money.Amount >= t4c && Game.ResearchPoint >= t4r)) { b4.interactable = false; }
+        if (money.Amount >= Tech[4].rcost && Game.ResearchPoint >= Tech[4].rpoints) { b4.interactable = true; }
+        if (!(money.Amount >= Tech[4].rcost && Game.ResearchPoint >= Tech[4].rpoints)) { b4.interactable = false; }
         #endregion
 
         #region 5
-        if (money.Amount >= t5c && Game.ResearchPoint >= t5r) { b5.interactable = true; }
-        if (!(money.Amount >= t5c && Game.ResearchPoint >= t5r)) { b5.interactable = false; }
+        if (money.Amount >= Tech[5].rcost && Game.ResearchPoint >= Tech[5].rpoints) { b5.interactable = true; }
+        if (!(money.Amount >= Tech[5].rcost && Game.ResearchPoint >= Tech[5].rpoints)) { b5.interactable = false; }
         #endregion
 
         #region 6
-        if (money.Amount >= t6c && Game.ResearchPoint >= t6r) { b6.interactable = true; }
-        if (!(money.Amount >= t6c && Game.ResearchPoint >= t6r)) { b6.interactable = false; }
+        if (money.Amount >= Tech[6].rcost && Game.ResearchPoint >= Tech[6].rpoints) { b6.interactable = true; }
+        if (!(money.Amount >= Tech[6].rcost && Game.ResearchPoint >= Tech[6].rpoints)) { b6.interactable = false; }
         #endregion
 
         #region 7
-        if (money.Amount >= t7c && Game.ResearchPoint >= t7r) { b7.interactable = true; }
-        if (!(money.Amount >= t7c && Game.ResearchPoint >= t7r)) { b7.interactable = false; }
+        if (money.Amount >= Tech[7].rcost && Game.ResearchPoint >= Tech[7].rpoints) { b7.interactable = true; }
+        if (!(money.Amount >= Tech[7].rcost && Game.ResearchPoint >= Tech[7].rpoints)) { b7.interactable = false; }
         #endregion
 
         #region 8
-        if (money.Amount >= t8c && Game.ResearchPoint >= t8r) { b8.interactable = true; }
-        if (!(money.Amount >= t8c && Game.ResearchPoint >= t8r)) { b8.interactable = false; }
+        if (money.Amount >= Tech[8].rcost && Game.ResearchPoint >= Tech[8].rpoints) { b8.interactable = true; }
+        if (!(money.Amount >= Tech[8].rcost && Game.ResearchPoint >= Tech[8].rpoints)) { b8.interactable = false; }
         #endregion
 
         #region 9
-        if (money.Amount >= t9c && Game.ResearchPoint >= t9r) { b9.interactable = true; }
-        if (!(money.Amount >= t9c && Game.ResearchPoint >= t9r)) { b9.interactable = false; }
+        if (money.Amount >= Tech[9].rcost && Game.ResearchPoint >= Tech[9].rpoints) { b9.interactable = true; }
+        if (!(money.Amount >= Tech[9].rcost && Game.ResearchPoint >= Tech[9].rpoints)) { b9.interactable = false; }
         #endregion
 
         #region 10
-        if (money.Amount >= t10c && Game.ResearchPoint >= t10r) { b10.interactable = true; }
-        if (!(money.Amount >= t10c && Game.ResearchPoint >= t10r)) { b10.interactable = false; }
+        if (money.Amount >= Tech[10].rcost && Game.ResearchPoint >= Tech[10].rpoints) { b10.interactable = true; }
+        if (!(money.Amount >= Tech[10].rcost && Game.ResearchPoint >= Tech[10].rpoints)) { b10.interactable = false; }
         #endregion
 
         #region 11
-        if (money.Amount >= t11c && Game.ResearchPoint >= t11r) { b11.interactable = true; }
-        if (!(money.Amount >= t11c && Game.ResearchPoint >= t11r)) { b11.interactable = false; }
+        if (money.Amount >= Tech[11].rcost && Game.ResearchPoint >= Tech[11].rpoints) { b11.interactable = true; }
+        if (!(money.Amount >= Tech[11].rcost && Game.ResearchPoint >= Tech[11].rpoints)) { b11.interactable = false; }
         #endregion
 
         #region 12
-        if (money.Amount >= t12c && Game.ResearchPoint >= t12r) { b12.interactable = true; }
-        if (!(money.Amount >= t12c && Game.ResearchPoint >= t12r)) { b12.interactable = false; }
+        if (money.Amount >= Tech[12].rcost && Game.ResearchPoint >= Tech[12].rpoints) { b12.interactable = true; }
+        if (!(money.Amount >= Tech[12].rcost && Game.ResearchPoint >= Tech[12].rpoints)) { b12.interactable = false; }
         #endregion
 
         #region 13
-        if (money.Amount >= t13c && Game.ResearchPoint >= t13r) { b13.interactable = true; }
-        if (!(money.Amount >= t13c && Game.ResearchPoint >= t13r)) { b13.interactable = false; }
+        if (money.Amount >= Tech[13].rcost && Game.ResearchPoint >= Tech[13].rpoints) { b13.interactable = true; }
+        if (!(money.Amount >= Tech[13].rcost && Game.ResearchPoint >= Tech[13].rpoints)) { b13.interactable = false; }
         #endregion
 
         #region 14
-        if (money.Amount >= t14c && Game.ResearchPoint >= t14r) { b14.interactable = true; }
-        if (!(money.Amount >= t14c && Game.ResearchPoint >= t14r)) { b14.interactable = false; }
+        if (money.Amount >= Tech[14].rcost && Game.ResearchPoint >= Tech[14].rpoints) { b14.interactable = true; }
+        if (!(money.Amount >= Tech[14].rcost && Game.ResearchPoint >= Tech[14].rpoints)) { b14.interactable = false; }
         #endregion
 
         #region 15
-        if (money.Amount >= t15c && Game.ResearchPoint >= t15r) { b15.interactable = true; }
-        if (!(money.Amount >= t15c && Game.ResearchPoint >= t15r)) { b15.interactable = false; }
+        if (money.Amount >= Tech[15].rcost && Game.ResearchPoint >= Tech[15].rpoints) { b15.interactable = true; }
+        if (!(money.Amount >= Tech[15].rcost && Game.ResearchPoint >= Tech[15].rpoints)) { b15.interactable = false; }
         #endregion
 
         #region 16
-        if (money.Amount >= t16c && Game.ResearchPoint >= t16r) { b16.interactable = true; }
-        if (!(money.Amount >= t16c && Game.ResearchPoint >= t16r)) { b16.interactable = false; }
+        if (money.Amount >= Tech[16].rcost && Game.ResearchPoint >= Tech[16].rpoints) { b16.interactable = true; }
+        if (!(money.Amount >= Tech[16].rcost && Game.ResearchPoint >= Tech[16].rpoints)) { b16.interactable = false; }
         #endregion
 
         #region 17
-        if (money.Amount >= t17c && Game.ResearchPoint >= t17r) { b17.interactable = true; }
-        if (!(money.Amount >= t17c && Game.ResearchPoint >= t17r)) { b17.interactable = false; }
+        if (money.Amount >= Tech[17].rcost && Game.ResearchPoint >= Tech[17].rpoints) { b17.interactable = true; }
+        if (!(money.Amount >= Tech[17].rcost && Game.ResearchPoint >= Tech[17].rpoints)) { b17.interactable = false; }
         #endregion
 
         #region 18
-        if (money.Amount >= t18c && Game.ResearchPoint >= t18r) { b18.interactable = true; }
-        if (!(money.Amount >= t18c && Game.ResearchPoint >= t18r)) { b18.interactable = false; }
+        if (money.Amount >= Tech[18].rcost && Game.ResearchPoint >= Tech[18].rpoints) { b18.interactable = true; }
+        if (!(money.Amount >= Tech[18].rcost && Game.ResearchPoint >= Tech[18].rpoints)) { b18.interactable = false; }
         #endregion
 
         #region 19
-        if (money.Amount >= t19c && Game.ResearchPoint >= t19r) { b19.interactable = true; }
-        if (!(money.Amount >= t19c && Game.ResearchPoint >= t19r)) { b19.interactable = false; }
+        if (money.Amount >= Tech[19].rcost && Game.ResearchPoint >= Tech[19].rpoints) { b19.interactable = true; }
+        if (!(money.Amount >= Tech[19].rcost && Game.ResearchPoint >= Tech[19].rpoints)) { b19.interactable = false; }
         #endregion
 
         #region 20
-        if (money.Amount >= t20c && Game.ResearchPoint >= t20r) { b20.interactable = true; }
-        if (!(money.Amount >= t20c && Game.ResearchPoint >= t20r)) { b20.interactable = false; }
+        if (money.Amount >= Tech[20].rcost && Game.ResearchPoint >= Tech[20].rpoints) { b20.interactable = true; }
+        if (!(money.Amount >= Tech[20].rcost && Game.ResearchPoint >= Tech[20].rpoints)) { b20.interactable = false; }
         #endregion
 
         #region 21
-        if (money.Amount >= t21c && Game.ResearchPoint >= t21r) { b21.interactable = true; }
-        if (!(money.Amount >= t21c && Game.ResearchPoint >= t21r)) { b21.interactable = false; }
+        if (money.Amount >= Tech[21].rcost && Game.ResearchPoint >= Tech[21].rpoints) { b21.interactable = true; }
+        if (!(money.Amount >= Tech[21].rcost && Game.ResearchPoint >= Tech[21].rpoints)) { b21.interactable = false; }
         #endregion
 
         #region 22
-        if (money.Amount >= t22c && Game.ResearchPoint >= t22r) { b22.interactable = true; }
-        if (!(money.Amount >= t22c && Game.ResearchPoint >= t22r)) { b22.interactable = false; }
+        if (money.Amount >= Tech[22].rcost && Game.ResearchPoint >= Tech[22].rpoints) { b22.interactable = true; }
+        if (!(money.Amount >= Tech[22].rcost && Game.ResearchPoint >= Tech[22].rpoints)) { b22.interactable = false; }
         #endregion
 
         #region 23
-        if (money.Amount >= t23c && Game.ResearchPoint >= t23r) { b23.interactable = true; }
-        if (!(money.Amount >= t23c && Game.ResearchPoint >= t23r)) { b23.interactable = false; }
+        if (money.Amount >= Tech[23].rcost && Game.ResearchPoint >= Tech[23].rpoints) { b23.interactable = true; }
+        if (!(money.Amount >= Tech[23].rcost && Game.ResearchPoint >= Tech[23].rpoints)) { b23.interactable = false; }
         #endregion
     }
     void toActivate()
