@@ -1013,11 +1013,8 @@ public class Investor : MonoBehaviour {
     // Update is called once per frame
     void Update () {
         // Integer division: an iloan of 110,000 gives a myloan of 10,000, and any remainder is
-        // dropped. Once iloan is 0 or less, myloan keeps its last value.
-        if(iloan > 0)
-        {
-            myloan = iloan / 11;
-        }
+        // dropped. A repaid loan gives 0, so the month charges nothing more.
+        myloan = iloan / 11;
         ToSellShare();
     }
 }

@@ -13,14 +13,18 @@ public class ContractTests
     {
         string output = Play.Run(Found + @"
             show Contract/contract.Clist
-            click contract.cwindow Contracts
+            press Menu button
+            press My company button
+            press Contracts button
+            show My company
             type mycost 5000
             press BidB
             press SubmitB
             run 3
             show ContractLost
             press CloseLost
-            click contract.cwindow Contracts
+            press My company button
+            press Contracts button
             show SubmitB
             press NextOffer
             type mycost 0
@@ -33,7 +37,10 @@ public class ContractTests
             run 20
             show money.contractmoney
             show Game.Officez[0].subworking");
+        Assert.DoesNotContain("no button of the scene", output);
         Assert.StartsWith("[3]", Play.Value(output, "Contract/contract.Clist"));
+        // The window opens in place of the panel that holds its button.
+        Assert.Contains("My company (inactive)", output);
         Assert.Contains("(inactive)", output.Split("show SubmitB")[1].Split('\n')[1]);
         Assert.Contains("input: 500", Play.Value(output, "mycost"));
         Assert.Equal("True", Play.Value(output, "contract.contraactwin"));
@@ -47,7 +54,9 @@ public class ContractTests
     public void OffersRenewAtTheMonthEvenWhileTheThirdOfferIsShown()
     {
         string output = Play.Run(Found + @"
-            click contract.cwindow Contracts
+            press Menu button
+            press My company button
+            press Contracts button
             press NextOffer
             press NextOffer
             press NextOffer
@@ -56,6 +65,7 @@ public class ContractTests
             show Calendar.smonth
             show Contract/contract.Clist
             show Contract/contract.cid");
+        Assert.DoesNotContain("no button of the scene", output);
         Assert.Equal("2", Play.Value(output, "Contract/contract.changer"));
         Assert.Equal("3", Play.Value(output, "Calendar.smonth"));
         Assert.StartsWith("[3]", Play.Value(output, "Contract/contract.Clist"));

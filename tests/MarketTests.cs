@@ -34,6 +34,7 @@ public class MarketTests
             var output = new StringBuilder();
             string read;
             while ((read = p.StandardOutput.ReadLine()) != null && read != "market.myvalue = 10") output.AppendLine(read);
+            Assert.DoesNotContain("no button of the scene", output.ToString());
             return output.ToString();
         }
 
@@ -49,24 +50,21 @@ public class MarketTests
         }
     }
 
-    static readonly string[] Select = { "Szero", "Sone", "Stwo", "Sthree", "Sfour", "Sfive", "Ssix", "Ssven", "Seight", "Snine",
-        "Sten", "Selvn", "Stwlv", "Sthrtn", "Sfortn", "Sfiftn", "Ssixtn", "Ssventn", "Seightn", "Snintn" };
-
     [Fact]
     public void SharesAreBoughtAndSoldAndChartsOpen()
     {
         using var player = new LivePlayer();
-        player.Do(FinanceTests.Found + @"
-            click sbi.Open
-            click sbi.howmuch
-            click sbi.ONclkLoan
+        string opened = player.Do(FinanceTests.Found + FinanceTests.Bank + @"
+            press Loan button
             slide honey 100000
-            click sbi.addmoney
-            click sbi.oncl1
+            press Borrow
             run 20
             press NewsClose
-            click market.fo
+            press Game world button
+            press Stock market button
+            show Money tip
             run 3");
+        Assert.Equal("(active) | text: Buy shares of other companies.", Play.Value(opened, "Money tip"));
         Assert.Equal(20, player.Number("market.clist.Count"));
         Assert.Equal(player.Value("market.clist[0].name"), player.Value("market.sna1.text"));
         Assert.Contains("text: " + player.Value("market.clist[3].name"), player.Do("show MarketButton3"));
@@ -88,24 +86,24 @@ public class MarketTests
         Assert.True(k >= 0, "no company offered shares the player could pay for");
 
         // Asking for more than the player can pay for is refused.
-        string o = player.Do("click market." + Select[k] + "\nclick market.purchase\nshow SellerBuy\nshow market.butn\n" + string.Concat(Enumerable.Repeat("click market.plus\n", 100)) + "show market.math.text");
+        string o = player.Do("press Select " + k + "\npress Buy shares\nshow SellerBuy\nshow market.butn\n" + string.Concat(Enumerable.Repeat("press Share plus\n", 100)) + "show market.math.text");
         Assert.StartsWith("(active)", Play.Value(o, "SellerBuy"));
         int asked = int.Parse(Play.Value(o, "market.math.text"));
         int afford = (int)Math.Min(asked, cash / price);
         if (asked > afford)
         {
-            o = player.Do("click market.purchasefinal\nshow MarketWarning\nshow money.Amount");
+            o = player.Do("press butn\nshow MarketWarning\nshow money.Amount\npress Close market warning");
             Assert.StartsWith("(active) | text:  You Dont Have Enough Money", Play.Value(o, "MarketWarning"));
             Assert.Equal(cash, (long)Play.Number(o, "money.Amount"));
         }
-        o = player.Do(string.Concat(Enumerable.Repeat("click market.minus\n", asked - afford)) + "click market.purchasefinal\nshow SellerBuy\nshow money.Amount\nshow money.ShareInvestment\nshow market.clist[" + k + "].uown");
+        o = player.Do(string.Concat(Enumerable.Repeat("press Share minus\n", asked - afford)) + "press butn\nshow SellerBuy\nshow money.Amount\nshow money.ShareInvestment\nshow market.clist[" + k + "].uown");
         Assert.StartsWith("(inactive)", Play.Value(o, "SellerBuy"));
         Assert.Equal(cash - afford * price, (long)Play.Number(o, "money.Amount"));
         Assert.Equal(afford * price, (long)Play.Number(o, "money.ShareInvestment"));
         Assert.Equal(afford, (int)Play.Number(o, "market.clist[" + k + "].uown"));
 
         // Selling one back at the price of the moment.
-        o = player.Do("run 1\npress NewsClose\nshow market.clist[" + k + "].sprice\nshow money.Amount\nclick market.sell\nclick market.plus\nclick market.purchasefinal\nshow money.Amount\nshow money.ShareIncome\nshow market.clist[" + k + "].uown");
+        o = player.Do("run 1\npress NewsClose\nshow market.clist[" + k + "].sprice\nshow money.Amount\npress Sell shares\npress Share plus\npress butn\nshow money.Amount\nshow money.ShareIncome\nshow market.clist[" + k + "].uown");
         string[] lines = o.Split('\n');
         long now = long.Parse(lines.First(l => l.StartsWith("market.clist[" + k + "].sprice = ")).Split(" = ")[1]);
         long before = long.Parse(lines.First(l => l.StartsWith("money.Amount = ")).Split(" = ")[1]);
@@ -116,24 +114,24 @@ public class MarketTests
         // A company whose shares nobody offers, and selling shares the player doesn't hold.
         int other = Enumerable.Range(0, 20).First(i => i != k);
         none = Enumerable.Range(0, 20).FirstOrDefault(i => player.Number("market.clist[" + i + "].issell") == 0, -1);
-        o = player.Do((none >= 0 ? "click market." + Select[none] + "\nclick market.purchase\nshow MarketMessage\n" : "")
-            + "click market.Close\nclick market." + Select[other] + "\nclick market.sell\nshow MarketMessage");
+        o = player.Do((none >= 0 ? "press Select " + none + "\npress Buy shares\nshow MarketMessage\npress Close market message\n" : "")
+            + "press Select " + other + "\npress Sell shares\nshow MarketMessage\npress Close market message");
         if (none >= 0) Assert.Contains("not interested in selling", o);
         Assert.StartsWith("(active) | text: You don't have any shares to sell.", Play.Value(o, "MarketMessage"));
 
         // The first chart draws its line when it opens.
         o = player.Do("show linegraph.Zp45\npress MarketButton0\nrun 0.1\nshow linegraph.Zp45");
         Assert.Equal(new[] { "linegraph.Zp45 = False", "linegraph.Zp45 = True" }, o.Split('\n').Where(l => l.StartsWith("linegraph.Zp45")).ToArray());
-        player.Do("click market.Close\nrun 2.5");
+        player.Do("press Close chart\nrun 2.5");
 
         // The company's chart opens from its button and closes two seconds after Close.
-        o = player.Do("press MarketButton" + k + "\nrun 0.1\nshow MarketChartPanel\nshow MarketChart" + k + "\nshow MarketChart" + k + "/BarGraph.ifj\nclick market.Close\nrun 2.5\nshow MarketChart" + k);
+        o = player.Do("press MarketButton" + k + "\nrun 0.1\nshow MarketChartPanel\nshow MarketChart" + k + "\nshow MarketChart" + k + "/BarGraph.ifj\npress Close chart\nrun 2.5\nshow MarketChart" + k);
         Assert.StartsWith("(active)", Play.Value(o, "MarketChartPanel"));
         Assert.Equal("False", Play.Value(o, "MarketChart" + k + "/BarGraph.ifj"));
         Assert.Equal(2, o.Split('\n').Count(l => l.StartsWith("MarketChart" + k + " (")));
         Assert.StartsWith("MarketChart" + k + " (active)", o.Split('\n').First(l => l.StartsWith("MarketChart" + k + " (")));
         Assert.StartsWith("(inactive)", Play.Value(o, "MarketChart" + k));
-        o = player.Do("click market.OPenSubPanel\nshow Spanelshow\nclick market.CloseSellview\nshow Spanelshow");
+        o = player.Do("press Sell view button\nshow Spanelshow\npress Close sell view\nshow Spanelshow");
         Assert.Equal(new[] { "Spanelshow (active)", "Spanelshow (inactive)" }, o.Split('\n').Where(l => l.StartsWith("Spanelshow (")).Select(l => l.Split(" | ")[0]).ToArray());
     }
 
