@@ -61,12 +61,15 @@ public class ContractTests
             press NextOffer
             press NextOffer
             show Contract/contract.changer
+            press Close contracts
+            show ContractWindow
             run 41
             show Calendar.smonth
             show Contract/contract.Clist
             show Contract/contract.cid");
         Assert.DoesNotContain("no button of the scene", output);
         Assert.Equal("2", Play.Value(output, "Contract/contract.changer"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "ContractWindow"));
         Assert.Equal("3", Play.Value(output, "Calendar.smonth"));
         Assert.StartsWith("[3]", Play.Value(output, "Contract/contract.Clist"));
         Assert.Equal("6", Play.Value(output, "Contract/contract.cid"));
