@@ -776,7 +776,7 @@ public partial class Game : MonoBehaviour {
 
 		Officez [ip].Ispurchased = false;
 		EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.SetActive(false);
-        officeobjects[officeobjects.Count - 1].SetActive(true);
+        officeobjects[0].SetActive(true);
         officeno = 0;
         Progress();
         switchofyemp();

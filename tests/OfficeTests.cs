@@ -8,11 +8,12 @@ public class OfficeTests
     {
         string saves = Directory.CreateTempSubdirectory("studio").FullName;
         File.WriteAllText(Path.Combine(saves, "msave.tgp"), "{\"Amount\": " + amount + ", \"Amount1\": " + amount + "}");
-        return Play.Run(StartTests.Found + "\nclick money.mload\n" + session, saves);
+        return Play.Run(StartTests.Found + "\npress Menu button\npress Options button\nclick money.mload\n" + session, saves);
     }
 
     const string OpenParis = @"
-        click MainMenuAnim.opnoffy
+        press Menu button
+        press Offices button
         press New office
         press Paris
         show Game.purchasetxt.text
@@ -30,7 +31,10 @@ public class OfficeTests
             show Game.Officez[1].officeregion
             show Game.Officez[1].OfficeShow
             show Game.regions[5]
-            show Game.officeobjects1");
+            show Game.officeobjects1
+            show office 1
+            show office 2
+            show office 6");
         Assert.Equal("Are you sure you want to open office in Paris for  $ 10 Million", Play.Value(output, "Game.purchasetxt.text"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Officep"));
         Assert.StartsWith("(inactive)", Play.Value(output, "OfficeDebug"));
@@ -41,6 +45,11 @@ public class OfficeTests
         Assert.Equal("office 2", Play.Value(output, "Game.Officez[1].OfficeShow"));
         Assert.Equal("Paris (inactive)", Play.Value(output, "Game.regions[5]"));
         Assert.StartsWith("[4] office 3", Play.Value(output, "Game.officeobjects1"));
+        // Only the first office's view shows; a bought office's view shows when switched to.
+        Assert.StartsWith("(active)", Play.Value(output, "office 1"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "office 2"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "office 6"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     [Fact]
@@ -75,43 +84,77 @@ public class OfficeTests
     [Fact]
     public void SwitchingOfficeShowsThatOffice()
     {
+        // The office tip shows the first time the office status opens. Only the bought offices'
+        // buttons show once the panel is filled.
         string output = PlayWithMoney(25000000, OpenParis + @"
-            click Game.PauseIt
-            click Game.officestatus 1
-            click Game.switchoffice
+            press Office status button
+            show Office tip
+            press Close office tip
+            show Office status 1
+            press 0
+            show Office status 1
+            show Office status 2
+            press 1
+            show Game.textofylocation.text
+            press Switch office
+            show Ofystatus
             show office 1
             show office 2
             show Game.officeno
-            show oscar.ptym");
+            press Office status button
+            show Office tip");
+        Assert.Contains("Office tip (active) | text: This is your office.", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Office tip"));
+        Assert.Contains("Office status 1 (inactive)", output);
+        Assert.StartsWith("(active)", Play.Value(output, "Office status 1"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Office status 2"));
+        Assert.Equal("Paris", Play.Value(output, "Game.textofylocation.text"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Ofystatus"));
         Assert.StartsWith("(inactive)", Play.Value(output, "office 1"));
         Assert.StartsWith("(active)", Play.Value(output, "office 2"));
         Assert.Equal("1", Play.Value(output, "Game.officeno"));
-        Assert.Equal("False", Play.Value(output, "oscar.ptym"));
+        Assert.DoesNotContain("no button of the scene", output);
+        Assert.Contains("exceptions: 0", output);
     }
 
     [Fact]
     public void StatusBonusSettingsAndClosingAnOffice()
     {
         string output = PlayWithMoney(25000000, OpenParis + @"
-            click Game.officestatus 0
+            press Office status button
+            press Close office tip
+            press 0
             show Ofystatus
             show Game.textofylocation.text
             show Game.textofystatus.text
             show Game.textofyetotal.text
-            click Game.OfyGiveBonus 2000
+            press 2000
             show money.Amount
             show Employee.myemp[0].SatisfictionLvL
-            click Game.offysettingOpen
+            press Settings
             show officeclose
-            click Game.officestatus 1
-            click Game.offysettingOpen
+            press Close office settings
+            press Office status button
+            press 1
+            press Switch office
+            press Office status button
+            press 1
+            press Settings
+            show Ofystatus
             show officeclose
-            click Game.officeclosez officeclose
-            show OffysettingP
+            press officeclose
+            show Office settings
             show Game.Officez[1].Ispurchased
             show Game.regions[5]
             show Game.officeobjects1
-            click Game.OffystatusClosed
+            show office 1
+            show office 2
+            show office 6
+            show Game.officeno
+            press Office status button
+            press Close office status
+            show Ofystatus
+            press Office status button
             show Office status 0
             show Office status 1");
         Assert.Contains("Ofystatus (active)", output);
@@ -124,11 +167,22 @@ public class OfficeTests
         // The first office can't be closed; the others can.
         Assert.Contains("officeclose (inactive)", output);
         Assert.Contains("officeclose (active)", output);
-        Assert.StartsWith("(inactive)", Play.Value(output, "OffysettingP"));
+        Assert.Contains("Ofystatus (inactive)\n> show officeclose", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Office settings"));
         Assert.Equal("False", Play.Value(output, "Game.Officez[1].Ispurchased"));
         Assert.Equal("Paris (active)", Play.Value(output, "Game.regions[5]"));
         Assert.EndsWith("office 2 (inactive)", Play.Value(output, "Game.officeobjects1"));
+        // Closing the office in view shows the first office's view, whose number is now the current one.
+        Assert.StartsWith("(active)", Play.Value(output, "office 1"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "office 2"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "office 6"));
+        Assert.Equal("0", Play.Value(output, "Game.officeno"));
+        // Closing the status panel hides the closed office's button.
+        Assert.StartsWith("(inactive)", Play.Value(output, "Ofystatus"));
         Assert.StartsWith("(active)", Play.Value(output, "Office status 0"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Office status 1"));
+        Assert.DoesNotContain("no button of the scene", output);
+        Assert.DoesNotContain("is not showing", output);
+        Assert.Contains("exceptions: 0", output);
     }
 }
