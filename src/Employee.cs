@@ -508,7 +508,7 @@ public class Employee : MonoBehaviour
         if (EventSystem.current.currentSelectedGameObject.transform.gameObject.name == "fire")
         {
             fpanel.SetActive(true);
-            if (servicemonth > 3)
+            if (servicemonth >= 3)
             {
                 firetext.text = "Are you sure you want to fire employee";
                 firebutn.transform.gameObject.SetActive(true);
