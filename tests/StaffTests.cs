@@ -170,7 +170,12 @@ public class StaffTests
     [Fact]
     public void TheFounderIsTrainedFromTheFounderCardAndCanRetire()
     {
-        string output = Play.Run(FoundIn("Mumbai") + Staff + HireOne + @"
+        string output = Play.Run(FoundIn("Mumbai") + @"
+            show Staff message" + Staff + @"
+            press My staff
+            show Staff message
+            press Close staff message
+            " + HireOne + @"
             press Close card
             press Staff button
             press Founder
@@ -192,6 +197,9 @@ public class StaffTests
             press Proceed
             show Retirement
             show Start panel");
+        // With no staff but the founder, the staff list gives a message instead.
+        Assert.Matches(@"Staff message \(inactive\)[^\n]*\n> press Menu button", output);
+        Assert.Contains("Staff message (active) | text: There are no employees in this office.", output);
         Assert.Equal("Ada", Text(output, "Staff name"));
         Assert.Equal("2", Play.Value(output, "Employee.myemp[0].TrainingLvl"));
         Assert.Equal("0", Play.Value(output, "Employee.myemp[1].TrainingLvl"));
