@@ -91,10 +91,10 @@ public class OfficeTests
             show Office tip
             press Close office tip
             show Office status 1
-            press 0
+            click Game.officestatus 0
             show Office status 1
             show Office status 2
-            press 1
+            click Game.officestatus 1
             show Game.textofylocation.text
             press Switch office
             show Ofystatus
@@ -123,7 +123,7 @@ public class OfficeTests
         string output = PlayWithMoney(25000000, OpenParis + @"
             press Office status button
             press Close office tip
-            press 0
+            click Game.officestatus 0
             show Ofystatus
             show Game.textofylocation.text
             show Game.textofystatus.text
@@ -135,10 +135,10 @@ public class OfficeTests
             show officeclose
             press Close office settings
             press Office status button
-            press 1
+            click Game.officestatus 1
             press Switch office
             press Office status button
-            press 1
+            click Game.officestatus 1
             press Settings
             show Ofystatus
             show officeclose
