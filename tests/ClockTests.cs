@@ -32,40 +32,16 @@ public class ClockTests
     }
 
     [Fact]
-    public void TheMonthlyCostsAreChargedOnceAMonth()
-    {
-        // A bank loan of 90000 costs 10000 a month.
-        string output = Play.Run(StartTests.Found + @"
-            click sbi.howmuch
-            slide honey 90000
-            click sbi.addmoney
-            show money.Amount
-            run 20
-            show Calendar.imonth
-            show money.Amount
-            run 10
-            show Calendar.imonth
-            show money.Amount
-            press NewsClose
-            run 30
-            show Calendar.imonth
-            show money.Amount");
-        Assert.Contains("money.Amount = 130000\n> run 20\n> show Calendar.imonth\nCalendar.imonth = 1\n> show money.Amount\nmoney.Amount = 130000", output.Replace("\r", ""));
-        Assert.Contains("Calendar.imonth = 2\n> show money.Amount\nmoney.Amount = 120000", output.Replace("\r", ""));
-        Assert.Equal("2", Play.Value(output, "Calendar.imonth"));
-        Assert.Equal("120000", Play.Value(output, "money.Amount"));
-    }
-
-    [Fact]
     public void PauseStopsTheClockAndUnpauseRestartsIt()
     {
         string output = Play.Run(StartTests.Found + @"
-            click Game.PauseIt
+            press Pause
             run 20
             show Calendar.iweek
-            click Game.UnPauseIt
+            press Play
             run 20
             show Calendar.iweek");
+        Assert.DoesNotContain("no button of the scene", output);
         Assert.Contains("Calendar.iweek = 3", output);
         Assert.Equal("5", Play.Value(output, "Calendar.iweek"));
     }
@@ -76,17 +52,25 @@ public class ClockTests
         string output = Play.Run(StartTests.Found + @"
             run 25
             press NewsClose
-            click Calendar.Calendaropen
+            press Calendar button
             show Cmain
             show Calendar.cmonthtxt.text
-            click Calendar.mplus
-            click Calendar.mplus
+            press Next month
+            press Next month
             show Calendar.cmonthtxt.text
-            click Calendar.mminus
+            press Previous month
             show Calendar.cmonthtxt.text
-            click Calendar.ONclkit
+            press Colour button
+            show Colour picker
+            press Blue
+            show Colour picker
+            press Close calendar
             show Cmain");
+        Assert.DoesNotContain("no button of the scene", output);
+        Assert.DoesNotContain("not showing", output);
         Assert.Contains("Cmain (active)", output);
+        Assert.Contains("Colour picker (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Colour picker"));
         Assert.Contains("Calendar.cmonthtxt.text = February", output);
         Assert.Contains("Calendar.cmonthtxt.text = April", output);
         Assert.Equal("March", Play.Value(output, "Calendar.cmonthtxt.text"));

@@ -16,9 +16,13 @@ public class StartTests
     [Fact]
     public void TheSceneLoadsAndWaitsPausedAtTheStartPanel()
     {
-        string output = Play.Run("show oscar.ptym\nshow Start panel\nrun 20\nshow Calendar.iweek");
+        // Before founding the menu bar is hidden: no save, play or menu behind the start panel.
+        string output = Play.Run("show oscar.ptym\nshow Start panel\npress Save\npress Play\npress Menu button\nrun 20\nshow Calendar.iweek\nshow oscar.ptym");
         Assert.Equal("True", Play.Value(output, "oscar.ptym"));
         Assert.StartsWith("(active)", Play.Value(output, "Start panel"));
+        Assert.Contains("Save is not showing", output);
+        Assert.Contains("Play is not showing", output);
+        Assert.Contains("Menu button is not showing", output);
         Assert.Equal("3", Play.Value(output, "Calendar.iweek"));
         Assert.Contains("exceptions: 0", output);
     }
@@ -31,18 +35,19 @@ public class StartTests
         Assert.Equal("2", Play.Value(output, "Calendar.imonth"));
     }
 
+    // The options panel of the main menu: help pages, credits, save (which closes the menu).
+    const string Options = "\npress Menu button\npress Options button";
+
     [Fact]
     public void MenusHelpPagesTheWelcomeTipAndCreditsOpenAndClose()
     {
-        string output = Play.Run(@"
-            click mike.chkwelcom
+        string output = Play.Run(Found + @"
             show Welcome tip
+            show Menu bar
             press Close tip
-            click mike.chkwelcom
-            show Welcome tip
-            click MainMenuAnim.mainmenuopen
+            show Welcome tip" + Options + @"
             show MenuOpen
-            click mike.OpenHelp
+            press Help button
             show Help
             press Previous page
             show mike.helpheadertext.text
@@ -54,15 +59,18 @@ public class StartTests
             show mike.helpheadertext.text
             press Close help
             show Help
-            click MainMenuAnim.Showcredit
+            press Credits button
             show Creditpanel
-            click MainMenuAnim.saveclose
+            press Save
             run 1
             show MenuOpen
             run 10
             show Creditpanel
             show MenuOpen");
-        Assert.Contains("Welcome tip (active)", output);
+        Assert.DoesNotContain("no button of the scene", output);
+        // The welcome tip shows once the studio is founded.
+        Assert.Contains("Welcome tip (active) | text: Welcome to your new studio.", output);
+        Assert.StartsWith("(active)", Play.Value(output, "Menu bar"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Welcome tip"));
         Assert.Contains("MenuOpen (active)", output);
         Assert.Contains("Help (active)", output);
@@ -79,12 +87,13 @@ public class StartTests
     }
 
     [Fact]
-    public void CloseAppAndMainExitQuitThePlayer()
+    public void TheOptionsQuitAndTheCreditsQuitEndThePlayer()
     {
-        foreach (var quit in new[] { "MainMenuAnim.CloseApp", "Calendar.MainExit" })
+        foreach (var quit in new[] { "press Quit button", "press Credits button\npress Quit" })
         {
-            string output = Play.Run("click " + quit + "\nshow oscar.ptym");
+            string output = Play.Run(Found + Options + "\n" + quit + "\nshow oscar.ptym");
             Assert.DoesNotContain("oscar.ptym =", output);
+            Assert.DoesNotContain("not showing", output);
             Assert.Contains("exceptions: 0", output);
         }
     }
