@@ -37,13 +37,14 @@ public class SaveTests
             press EA bad marketing
             press EA small bad marketing
             press Pause" + Options + "press Save" + Look, saves);
-        string after = Play.Run("press Load game" + Look + "\nshow Start panel\nshow Menu bar\nshow oscar.ptym\nrun 20\nshow Calendar.cweek\npress Play\nrun 20\nshow Calendar.cweek", saves);
+        // Loaded from the start panel, in place of founding.
+        string after = Play.Run("press Load" + Look + "\nshow Start panel\nshow Menu bar\nshow oscar.ptym\nrun 20\nshow Calendar.cweek\npress Play\nrun 20\nshow Calendar.cweek", saves);
         foreach (var what in Look.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).Select(l => l.Substring(5)))
             Assert.Equal(Play.Value(before, what), RivalTests.All(after, what)[0]);
         Assert.NotEqual("[0]", Play.Value(after, "EA/company.gque").Substring(0, 3));
         Assert.DoesNotContain("! exception in press", before + after);
         Assert.DoesNotContain("no button of the scene", before + after);
-        Assert.DoesNotMatch("(Save|Load game|Play) is not showing", before + after);
+        Assert.DoesNotMatch("(Save|Load|Play) is not showing", before + after);
         // The loaded game replaces the founding form, shows the menu bar and is paused as it was
         // saved, until Play.
         Assert.StartsWith("(inactive)", Play.Value(after, "Start panel"));
@@ -58,13 +59,13 @@ public class SaveTests
     public void LoadingFindsEachPartsOwnFileAndNeedsNoSave()
     {
         // With no save at all, Load leaves the fresh start as it is.
-        string nothing = Play.Run("press Load game\nrun 10\nshow Calendar.cweek");
+        string nothing = Play.Run("press Load\nrun 10\nshow Calendar.cweek");
         Assert.DoesNotContain("! exception", nothing);
         // The game's own file is enough for the game's part (not the fans' file).
         string saves = Directory.CreateTempSubdirectory("studio").FullName;
         string before = Play.Run(StartTests.Found + RivalTests.Months(8) + Options + "press Save\nshow Game.UserName\nshow Game.Gamerevew10[0].name", saves);
         foreach (var file in Directory.GetFiles(saves).Where(f => Path.GetFileName(f) != "gsavez.tgp")) File.Delete(file);
-        string after = Play.Run("press Load game\nshow Game.UserName\nshow Game.Gamerevew10[0].name", saves);
+        string after = Play.Run("press Load\nshow Game.UserName\nshow Game.Gamerevew10[0].name", saves);
         Assert.Equal("Pixel Forge", Play.Value(after, "Game.UserName"));
         Assert.Equal(Play.Value(before, "Game.Gamerevew10[0].name"), Play.Value(after, "Game.Gamerevew10[0].name"));
     }
