@@ -229,7 +229,7 @@ public class FinanceTests
     [Fact]
     public void TheCommunityLinkOpensItsAddress()
     {
-        string o = Play.Run("press Menu button\npress Community button");
+        string o = Play.Run(StartTests.Found + "\npress Menu button\npress Community button");
         Assert.Contains("OpenURL: https://community.example/r/gamecommunity/", o);
     }
 }

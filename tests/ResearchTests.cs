@@ -91,6 +91,8 @@ public class ResearchTests
         show Research.MyTec
         press Close research
         show Research toolbar
+        press Menu button
+        press Options button
         press Save", saves));
 
     // The same studio, loaded in a new session.
