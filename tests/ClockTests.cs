@@ -7,6 +7,32 @@ public class ClockTests
     static string Months(int times) => Play.Steps(times, 5);
 
     [Fact]
+    public void TheMonthlyCostsAreChargedOnceAMonth()
+    {
+        // A bank loan of 90000 costs 10000 a month.
+        string output = Play.Run(StartTests.Found + FinanceTests.Bank + @"
+            press Loan button
+            slide honey 90000
+            press Borrow
+            press Close bank
+            show money.Amount
+            run 20
+            show Calendar.imonth
+            show money.Amount
+            run 10
+            show Calendar.imonth
+            show money.Amount
+            press NewsClose
+            run 30
+            show Calendar.imonth
+            show money.Amount");
+        Assert.Contains("money.Amount = 130000\n> run 20\n> show Calendar.imonth\nCalendar.imonth = 1\n> show money.Amount\nmoney.Amount = 130000", output.Replace("\r", ""));
+        Assert.Contains("Calendar.imonth = 2\n> show money.Amount\nmoney.Amount = 120000", output.Replace("\r", ""));
+        Assert.Equal("2", Play.Value(output, "Calendar.imonth"));
+        Assert.Equal("120000", Play.Value(output, "money.Amount"));
+    }
+
+    [Fact]
     public void WeeksMonthsAndYearsAdvance()
     {
         string output = Play.Run(StartTests.Found + @"
