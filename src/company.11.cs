@@ -68,7 +68,7 @@ public partial class company : MonoBehaviour {
 					CIpOnSell.GetComponentInChildren<Text> ().text = gameObject.name + NSellIp [UnityEngine.Random.Range (0, NSellIp.Count)];
 					NewsContentCompany [11] = gameObject.name + "decides to sell " + gselllist [gbm].name + " ip.";
 					gtrader.Add (gselllist [gbm]);
-					gtrader.Add (gselllist [gbm]);
+					gselllist.RemoveAt (gbm);
 				}
 			}
 		}
@@ -421,7 +421,7 @@ totalcopies = cmoney / 49;
 					}
 				}
 				if (person == personality.Steady) {
-					rv = UnityEngine.Random.value > 5.0f;
+					rv = UnityEngine.Random.value > 0.5f;
 					if (rv) {
 						// This draws 2 or 3. The name and date are then reset and the calendar is
 						// rebuilt, so toadd must be set before these calls.
@@ -443,7 +443,7 @@ totalcopies = cmoney / 49;
 					CompanyCalendar2 ();
 				}
 				if (person == personality.Growth) {
-					rv = UnityEngine.Random.value > 7.0f;
+					rv = UnityEngine.Random.value > 0.7f;
 					if (rv) {
 						// This draws 3 or 4 weeks.
 						toadd = UnityEngine.Random.Range (3, 5);
