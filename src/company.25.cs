@@ -70,7 +70,7 @@ public partial class company : MonoBehaviour
             moretym = Random.Range(5, 7);
         }
         // nullz is true only when the hof() branch ran and no new name was drawn afterwards. That
-        // case posts the "new game" wording, and the other case posts the "sequel" wording.
+        // case posts the "sequel" wording, and the other case posts the "new game" wording.
         if (nullz)
         {
             Cannounce.SetActive(true);
@@ -81,14 +81,14 @@ public partial class company : MonoBehaviour
 
             // Index 1 of NewsContentCompany is overwritten on every announcement, so only the
             // latest one is kept.
-            NewsContentCompany[1] = "Today " + gameObject.name + " announces new game " + cgame + " which is schedule to released in year " + yeer + " on " + cplatform + ".";
+            NewsContentCompany[1] = "Today " + gameObject.name + " announces sequel game " + cgame + " which is schedule to released in year " + yeer + " on " + cplatform + ".";
         }
         if (!nullz)
         {
             Cannounce.SetActive(true);
             Cannounce.GetComponentInChildren<Text>().text = this.gameObject.name + NAnnouncement[Random.Range(0, NAnnouncement.Count)];
 
-            NewsContentCompany[1] = "Today " + gameObject.name + " announces sequel game " + cgame + " which is schedule to released in year " + yeer + " on " + cplatform + ".";
+            NewsContentCompany[1] = "Today " + gameObject.name + " announces new game " + cgame + " which is schedule to released in year " + yeer + " on " + cplatform + ".";
         }
     }
     /// <summary>
