@@ -574,6 +574,7 @@ public class platformz: MonoBehaviour {
     public void OnSelect()
     {
         GameManager.GetComponent<Game>().Officez[officezno].IsItExclusive = true;
+        Contractername = gameObject.name;
         UserDevelopedGameAnnouncement.SetActive(true);
         UserDevelopedGameAnnouncement.GetComponentInChildren<Text>().text = Game.UserName + " And " + gameObject.name+" collaborate. ";
         NewsContentPlatform[7] = Game.UserName + " And " + gameObject.name+" Announces Sequel to " + EGname.text;
@@ -904,6 +905,7 @@ public class platformz: MonoBehaviour {
             pnama[0].share = mshare;
             pnama[0].sq = msq;
             pnama[0].typo = ptype;
+            pnama[0].releaseyear = releasedyear;
             release.SetActive(true);
             lifespan.SetActive(true);
             Price.SetActive(true);
@@ -911,6 +913,7 @@ public class platformz: MonoBehaviour {
             CMarketShare.SetActive(true);
             Quality.SetActive(true);
             release.GetComponentInChildren<Text>().text = gameObject.name + " Release Next Generation console " + pname;
+            NewsContentPlatform[0] = gameObject.name + " release next generation console " + pname;
             lifespan.GetComponentInChildren<Text>().text = " How long will the " + pname + "lifespan last?";
             Price.GetComponentInChildren<Text>().text = pname + " Price Revealed ";
             Reveiw.GetComponentInChildren<Text>().text = pname + " :Review ";
@@ -1059,7 +1062,7 @@ public class platformz: MonoBehaviour {
             {
                 pnama[0].hq = UnityEngine.Random.Range(2, 4);
                 Hardup.GetComponentInChildren<Text>().text = pnama[0].name + " Should You Upgrade?";
-                NewsContentPlatform[1] = gameObject.name + " released upgraded version with better hardware of " + pnama[0].name + ".";
+                NewsContentPlatform[2] = gameObject.name + " released upgraded version with better hardware of " + pnama[0].name + ".";
             }
         }
         if (pnama[0].sq == 3)
@@ -1079,7 +1082,7 @@ public class platformz: MonoBehaviour {
             {
                 pnama[0].hq = UnityEngine.Random.Range(3, 5);
                 Hardup.GetComponentInChildren<Text>().text = pnama[0].name + " Should You Upgrade?";
-                NewsContentPlatform[1] = gameObject.name + " released upgraded version with better hardware of " + pnama[0].name + ".";
+                NewsContentPlatform[2] = gameObject.name + " released upgraded version with better hardware of " + pnama[0].name + ".";
             }
         }
         if (pnama[0].sq > 3)
@@ -1099,7 +1102,7 @@ public class platformz: MonoBehaviour {
             {
                 pnama[0].hq = UnityEngine.Random.Range(4, 6);
                 Hardup.GetComponentInChildren<Text>().text = pnama[0].name + " Should You Upgrade?";
-                NewsContentPlatform[1] = gameObject.name + " released upgraded version with better hardware of " + pnama[0].name + ".";
+                NewsContentPlatform[2] = gameObject.name + " released upgraded version with better hardware of " + pnama[0].name + ".";
             }
         }
     }
