@@ -86,38 +86,57 @@ public class EventTests
         Assert.StartsWith("(inactive)", Play.Value(output, "convention"));
     }
 
+    // The paper opens each month and pauses the game; its section buttons open and close the
+    // sections, a headline opens its story, the story and the console news close, and NewsClose
+    // hides the paper and restarts the clock. A closed paper's button can't be pressed.
     [Fact]
     public void TheNewspaperOpensEachMonthPausesShowsHeadlinesAndCloses()
     {
         string output = Play.Run(StartTests.Found + @"
+            show Newspaper
             run 30
             show Newspaper
             show oscar.ptym
             show News shares count
             run 10
             show Calendar.iweek
-            click NewsPaper.OPenstock
+            press News shares button
             press 114
             show News summary
             press 113
             show sony/platformz.NewsContentPlatform[5]
             show News summary
-            click NewsPaper.Cstock
+            press Close summary
+            show News summary
+            press Close news shares
             show News shares
+            press Console news button
+            show Console news
+            press Close console news
+            show Console news
             press NewsClose
+            show Newspaper
             show 114
             show oscar.ptym
+            press NewsClose
             run 10
             show Calendar.iweek");
-        Assert.StartsWith("(active)", Play.Value(output, "Newspaper"));
+        Assert.Contains("> show Newspaper\nNewspaper (inactive)", output);
+        Assert.Contains("> run 30\n> show Newspaper\nNewspaper (active)", output);
         Assert.Contains("> show oscar.ptym\noscar.ptym = True", output);
         Assert.NotEqual("0", Play.Value(output, "News shares count").Split("text: ")[1]);
         Assert.Contains("Calendar.iweek = 1", output);
         Assert.Contains("Orion", output.Split("> press 114")[1].Split("> press 113")[0]);
-        Assert.EndsWith("text: " + Play.Value(output, "sony/platformz.NewsContentPlatform[5]"), Play.Value(output, "News summary"));
+        Assert.Contains("text: " + Play.Value(output, "sony/platformz.NewsContentPlatform[5]"), RivalTests.All(output, "News summary")[1]);
+        Assert.StartsWith("(inactive)", Play.Value(output, "News summary"));
         Assert.StartsWith("(inactive)", Play.Value(output, "News shares"));
+        Assert.Equal(new[] { "(active)", "(inactive)" }, RivalTests.All(output, "Console news"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Newspaper"));
         Assert.StartsWith("(inactive)", Play.Value(output, "114"));
         Assert.Equal("False", Play.Value(output, "oscar.ptym"));
+        Assert.Contains("> press NewsClose\nNewsClose is not showing", output);
         Assert.Equal("2", Play.Value(output, "Calendar.iweek"));
+        Assert.DoesNotContain("no button of the scene", output);
+        Assert.Contains("exceptions: 0", output);
     }
 }

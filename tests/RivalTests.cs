@@ -6,19 +6,20 @@ public class RivalTests
 {
     internal static readonly string[] Rivals = { "EA", "Ubi", "Beth", "Valve", "ActiV" };
 
-    // Months of play, closing what opens (and pauses the game) as they pass: the month's newspaper,
-    // the awards show and the trade show (a closed panel's buttons do nothing).
+    // Steps of play (40 s each), closing what opens (and pauses the game) as they pass: the month's
+    // newspaper, the awards show and the trade show.
     internal static string Months(int n)
     {
-        return string.Concat(Enumerable.Repeat("\nrun 40\npress NewsClose\npress AwardNext1\npress AwardNext2\npress AwardNext3"
-            + "\npress AwardNext4\npress AwardNext5\npress AwardNext6\npress ExitBooth", n));
+        return "\n" + Play.Steps(n, 40);
     }
 
-    // A year of play after founding, shared by the tests that read what the rivals did in it.
-    static readonly Lazy<string> year = new Lazy<string>(() => Play.Run(StartTests.Found + Months(12) + "\n"
+    // Two years of play after founding (a step of 45 s is about a month), shared by the tests that
+    // read what the rivals did in them; by the end of the first year some rivals have a new, destructive CEO.
+    static readonly Lazy<string> year = new Lazy<string>(() => Play.Run(StartTests.Found + "\n" + Play.Steps(24, 45)
         + string.Join("\n", Rivals.SelectMany(r => new[] {
-            "show " + r + "/company.NewsContentCompany[0]", "show " + r + "/company.NewsContentCompany[11]",
-            "show " + r + "/company.NewsContentCompany[14]", "show " + r + "/company.yaka" }))
+            "show " + r + "/company.NewsContentCompany[0]", "show " + r + "/company.NewsContentCompany[1]", "show " + r + "/company.nullz",
+            "show " + r + "/company.NewsContentCompany[11]", "show " + r + "/company.NewsContentCompany[14]", "show " + r + "/company.yaka" }))
+        + "\n" + string.Join("\n", Rivals.SelectMany(r => Enumerable.Range(0, 15).Select(i => "show " + r + "/company.gselllist[" + i + "].name")))
         + "\n" + string.Join("\n", Enumerable.Range(0, 10).SelectMany(i => new[] {
             "show Game.Gamerevew10[" + i + "].revew", "show Game.Gamerevenue10[" + i + "].revenue" }))
         + "\nshow oscar.Emmy"));
@@ -32,8 +33,12 @@ public class RivalTests
             // The weekly scheduler (Recycler) announces a launch week, and the release puts the game in stores.
             Assert.Contains("has announced that", Play.Value(output, r + "/company.NewsContentCompany[14]"));
             Assert.Contains("is now available in stores", Play.Value(output, r + "/company.NewsContentCompany[0]"));
+            // A fresh title is announced as a new game, a title from the studio's own list (nullz) as a sequel.
+            Assert.Contains(Play.Value(output, r + "/company.nullz") == "True" ? "announces sequel game" : "announces new game",
+                Play.Value(output, r + "/company.NewsContentCompany[1]"));
         }
         Assert.DoesNotContain("[0]", Play.Value(output, "oscar.Emmy"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     [Fact]
@@ -56,6 +61,20 @@ public class RivalTests
             // A week's money comes in yaka parts (2 to 29), counted by yaru; yaka itself stays put.
             Assert.InRange(Play.Number(output, r + "/company.yaka"), 2, 30);
         }
+        // A sold title leaves its seller for one buyer, a destructive seller's too: no title is held by two studios.
+        var held = Rivals.SelectMany(r => Enumerable.Range(0, 15).Select(i => (r, name: Play.Value(output, r + "/company.gselllist[" + i + "].name"))));
+        Assert.Empty(held.GroupBy(h => h.name).Where(g => g.Select(h => h.r).Distinct().Count() > 1).Select(g => g.Key));
+    }
+
+    // A steady studio whose launch week is beaten by a rival's review pushes its launch back half the
+    // time (2 or 3 weeks), whatever the rival's score; otherwise only a rival above 75 delays it (3 weeks).
+    [Fact]
+    public void ASteadyStudioBeatenInItsWeekSometimesDelaysByTwoWeeks()
+    {
+        string output = Play.Run(StartTests.Found + "\n" + string.Concat(Enumerable.Repeat(Play.Steps(1, 5) + "show Ubi/company.person\nshow Ubi/company.toadd\n", 20)));
+        var person = All(output, "Ubi/company.person");
+        var toadd = All(output, "Ubi/company.toadd");
+        Assert.Contains(Enumerable.Range(0, 20), i => person[i] == "Steady" && toadd[i] == "2");
     }
 
     // Every value that "show X" printed, in order.
@@ -69,8 +88,7 @@ public class RivalTests
     public void BadMarketingHitsTheRivalsAnnouncedGame()
     {
         string output = Play.Run(StartTests.Found + Months(12) + "\n"
-            + string.Join("\n", Enumerable.Range(1, 59).Select(n => "press EA week " + n)) + @"
-            show EA/company.GameInfo.text
+            + string.Join("\n", Enumerable.Range(1, 59).SelectMany(n => new[] { "press EA week " + n, "show EA/company.GameInfo.text", "show EA/company.week" + n })) + @"
             show EA game info
             press EA bad marketing
             show EA bad marketing panel
@@ -79,11 +97,17 @@ public class RivalTests
             show EA bad marketing panel
             show EA game info
             show money.Amount
+            press NewsClose
+            show oscar.ptym
             press EA info
-            show EA/company.TCGameINventory.text
-            " + string.Join("\n", Rivals.SelectMany(r => new[] { "click " + r + "/company.info13", "show " + r + "/company.GameInfo.text", "show " + r + "/company.week13", "show " + r + "/company.week3" })));
-        // A week's button on the calendar shows that week's launch; "bad marketing" opens the offers.
-        Assert.Contains("EA will launch", All(output, "EA/company.GameInfo.text")[0]);
+            show EA/company.TCGameINventory.text");
+        // A week's button on the calendar shows that week's launch (each button its own week's);
+        // "bad marketing" opens the offers.
+        var pressed = Enumerable.Range(1, 59).Where(n => !output.Contains("EA week " + n + " is not showing")).ToList();
+        Assert.NotEmpty(pressed);
+        var info = All(output, "EA/company.GameInfo.text");
+        foreach (var n in pressed) Assert.Equal(Play.Value(output, "EA/company.week" + n), info[n - 1]);
+        Assert.Contains("EA will launch", info.Last());
         Assert.StartsWith("(active)", All(output, "EA game info")[0]);
         Assert.Equal(new[] { "(active)", "(inactive)" }, All(output, "EA bad marketing panel").Select(v => v.Substring(0, v.IndexOf(')') + 1)));
         // The medium campaign costs 1,000,000 and closes the panels.
@@ -91,14 +115,9 @@ public class RivalTests
         Assert.Equal(money[0] - 1000000, money[1]);
         Assert.StartsWith("(inactive)", All(output, "EA game info")[1]);
         Assert.DoesNotContain("! exception in press", output);
+        // The campaign's pause is not the newspaper's: the closed newspaper's button can't lift it.
+        Assert.Contains("> press NewsClose\nNewsClose is not showing\n> show oscar.ptym\noscar.ptym = True", output);
         Assert.NotEqual("0", Play.Value(output, "EA/company.TCGameINventory.text"));
-        // Week 13's handler shows week 13's launch, not week 3's.
-        Assert.Contains(Rivals, r => Play.Value(output, r + "/company.week13") != "null"
-            && Play.Value(output, r + "/company.week13") != Play.Value(output, r + "/company.week3"));
-        foreach (var r in Rivals)
-        {
-            string shown = All(output, r + "/company.GameInfo.text").Last();
-            Assert.Equal(Play.Value(output, r + "/company.week13"), shown == "" ? "null" : shown);
-        }
+        Assert.DoesNotContain("no button of the scene", output);
     }
 }
