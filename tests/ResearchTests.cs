@@ -52,17 +52,17 @@ public class ResearchTests
         show Calendar.year
         press Research button
         show Tech 8
-        show Tech 15
+        show Tech 21
         show Research.Tech[8].rcost
         show Research.Tech[8].rpoints
-        show Research.Tech[15].rcost
-        show Research.Tech[15].rpoints
+        show Research.Tech[21].rcost
+        show Research.Tech[21].rpoints
         show Research.b8.interactable
-        show Research.b15.interactable
+        show Research.b21.interactable
         show money.Amount
         show Game.ResearchPoint
-        press Buy tech 15
-        show Research.myT15
+        press Buy tech 21
+        show Research.myT21
         press Buy tech 8
         show money.Amount
         show Game.ResearchPoint
@@ -166,14 +166,14 @@ public class ResearchTests
     {
         string output = session.Value;
         var points = Array.ConvertAll(Values(output, "Game.ResearchPoint"), int.Parse);
-        // Simple AI 14: the points are there, the money is not.
-        Assert.StartsWith("(active) | text: Simple AI 14", Play.Value(output, "Tech 15"));
-        Assert.True(points[5] >= int.Parse(Play.Value(output, "Research.Tech[15].rpoints")));
-        Assert.True(long.Parse(Values(output, "money.Amount")[3]) < long.Parse(Play.Value(output, "Research.Tech[15].rcost")));
-        Assert.Equal("False", Play.Value(output, "Research.b15.interactable"));
+        // Dialogue System 15: the points are there, the money is not.
+        Assert.StartsWith("(active) | text: Dialogue System 15", Play.Value(output, "Tech 21"));
+        Assert.True(points[5] >= int.Parse(Play.Value(output, "Research.Tech[21].rpoints")));
+        Assert.True(long.Parse(Values(output, "money.Amount")[3]) < long.Parse(Play.Value(output, "Research.Tech[21].rcost")));
+        Assert.Equal("False", Play.Value(output, "Research.b21.interactable"));
         Assert.Equal("True", Play.Value(output, "Research.b8.interactable"));
-        Assert.Contains("Buy tech 15 is disabled", output);
-        Assert.Equal("0", Play.Value(output, "Research.myT15"));
+        Assert.Contains("Buy tech 21 is disabled", output);
+        Assert.Equal("0", Play.Value(output, "Research.myT21"));
     }
 
     [Fact]
