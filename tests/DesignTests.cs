@@ -6,12 +6,11 @@ public class DesignTests
     // The studio founded as a player founds it; one frame lets the console makers launch.
     public const string Found = StartTests.Found + "\nrun 0.1\n";
 
-    // The form filled in (name, genre, sub-genre, topic, audience, scale, platform), each picker
-    // opened from its slot on the form.
+    // The form opened from the New game button and filled in (name, genre, sub-genre, topic,
+    // audience, scale, platform), each picker opened from its slot on the form.
     public static string Form(string subgenre, string name = "Star Quest", string genre = "Action", string scale = "Small") => @"
-        click Game.Officeworkchk
+        press New game
         type GameName " + name + @"
-        click PcontentExit.IName
         press Genre
         press " + genre + @"
         press SubGenre
@@ -49,11 +48,13 @@ public class DesignTests
     public void ADesignedGameStartsDevelopmentInTheOfficeWithEveryChoice()
     {
         string output = Play.Run(Found + Form("3") + @"
+            show Design tip
             show Cost
             show Time
             show Next/Button.interactable
             show money.Amount
             " + Story + @"
+            show Development tip
             show money.Amount
             show Game.Officez[0].working
             show Game.Officez[0].ogname
@@ -73,6 +74,9 @@ public class DesignTests
         Assert.Equal("text:  Cost: 10.0K", Play.Value(output, "Cost").Split('|')[1].Trim());
         Assert.Contains("text: 4 months", Play.Value(output, "Time"));
         Assert.Equal("True", Play.Value(output, "Next/Button.interactable"));
+        // The tips of opening the form and of starting development.
+        Assert.Contains("(active) | text: Design your first game here.", Play.Value(output, "Design tip"));
+        Assert.Contains("(active) | text: Development has started.", Play.Value(output, "Development tip"));
         var money = System.Text.RegularExpressions.Regex.Matches(output, @"money.Amount = (-?\d+)");
         Assert.Equal(10000, long.Parse(money[0].Groups[1].Value) - long.Parse(money[1].Groups[1].Value));
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].working"));
@@ -89,6 +93,7 @@ public class DesignTests
         Assert.Equal("140", Play.Value(output, "Game.Officez[0].stopdev"));
         Assert.Contains("(inactive)", Play.Value(output, "CharacterP"));
         Assert.True(Play.Number(output, "Game.Officez[0].startdev") > 4);
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // A second game on other controls: the genre from the dropdown, a console in each platform
@@ -97,9 +102,8 @@ public class DesignTests
     public void ASecondDesignTakesTheDropdownGenreAndTwoConsoles()
     {
         string output = Play.Run(Found + @"
-            click Game.Officeworkchk
+            press New game
             type GameName Sky Racer
-            click PcontentExit.IName
             pick GenreDropdown 6
             press SubGenre 18
             press Topic Rhythm
@@ -116,6 +120,10 @@ public class DesignTests
             press Nintendo console
             show Platform1
             show Platform2
+            press Next
+            press Story back
+            show StoryP
+            show Pcontent
             " + Story + @"
             show Game.Officez[0].working
             show Game.Officez[0].oMainGener
@@ -129,6 +137,9 @@ public class DesignTests
         Assert.Contains("text: 1 year", Play.Value(output, "Time"));
         Assert.Contains("text: sony", Play.Value(output, "Platform1"));
         Assert.Contains("text: Nintendo", Play.Value(output, "Platform2"));
+        // Back from the story panel, the form shows again with its choices.
+        Assert.StartsWith("(inactive)", Play.Value(output, "StoryP"));
+        Assert.StartsWith("(active) | text: Sports", Play.Value(output, "Pcontent"));
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].working"));
         Assert.Equal("Sports", Play.Value(output, "Game.Officez[0].oMainGener"));
         Assert.Equal("SubGenre 18", Play.Value(output, "Game.Officez[0].oSubGener"));
@@ -139,15 +150,15 @@ public class DesignTests
         Assert.Equal("Nintendo", Play.Value(output, "Game.Officez[0].oConsoleName2"));
     }
 
-    // The form check: an empty name keeps Next disabled (and pressing it does nothing); after the
-    // form is closed and opened again, a sub-genre not chosen again keeps Next disabled too.
+    // The form check: an empty name keeps Next disabled (and pressing it does nothing); typing the
+    // name, with everything else picked, enables it (the field's own check runs when typing ends).
+    // After the form is closed and opened again, a sub-genre not chosen again keeps Next disabled.
     [Fact]
     public void TheFormCheckKeepsNextDisabledUntilEveryFieldIsChosen()
     {
         string output = Play.Run(Found + @"
-            click Game.Officeworkchk
+            press New game
             type GameName
-            click PcontentExit.IName
             press Action
             press SubGenre 3
             press Topic Fantasy
@@ -159,15 +170,12 @@ public class DesignTests
             press Next
             show StoryP
             type GameName Star Quest
-            click PcontentExit.IName
-            click PcontentExit.allchk
             show Next/Button.interactable
             press Close form
             show Pcontent
             show SubGenre
-            click Game.Officeworkchk
+            press New game
             type GameName Star Quest
-            click PcontentExit.IName
             pick GenreDropdown 0
             press Topic Fantasy
             press Audience
@@ -178,11 +186,13 @@ public class DesignTests
             show Next/Button.interactable");
         var shown = System.Text.RegularExpressions.Regex.Matches(output, @"Next/Button.interactable = (\w+)");
         Assert.Equal("False", shown[0].Groups[1].Value);
+        Assert.Contains("Next is disabled", output);
         Assert.Contains("(inactive)", Play.Value(output, "StoryP"));
         Assert.Equal("True", shown[1].Groups[1].Value);
         Assert.Contains("(inactive)", Play.Value(output, "Pcontent"));
         Assert.Contains("text: SubGenre", Play.Value(output, "SubGenre"));
         Assert.Equal("False", shown[2].Groups[1].Value);
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Only an idle office can start a game: a second design while the first is in development
@@ -192,7 +202,7 @@ public class DesignTests
     {
         string output = Play.Run(Found + Form("3") + Story + @"
             run 2
-            click Game.Officeworkchk
+            press New game
             show Pcontent
             show GameDevPanel
             show Game.Officez[0].ogname");

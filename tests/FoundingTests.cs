@@ -14,6 +14,8 @@ public class FoundingTests
             show Employee.myemp[0].ename
             show Employee.myemp[0].Founder
             show Employee.myemp[0].EmpFace
+            show Employee.tTechnicalSkill
+            show Employee.myemp[0].egfx
             show Game.Officez[0].Location
             show Game.Officez[0].officeregion
             show Game.regions[3]
@@ -26,6 +28,10 @@ public class FoundingTests
         Assert.Equal("Ada", Play.Value(output, "Employee.myemp[0].ename"));
         Assert.Equal("True", Play.Value(output, "Employee.myemp[0].Founder"));
         Assert.Equal("Face2", Play.Value(output, "Employee.myemp[0].EmpFace"));
+        // The sliders alone set the traits (their own event runs Employee.chk), so the founder
+        // has the skills they give: technical skill 9 makes 2 to 3 times 9 graphics points.
+        Assert.Equal("9", Play.Value(output, "Employee.tTechnicalSkill"));
+        Assert.InRange(Play.Number(output, "Employee.myemp[0].egfx"), 18, 27);
         Assert.Equal("Tokyo", Play.Value(output, "Game.Officez[0].Location"));
         Assert.Equal("Japan", Play.Value(output, "Game.Officez[0].officeregion"));
         // Tokyo is taken off the map of cities for new offices.
@@ -39,13 +45,10 @@ public class FoundingTests
     {
         string output = Play.Run(@"
             slide Leadership 10
-            click Employee.chk
             show Employee.traitpt.text
             slide TechnicalSkill 10
-            click Employee.chk
             show Employee.traitpt.text
             slide Creative 1
-            click Employee.chk
             show Employee.traitpt.text
             show Leadership
             show TechnicalSkill
