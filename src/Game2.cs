@@ -848,8 +848,9 @@ public void CloseFeedback()
     public void Addgame()
     {
         // The review is worked out from this office's game, with its remaining bugs, before it is
-        // read; an exclusive deal is paid or penalised by it.
-        officeUrvew(); Review.RvewCalci(Officez[officeno], bugfree); ContractMoney();
+        // read; an exclusive deal is paid or penalised by it, and the advertising style picked
+        // moves the game's hype by it.
+        officeUrvew(); Review.RvewCalci(Officez[officeno], bugfree); ContractMoney(); Advertise();
         // The royalty gathered during development is moved into mroyalty for the record and
         // iroyalty starts again from zero for the next game.
         mroyalty = iroyalty;
@@ -860,23 +861,28 @@ public void CloseFeedback()
         ggovrating1 = ggovrating;
         gid++;
         // Reputation change by review: 75..89 gives +1, above 90 gives +2, 30..59 gives -1, below
-        // 30 gives -2. 60..74 leaves it unchanged.
+        // 30 gives -2. 60..74 leaves it unchanged. It stays at 1 star or more; CReputation.Update
+        // holds it at 5.
         if (Review.revew >= 75 && Review.revew < 90)
         {
-            CReputation.RvewRep++;
+            CReputation.Reputation++;
         }
         if (Review.revew > 90)
         {
-            CReputation.RvewRep += 2;
+            CReputation.Reputation += 2;
 
         }
         if (Review.revew >= 30 && Review.revew < 60)
         {
-            CReputation.RvewRep--;
+            CReputation.Reputation--;
         }
         if (Review.revew < 30)
         {
-            CReputation.RvewRep -= 2;
+            CReputation.Reputation -= 2;
+        }
+        if (CReputation.Reputation < 1)
+        {
+            CReputation.Reputation = 1;
         }
         Officez[officeno].Testing = false;
         // Only non-exclusive titles are added to objectPlot and objectall. Exclusives are recorded

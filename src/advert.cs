@@ -23,6 +23,5 @@ public class advert : MonoBehaviour
         openadvt = currentButton == "Open";
         secretiveadvt = currentButton == "Secretive";
         automatic = openadvt || secretiveadvt;
-        GameManager.Advertise();
     }
 }

@@ -22,6 +22,7 @@ public class DevelopTests
         slide GameplaySlider {gameplay}
         run 0.2
         press PreProd done
+        show Phases tip
         run 35
         show Production panel 1
         show Game.game_state.gstate
@@ -87,7 +88,16 @@ public class DevelopTests
             show Game.Officez[0].oreview
             show Review.revew
             show FinishB
-            show oscar.ptym");
+            show oscar.ptym
+            show Employee.myemp[0].experiance
+            show Employee.myemp[0].egfx
+            press FinishB
+            show FinishB
+            press FinishB
+            show Game.objectPlot
+            show Employee.myemp[0].experiance
+            show Employee.myemp[0].egfx
+            show Release tip");
         Assert.Contains("PreProdPanel (active)", output);
         Assert.Contains("Production panel 1 (active)", output);
         Assert.Contains("Production panel 2 (active)", output);
@@ -112,6 +122,18 @@ public class DevelopTests
         Assert.Equal("False", Play.Value(output, "oscar.ptym"));
         Assert.Equal(Play.Number(output, "Game.Officez[0].oreview"), Play.Number(output, "Review.revew"));
         Assert.InRange(Play.Number(output, "Review.revew"), 1, 100);
+        Assert.Contains("(active) | text: Keep an eye on the phases.", Play.Value(output, "Phases tip"));
+        // Finish hides itself, so a second press records nothing more; the staff gain a Small
+        // game's experience (5 to 7) and skill (1 or 2).
+        Assert.StartsWith("(inactive)", Play.Value(output, "FinishB"));
+        Assert.Contains("FinishB is not showing", output);
+        Assert.StartsWith("[1]", Play.Value(output, "Game.objectPlot"));
+        var exp = Regex.Matches(output, @"experiance = (\d+)");
+        Assert.InRange(int.Parse(exp[1].Groups[1].Value) - int.Parse(exp[0].Groups[1].Value), 5, 7);
+        var gfx = Regex.Matches(output, @"egfx = (\d+)");
+        Assert.InRange(int.Parse(gfx[1].Groups[1].Value) - int.Parse(gfx[0].Groups[1].Value), 1, 2);
+        Assert.Contains("(active) | text: Your game is out.", Play.Value(output, "Release tip"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Offices 3 to 6 (Officez[2..5]) open the production stage at otime2 with production panel 1,
@@ -174,40 +196,37 @@ public class DevelopTests
         Assert.Equal(5, Play.Number(eighteen, "Game.Officez[0].rstory"));
     }
 
-    // Issue 5: good and poor slider choices give different reviews, and at release (Finish) the
-    // studio's reputation and the fans' faith follow the review.
+    // Issue 5: good and poor slider choices give different reviews. At Finish the review moves the
+    // studio's reputation (the 1 to 5 stars that hiring, investors, contracts and console deals
+    // read): a good one raises it, a poor one can't take it below 1 star. The stars set the hiring
+    // tier on the next frame.
     [Fact]
     public void GoodAndPoorSliderChoicesGetDifferentReviewsAndReputation()
     {
-        const string Release = @"
-            show Review.revew
-            show CReputation.RvewRep
+        const string Finish = @"
+            show CReputation.Reputation
             press FinishB
             show Review.revew
-            show CReputation.RvewRep
+            show CReputation.Reputation
             show Game.objectPlot[0].gamename
             show Game.objectPlot[0].gamereview
-            show Calendar.cweek
-            click Game.OnClkRelease 22
-            run 6
-            press NewsClose
-            run 10
-            show Game.objectsales
-            show fanatic.fanfaith";
-        // Sub-genre 3's best positions (each rated at the top: 5 or 4), and its worst.
-        string good = Play.Run(Session("3", Develop(5, 9, 9, 10, 10, 10, 9, 7, 5)) + Ratings + Release);
-        string poor = Play.Run(Session("3", Develop(1, 1, 1, 1, 1, 1, 1, 1, 1)) + Ratings + Release);
+            run 0.1
+            show Employee.emptry";
+        // Sub-genre 3's best positions (each rated at the top: 5 or 4), and its worst; a topic
+        // that suits Action.
+        string good = Play.Run(Session("3", Develop(5, 9, 9, 10, 10, 10, 9, 7, 5)).Replace("Topic Fantasy", "Topic Medieval") + Ratings + Finish);
+        string poor = Play.Run(Session("3", Develop(1, 1, 1, 1, 1, 1, 1, 1, 1)).Replace("Topic Fantasy", "Topic Medieval") + Ratings + Finish);
         int goodReview = (int)Play.Number(good, "Review.revew"), poorReview = (int)Play.Number(poor, "Review.revew");
         Assert.True(goodReview >= poorReview + 30);
-        Assert.True(Play.Number(good, "CReputation.RvewRep") > Play.Number(poor, "CReputation.RvewRep"));
         Assert.Equal("Star Quest", Play.Value(good, "Game.objectPlot[0].gamename"));
         Assert.Equal(goodReview, Play.Number(good, "Game.objectPlot[0].gamereview"));
-        // Released the next week, the game's fans follow its review.
-        Assert.Equal(21, Play.Number(good, "Calendar.cweek"));
-        Assert.StartsWith("[1]", Play.Value(good, "Game.objectsales"));
-        Assert.True(Play.Number(good, "fanatic.fanfaith") > 0);
-        // A poor review's negative faith is held at 0 by fanatic.
-        Assert.Equal(0, Play.Number(poor, "fanatic.fanfaith"));
+        Assert.Contains("CReputation.Reputation = 1", good);
+        Assert.InRange(goodReview, 75, 89);
+        Assert.Equal(2, Play.Number(good, "CReputation.Reputation"));
+        Assert.Equal(2, Play.Number(good, "Employee.emptry"));
+        Assert.True(poorReview < 60);
+        Assert.Equal(1, Play.Number(poor, "CReputation.Reputation"));
+        Assert.Equal(1, Play.Number(poor, "Employee.emptry"));
     }
 
     // Issue 5: a game made under an exclusive deal with Msoft is paid the deal's reward at release

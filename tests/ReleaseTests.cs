@@ -139,19 +139,24 @@ public class ReleaseTests
         Assert.Equal("[0]", Play.Value(output, "Game.objecttogosales"));
     }
 
-    // Issue 6: the advertising style picked after the review and before Finish moves the game's hype
-    // by the review (no advertising leaves it), and the finished game carries the studio reputation.
+    // Issue 6: the advertising button only picks the style; at Finish the last style picked moves
+    // the game's hype once, by the review worked out then (no advertising leaves it). The finished
+    // game carries the studio reputation it was made under.
     [Fact]
     public void TheAdvertisingStyleSetsTheReleasedGamesHype()
     {
-        string Hype(string style) => Play.Value(Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
-            press " + style + @"
+        string Finish(string presses) => Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + presses + @"
             press FinishB
-            show Game.objectPlot[0].hype"), "Game.objectPlot[0].hype");
-        string none = Hype("None"), open = Hype("Open"), secretive = Hype("Secretive");
-        Assert.Equal("0", none);
-        Assert.NotEqual("0", open);
-        Assert.NotEqual("0", secretive);
+            show Review.revew
+            show Game.objectPlot[0].hype");
+        // The hype tables of Game.Advertise for open and secretive advertising.
+        int Open(int r) => r < 30 ? 0 : r < 40 ? -40 : r < 50 ? -30 : r < 60 ? -10 : r < 70 ? 10 : r < 80 ? 20 : r < 90 ? 25 : 30;
+        int Secretive(int r) => r < 30 ? 0 : r < 40 ? -25 : r < 50 ? -20 : r < 60 ? -10 : r < 70 ? 20 : r < 80 ? 30 : r < 90 ? 40 : 50;
+        string none = Finish("press None"), open = Finish("press Open"), secretive = Finish("press Open\npress Open\npress Secretive");
+        Assert.Equal(0, Play.Number(none, "Game.objectPlot[0].hype"));
+        Assert.Equal(Open((int)Play.Number(open, "Review.revew")), Play.Number(open, "Game.objectPlot[0].hype"));
+        Assert.Equal(Secretive((int)Play.Number(secretive, "Review.revew")), Play.Number(secretive, "Game.objectPlot[0].hype"));
+        Assert.NotEqual(0, Play.Number(secretive, "Game.objectPlot[0].hype"));
     }
 
     [Fact]
@@ -160,10 +165,10 @@ public class ReleaseTests
         string output = Play.Run(Studio.Found + @"
             show Game.gcrep
             " + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
-            press FinishB
             show CReputation.Reputation
+            press FinishB
             show Game.objectPlot[0].crep");
-        Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> click Game.Officeworkchk")), "Game.gcrep"));
+        Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> press New game")), "Game.gcrep"));
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
     }
 
