@@ -137,21 +137,28 @@ public class DevelopTests
     }
 
     // Offices 3 to 6 (Officez[2..5]) open the production stage at otime2 with production panel 1,
-    // as the first two do, and its ratings go to that office.
-    [Fact]
+    // as the first two do, and its ratings go to that office. The money comes from a save (the Load
+    // button) and the offices open from the main menu; switching to the third office and hiring
+    // there take the offices' and the staff's buttons (Game.officestatus and switchoffice in the
+    // office status panel; Employee.Empgeneration and EmpHire), which their own job puts in the
+    // scene: until then the session can't be played.
+    [Fact(Skip = "needs the office status and staff buttons (jobs 8, 9)")]
     public void AThirdOfficeOpensProductionPanelOneAtItsProductionStage()
     {
         string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
         System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
         string output = Play.Run(DesignTests.Found + @"
-            click money.mload
-            click MainMenuAnim.opnoffy
+            press Load
+            press Menu button
+            press Offices button
             press New office
             press Paris
             press Open office
+            press Offices button
             press New office
             press London
             press Open office
+            press Office status button
             click Game.officestatus 2
             click Game.switchoffice
             click Employee.Empgeneration
@@ -174,6 +181,7 @@ public class DevelopTests
         Assert.Equal("Production", Play.Value(output, "Game.game_state.gstate"));
         Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[2].ogname"));
         Assert.Equal(4, Play.Number(output, "Game.Officez[2].rcontent"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Issue 4: the sub-genre picked on the form sets the tables the sliders are rated against.
@@ -234,8 +242,10 @@ public class DevelopTests
     // the studio (money loaded from a save) hires 19 staff in Berlin and trains each twice (a
     // trained member moves to the end of the list, so "staff 1" is always the next one). The deal
     // is signed before the game is designed; Game.DevCost gives the exclusive project its
-    // development time without charging for it.
-    [Fact]
+    // development time without charging for it. Hiring, training and the deal take the staff's
+    // and the console makers' buttons, which their own jobs put in the scene: until then the
+    // session can't be played.
+    [Fact(Skip = "needs the staff and console deal buttons (jobs 9, 17)")]
     public void AnExclusiveGameMadeWellEarnsTheRewardAndOneMadePoorlyPaysThePenalty()
     {
         string Exclusive(string develop)
@@ -244,7 +254,7 @@ public class DevelopTests
             System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
             string Repeat(string s, int n) => string.Concat(System.Linq.Enumerable.Repeat(s + "\n", n));
             return Play.Run(DesignTests.Found.Replace("press Tokyo", "press Berlin") + @"
-                click money.mload
+                press Load
                 " + Repeat("click Employee.Empgeneration", 10) + Repeat("click Employee.EmpHire", 19) + @"
                 click Employee.ToCloseEmp
                 " + Repeat("click Employee.EmpShowing\nclick Employee.onclkstats staff 1\nclick Employee.TrainEmp", 38) + @"
@@ -277,5 +287,6 @@ public class DevelopTests
         Assert.True(Play.Number(poor, "Review.revew") < 80);
         Assert.Equal(-(long)Play.Number(poor, "platformz.Penalty"), Paid(poor));
         Assert.Contains("exceptions: 0", good);
+        Assert.DoesNotContain("no button of the scene", good + poor);
     }
 }
