@@ -70,7 +70,10 @@ public class DesignTests
             show Game.Officez[0].stopdev
             show CharacterP
             run 5
-            show Game.Officez[0].startdev");
+            show Game.Officez[0].startdev
+            show Dev panel
+            press Extra info button
+            show Extra info");
         Assert.Equal("text:  Cost: 10.0K", Play.Value(output, "Cost").Split('|')[1].Trim());
         Assert.Contains("text: 4 months", Play.Value(output, "Time"));
         Assert.Equal("True", Play.Value(output, "Next/Button.interactable"));
@@ -93,6 +96,9 @@ public class DesignTests
         Assert.Equal("140", Play.Value(output, "Game.Officez[0].stopdev"));
         Assert.Contains("(inactive)", Play.Value(output, "CharacterP"));
         Assert.True(Play.Number(output, "Game.Officez[0].startdev") > 4);
+        // The development panel shows while the office works, with its extra information.
+        Assert.StartsWith("(active)", Play.Value(output, "Dev panel"));
+        Assert.StartsWith("(active)", Play.Value(output, "Extra info"));
         Assert.DoesNotContain("no button of the scene", output);
     }
 
