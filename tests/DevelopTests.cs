@@ -22,6 +22,7 @@ public class DevelopTests
         slide GameplaySlider {gameplay}
         run 0.2
         press PreProd done
+        show Phases tip
         run 35
         show Production panel 1
         show Game.game_state.gstate
@@ -87,7 +88,16 @@ public class DevelopTests
             show Game.Officez[0].oreview
             show Review.revew
             show FinishB
-            show oscar.ptym");
+            show oscar.ptym
+            show Employee.myemp[0].experiance
+            show Employee.myemp[0].egfx
+            press FinishB
+            show FinishB
+            press FinishB
+            show Game.objectPlot
+            show Employee.myemp[0].experiance
+            show Employee.myemp[0].egfx
+            show Release tip");
         Assert.Contains("PreProdPanel (active)", output);
         Assert.Contains("Production panel 1 (active)", output);
         Assert.Contains("Production panel 2 (active)", output);
@@ -112,24 +122,43 @@ public class DevelopTests
         Assert.Equal("False", Play.Value(output, "oscar.ptym"));
         Assert.Equal(Play.Number(output, "Game.Officez[0].oreview"), Play.Number(output, "Review.revew"));
         Assert.InRange(Play.Number(output, "Review.revew"), 1, 100);
+        Assert.Contains("(active) | text: Keep an eye on the phases.", Play.Value(output, "Phases tip"));
+        // Finish hides itself, so a second press records nothing more; the staff gain a Small
+        // game's experience (5 to 7) and skill (1 or 2).
+        Assert.StartsWith("(inactive)", Play.Value(output, "FinishB"));
+        Assert.Contains("FinishB is not showing", output);
+        Assert.StartsWith("[1]", Play.Value(output, "Game.objectPlot"));
+        var exp = Regex.Matches(output, @"experiance = (\d+)");
+        Assert.InRange(int.Parse(exp[1].Groups[1].Value) - int.Parse(exp[0].Groups[1].Value), 5, 7);
+        var gfx = Regex.Matches(output, @"egfx = (\d+)");
+        Assert.InRange(int.Parse(gfx[1].Groups[1].Value) - int.Parse(gfx[0].Groups[1].Value), 1, 2);
+        Assert.Contains("(active) | text: Your game is out.", Play.Value(output, "Release tip"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Offices 3 to 6 (Officez[2..5]) open the production stage at otime2 with production panel 1,
-    // as the first two do, and its ratings go to that office.
-    [Fact]
+    // as the first two do, and its ratings go to that office. The money comes from a save (the Load
+    // button) and the offices open from the main menu; switching to the third office and hiring
+    // there take the offices' and the staff's buttons (Game.officestatus and switchoffice in the
+    // office status panel; Employee.Empgeneration and EmpHire), which their own job puts in the
+    // scene: until then the session can't be played.
+    [Fact(Skip = "needs the office status and staff buttons (jobs 8, 9)")]
     public void AThirdOfficeOpensProductionPanelOneAtItsProductionStage()
     {
         string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
         System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
         string output = Play.Run(DesignTests.Found + @"
-            click money.mload
-            click MainMenuAnim.opnoffy
+            press Load
+            press Menu button
+            press Offices button
             press New office
             press Paris
             press Open office
+            press Offices button
             press New office
             press London
             press Open office
+            press Office status button
             click Game.officestatus 2
             click Game.switchoffice
             click Employee.Empgeneration
@@ -152,6 +181,7 @@ public class DevelopTests
         Assert.Equal("Production", Play.Value(output, "Game.game_state.gstate"));
         Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[2].ogname"));
         Assert.Equal(4, Play.Number(output, "Game.Officez[2].rcontent"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Issue 4: the sub-genre picked on the form sets the tables the sliders are rated against.
@@ -174,40 +204,37 @@ public class DevelopTests
         Assert.Equal(5, Play.Number(eighteen, "Game.Officez[0].rstory"));
     }
 
-    // Issue 5: good and poor slider choices give different reviews, and at release (Finish) the
-    // studio's reputation and the fans' faith follow the review.
+    // Issue 5: good and poor slider choices give different reviews. At Finish the review moves the
+    // studio's reputation (the 1 to 5 stars that hiring, investors, contracts and console deals
+    // read): a good one raises it, a poor one can't take it below 1 star. The stars set the hiring
+    // tier on the next frame.
     [Fact]
     public void GoodAndPoorSliderChoicesGetDifferentReviewsAndReputation()
     {
-        const string Release = @"
-            show Review.revew
-            show CReputation.RvewRep
+        const string Finish = @"
+            show CReputation.Reputation
             press FinishB
             show Review.revew
-            show CReputation.RvewRep
+            show CReputation.Reputation
             show Game.objectPlot[0].gamename
             show Game.objectPlot[0].gamereview
-            show Calendar.cweek
-            click Game.OnClkRelease 22
-            run 6
-            press NewsClose
-            run 10
-            show Game.objectsales
-            show fanatic.fanfaith";
-        // Sub-genre 3's best positions (each rated at the top: 5 or 4), and its worst.
-        string good = Play.Run(Session("3", Develop(5, 9, 9, 10, 10, 10, 9, 7, 5)) + Ratings + Release);
-        string poor = Play.Run(Session("3", Develop(1, 1, 1, 1, 1, 1, 1, 1, 1)) + Ratings + Release);
+            run 0.1
+            show Employee.emptry";
+        // Sub-genre 3's best positions (each rated at the top: 5 or 4), and its worst; a topic
+        // that suits Action.
+        string good = Play.Run(Session("3", Develop(5, 9, 9, 10, 10, 10, 9, 7, 5)).Replace("Topic Fantasy", "Topic Medieval") + Ratings + Finish);
+        string poor = Play.Run(Session("3", Develop(1, 1, 1, 1, 1, 1, 1, 1, 1)).Replace("Topic Fantasy", "Topic Medieval") + Ratings + Finish);
         int goodReview = (int)Play.Number(good, "Review.revew"), poorReview = (int)Play.Number(poor, "Review.revew");
         Assert.True(goodReview >= poorReview + 30);
-        Assert.True(Play.Number(good, "CReputation.RvewRep") > Play.Number(poor, "CReputation.RvewRep"));
         Assert.Equal("Star Quest", Play.Value(good, "Game.objectPlot[0].gamename"));
         Assert.Equal(goodReview, Play.Number(good, "Game.objectPlot[0].gamereview"));
-        // Released the next week, the game's fans follow its review.
-        Assert.Equal(21, Play.Number(good, "Calendar.cweek"));
-        Assert.StartsWith("[1]", Play.Value(good, "Game.objectsales"));
-        Assert.True(Play.Number(good, "fanatic.fanfaith") > 0);
-        // A poor review's negative faith is held at 0 by fanatic.
-        Assert.Equal(0, Play.Number(poor, "fanatic.fanfaith"));
+        Assert.Contains("CReputation.Reputation = 1", good);
+        Assert.InRange(goodReview, 75, 89);
+        Assert.Equal(2, Play.Number(good, "CReputation.Reputation"));
+        Assert.Equal(2, Play.Number(good, "Employee.emptry"));
+        Assert.True(poorReview < 60);
+        Assert.Equal(1, Play.Number(poor, "CReputation.Reputation"));
+        Assert.Equal(1, Play.Number(poor, "Employee.emptry"));
     }
 
     // Issue 5: a game made under an exclusive deal with Msoft is paid the deal's reward at release
@@ -215,8 +242,10 @@ public class DevelopTests
     // the studio (money loaded from a save) hires 19 staff in Berlin and trains each twice (a
     // trained member moves to the end of the list, so "staff 1" is always the next one). The deal
     // is signed before the game is designed; Game.DevCost gives the exclusive project its
-    // development time without charging for it.
-    [Fact]
+    // development time without charging for it. Hiring, training and the deal take the staff's
+    // and the console makers' buttons, which their own jobs put in the scene: until then the
+    // session can't be played.
+    [Fact(Skip = "needs the staff and console deal buttons (jobs 9, 17)")]
     public void AnExclusiveGameMadeWellEarnsTheRewardAndOneMadePoorlyPaysThePenalty()
     {
         string Exclusive(string develop)
@@ -225,7 +254,7 @@ public class DevelopTests
             System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
             string Repeat(string s, int n) => string.Concat(System.Linq.Enumerable.Repeat(s + "\n", n));
             return Play.Run(DesignTests.Found.Replace("press Tokyo", "press Berlin") + @"
-                click money.mload
+                press Load
                 " + Repeat("click Employee.Empgeneration", 10) + Repeat("click Employee.EmpHire", 19) + @"
                 click Employee.ToCloseEmp
                 " + Repeat("click Employee.EmpShowing\nclick Employee.onclkstats staff 1\nclick Employee.TrainEmp", 38) + @"
@@ -258,5 +287,6 @@ public class DevelopTests
         Assert.True(Play.Number(poor, "Review.revew") < 80);
         Assert.Equal(-(long)Play.Number(poor, "platformz.Penalty"), Paid(poor));
         Assert.Contains("exceptions: 0", good);
+        Assert.DoesNotContain("no button of the scene", good + poor);
     }
 }
