@@ -142,27 +142,37 @@ public class DevelopTests
     // there take the offices' and the staff's buttons (Game.officestatus and switchoffice in the
     // office status panel; Employee.Empgeneration and EmpHire), which their own job puts in the
     // scene: until then the session can't be played.
-    [Fact(Skip = "needs the office status and staff buttons (jobs 8, 9)")]
+    [Fact]
     public void AThirdOfficeOpensProductionPanelOneAtItsProductionStage()
     {
         string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
         System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
         string output = Play.Run(DesignTests.Found + @"
-            press Load
             press Menu button
+            press Options button
+            click money.mload
             press Offices button
             press New office
             press Paris
             press Open office
+            press Menu button
             press Offices button
             press New office
             press London
             press Open office
+            press Menu button
             press Office status button
+            press Close office tip
+            click Game.officestatus 0
             click Game.officestatus 2
-            click Game.switchoffice
-            click Employee.Empgeneration
-            click Employee.EmpHire
+            press Switch office
+            press Menu button
+            press Staff button
+            press Hire staff
+            press hire
+            press Hire yes
+            press Close card
+            press Close main menu
             " + DesignTests.Form("3") + DesignTests.Story + ToPreProduction + @"
             show PreProdPanel
             press PreProd done
@@ -242,10 +252,9 @@ public class DevelopTests
     // the studio (money loaded from a save) hires 19 staff in Berlin and trains each twice (a
     // trained member moves to the end of the list, so "staff 1" is always the next one). The deal
     // is signed before the game is designed; Game.DevCost gives the exclusive project its
-    // development time without charging for it. Hiring, training and the deal take the staff's
-    // and the console makers' buttons, which their own jobs put in the scene: until then the
-    // session can't be played.
-    [Fact(Skip = "needs the staff and console deal buttons (jobs 9, 17)")]
+    // development time without charging for it. The player asks Msoft again until it offers a new
+    // project (the first two offers are sequels of its own exclusives, which carry no reward).
+    [Fact]
     public void AnExclusiveGameMadeWellEarnsTheRewardAndOneMadePoorlyPaysThePenalty()
     {
         string Exclusive(string develop)
@@ -254,14 +263,19 @@ public class DevelopTests
             System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
             string Repeat(string s, int n) => string.Concat(System.Linq.Enumerable.Repeat(s + "\n", n));
             return Play.Run(DesignTests.Found.Replace("press Tokyo", "press Berlin") + @"
-                press Load
-                " + Repeat("click Employee.Empgeneration", 10) + Repeat("click Employee.EmpHire", 19) + @"
-                click Employee.ToCloseEmp
-                " + Repeat("click Employee.EmpShowing\nclick Employee.onclkstats staff 1\nclick Employee.TrainEmp", 38) + @"
-                click Employee.ToCloseEmp
-                click Msoft/platformz.onclkQ
-                " + Repeat("click Msoft/platformz.onclkQ1", 5) + @"
-                click Msoft/platformz.OnSelect
+                press Menu button
+                press Options button
+                click money.mload
+                " + Repeat("press Staff button\npress Hire staff\npress hire\npress Hire yes", 19) + @"
+                press Close card
+                " + Repeat("press Staff button\npress My staff\npress staff 1\npress train\npress Train yes", 38) + @"
+                press Close main menu
+                press Msoft info
+                press Msoft exclusive deal
+                press Msoft deal yes
+                " + Repeat("press Msoft deal decline\npress Msoft exclusive deal\npress Msoft deal yes", 2) + @"
+                show Msoft/platformz.NewGame
+                press Msoft deal accept
                 " + DesignTests.Form("3").Replace("Topic Fantasy", "Topic Medieval") + DesignTests.Story + @"
                 show Game.Officez[0].IsItExclusive
                 show platformz.Reward
@@ -279,6 +293,8 @@ public class DevelopTests
             var money = Regex.Matches(output, @"money\.Amount = (-?\d+)");
             return long.Parse(money[money.Count - 1].Groups[1].Value) - long.Parse(money[money.Count - 2].Groups[1].Value);
         }
+        // The third offer is a new project, with its reward and penalty.
+        Assert.Equal("True", Play.Value(good, "Msoft/platformz.NewGame"));
         Assert.Equal("True", Play.Value(good, "Game.Officez[0].IsItExclusive"));
         Assert.True(Play.Number(good, "platformz.Reward") > 0);
         Assert.True(Play.Number(good, "Review.revew") >= 80);
