@@ -552,11 +552,11 @@ public partial class Game : MonoBehaviour
 				List<Object> temp = objectsq.Where(x => x.scale == "AAA" || x.scale == "Large").ToList();
 				tyt = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
 				i = SequelButtons.FindIndex(x => x.gameObject.name == tyt);
-				i = temp[i].id;
-				i = objectsq.FindIndex(x=>x.id==i);
 
 				if (todlc)
 				{
+					i = temp[i].id;
+					i = objectsq.FindIndex(x=>x.id==i);
 					objectsq[i].dlccount += 1;
 					Officez[officeno].ThisDlc = true;
 					todlc = false;

@@ -119,10 +119,9 @@ GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString 
 							}	
 							GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString ("n1") + suffix;
 						}
-						// The title must already be in objectsq. If FindIndex returns -1, RemoveAt
-						// throws.
+						// A title no longer in objectsq (FindIndex gives -1) has nothing to remove.
 						int objz = objectsq.FindIndex (x => x.id == objectsales [i].id);
-						objectsq.RemoveAt (objz);
+						if (objz != -1) objectsq.RemoveAt (objz);
 						// The add-on flags are cleared before the record is filed again, so the
 						// finished entry is stored as a plain title.
 						objectsales [i].ThisDlc = false;
@@ -212,10 +211,10 @@ GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString 
 							}
 		
 						}
-						// The title must already be in objectall. Its entry is swapped for the
-						// current record and moved to the end.
+						// Its entry in objectall is swapped for the current record and moved to the
+						// end; a remastered title is no longer there (-1), so nothing is removed.
 						int objz = objectall.FindIndex (x => x.id == objectsales [i].id);
-						objectall.RemoveAt (objz);
+						if (objz != -1) objectall.RemoveAt (objz);
 						objectall.Add (objectsales [i]);
 
 						// Each chart is kept in ascending order, so index 0 is always the weakest
@@ -309,7 +308,7 @@ GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString 
 
 
 						// The objectsq index is taken before the text is built and is used further
-						// down at the removal. The title must be present, or RemoveAt(-1) throws.
+						// down at the removal, which is skipped when the title is absent (-1).
 						int objz = objectsq.FindIndex (x => x.id == objectsales [i].id);
 
 						GameDevPanel.SetActive (true);
@@ -387,7 +386,7 @@ GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString 
 							}	
 							GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString ("n1") + suffix;
 						}					
-						objectsq.RemoveAt (objz);
+						if (objz != -1) objectsq.RemoveAt (objz);
 						// The add-on flags are cleared before the entry is re-added, so it is
 						// filed as a plain title.
 						objectsales [i].ThisDlc = false;
@@ -470,11 +469,11 @@ GameDevText.text = "" + objectsales [i].gamename + " Earns $" + numStr.ToString 
 							}
 		
 						}
-						// The title must already be in objectall. Its record is replaced and moved
-						// to the end.
+						// Its record in objectall is replaced and moved to the end; a remastered
+						// title is no longer there (-1), so nothing is removed.
 						int objz = objectall.FindIndex (x => x.id == objectsales [i].id);
 
-						objectall.RemoveAt (objz);
+						if (objz != -1) objectall.RemoveAt (objz);
 						objectall.Add (objectsales [i]);
 
 						// Ascending order keeps the weakest entry at index 0. Only a strictly

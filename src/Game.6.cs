@@ -56,9 +56,8 @@ public partial class Game : MonoBehaviour
                     // never entered into the top-ten lists.
                     if (objectsales[z].ThisDlc || objectsales[z].ThisRemaster || objectsales[z].ThisExpansion)
                     {
-                        // The index is looked up before objectsq changes. The entry must already
-                        // be in objectsq, because FindIndex gives -1 when no id matches and
-                        // RemoveAt(-1) throws.
+                        // The index is looked up before objectsq changes; FindIndex gives -1 when
+                        // no id matches, and then nothing is removed.
                         int indX3 = objectsq.FindIndex(x => x.id == objectsales[z].id);
                         GameDevPanel.SetActive(true);
                         if (objectsales[z].ThisDlc)
@@ -143,7 +142,7 @@ public partial class Game : MonoBehaviour
                         }
                         // The flags are cleared before the entry is re-added, so the entry now at
                         // the end of objectsq no longer counts as an add-on.
-                        objectsq.RemoveAt(indX3);
+                        if (indX3 != -1) objectsq.RemoveAt(indX3);
                         objectsales[z].ThisDlc = false;
                         objectsales[z].ThisRemaster = false;
                         objectsales[z].ThisExpansion = false;
@@ -228,10 +227,10 @@ public partial class Game : MonoBehaviour
                                 objectsq.Add(objectsales[z]);
                             }
                         }
-                        // The release must already be in objectall. FindIndex returns -1 when it
-                        // is missing, and RemoveAt then throws.
+                        // A remastered release is no longer in objectall (FindIndex gives -1), so
+                        // nothing is removed.
                         int indX4 = objectall.FindIndex(x => x.id == objectsales[z].id);
-                        objectall.RemoveAt(indX4);
+                        if (indX4 != -1) objectall.RemoveAt(indX4);
                         objectall.Add(objectsales[z]);
 
 
@@ -420,7 +419,7 @@ public partial class Game : MonoBehaviour
                             }
                             GameDevText.text = objectsales[z].gamename + " Earns $" + numStr.ToString("n1") + suffix;
                         }
-                        objectsq.RemoveAt(indX3);
+                        if (indX3 != -1) objectsq.RemoveAt(indX3);
                         objectsales[z].ThisDlc = false;
                         objectsales[z].ThisRemaster = false;
                         objectsales[z].ThisExpansion = false;
@@ -504,7 +503,7 @@ public partial class Game : MonoBehaviour
                             }
                         }
                         int indX4 = objectall.FindIndex(x => x.id == objectsales[z].id);
-                        objectall.RemoveAt(indX4);
+                        if (indX4 != -1) objectall.RemoveAt(indX4);
                         objectall.Add(objectsales[z]);
 
 
