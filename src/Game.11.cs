@@ -856,6 +856,12 @@ public partial class Game : MonoBehaviour
 		//show List as buttons
 		public void ShowListUi()
 		{
+			// Every button shows again first, so a list longer than the last one has all its
+			// buttons; each mode below then hides the ones past the end of its own list.
+			for (int j = 0; j < SequelButtons.Count; j++)
+			{
+				SequelButtons[j].gameObject.SetActive(true);
+			}
 
 			if (Isguiactive == true)
 			{
