@@ -825,21 +825,21 @@ public partial class Game : MonoBehaviour {
             {
                 if (objectsales[i].ConsoleName1 == null || objectsales[i].ConsoleName2 == null)
                 {
-                    objectsales[i].us += (objectsales[i].us * (platformz.Pcshare / 100));
+                    objectsales[i].us += (int)(objectsales[i].us * (platformz.Pcshare / 100f));
                 }
                 else
                 {
-                    if (objectsales[i].ConsoleName1 == null)
+                    if (objectsales[i].ConsoleName1 == "PC")
                     {
                         cshare1 = Platformerz.FindIndex(x => x.gameObject.name == objectsales[i].ConsoleName2);
                         cshare1 = Platformerz[cshare1].GetComponent<platformz>().pnama[0].share;
-                        objectsales[i].us += objectsales[i].us * ((cshare1 + platformz.Pcshare) / 100);
+                        objectsales[i].us += (int)(objectsales[i].us * ((cshare1 + platformz.Pcshare) / 100f));
                     }
-                    if (objectsales[i].ConsoleName2 == null)
+                    if (objectsales[i].ConsoleName2 == "PC")
                     {
                         cshare1 = Platformerz.FindIndex(x => x.gameObject.name == objectsales[i].ConsoleName1);
                         cshare1 = Platformerz[cshare1].GetComponent<platformz>().pnama[0].share;
-                        objectsales[i].us += objectsales[i].us * ((cshare1 + platformz.Pcshare) / 100);
+                        objectsales[i].us += (int)(objectsales[i].us * ((cshare1 + platformz.Pcshare) / 100f));
                     }
                 }
             }
@@ -852,13 +852,13 @@ public partial class Game : MonoBehaviour {
                     {
                         cshare1 = Platformerz.FindIndex(x => x.gameObject.name == objectsales[i].ConsoleName2);
                         cshare1 = Platformerz[cshare1].GetComponent<platformz>().pnama[0].share;
-                        objectsales[i].us += objectsales[i].us * (cshare1 / 100);
+                        objectsales[i].us += (int)(objectsales[i].us * (cshare1 / 100f));
                     }
                     if (objectsales[i].ConsoleName2 == null)
                     {
                         cshare1 = Platformerz.FindIndex(x => x.gameObject.name == objectsales[i].ConsoleName1);
                         cshare1 = Platformerz[cshare1].GetComponent<platformz>().pnama[0].share;
-                        objectsales[i].us += objectsales[i].us * (cshare1 / 100);
+                        objectsales[i].us += (int)(objectsales[i].us * (cshare1 / 100f));
                     }
                 }
                 else
@@ -867,7 +867,7 @@ public partial class Game : MonoBehaviour {
                     cshare1 = Platformerz[cshare1].GetComponent<platformz>().pnama[0].share;
                     cshare2 = Platformerz.FindIndex(x => x.gameObject.name == objectsales[i].ConsoleName2);
                     cshare2 = Platformerz[cshare2].GetComponent<platformz>().pnama[0].share;
-                    objectsales[i].us += objectsales[i].us * ((cshare1 + cshare2) / 100);
+                    objectsales[i].us += (int)(objectsales[i].us * ((cshare1 + cshare2) / 100f));
                 }
             }
 
