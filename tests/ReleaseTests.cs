@@ -49,9 +49,10 @@ public static class Studio
     public static string Release(int week, string style = "None") => @"
         press " + style + @"
         press FinishB
-        click Game.Showdelay
-        click Game.SequelBttonINfo Pick 1
-        click Game.OnClkRelease " + week + "\n";
+        press Games button
+        press Release
+        press Pick 1
+        press " + week + "\n";
 
     // An Adventure game (Small: development ends in week 26), released in week 33.
     public static readonly string Released = Found + Design("Star Quest", "Adventure", "Small") + Develop() + Release(33);
@@ -60,10 +61,11 @@ public static class Studio
 // Job: release and sell (release week, advertising, weekly sales, hype, fans, close-out, top tens, history).
 public class ReleaseTests
 {
+    // On the console (a small share), so that its sales fall to the close-out within the session.
     [Fact]
     public void AReleasedGameSellsWeeklyThenClosesOutIntoFansTopTenAndHistory()
     {
-        string output = Play.Run(Studio.Released + @"
+        string output = Play.Run(Studio.Released.Replace("press Msoft PC", "press Msoft console") + @"
             show GameDevText
             show 33
             show Game.objecttogosales
@@ -72,7 +74,7 @@ public class ReleaseTests
             show Game.objectsales[0].unitsold
             show Game.objectsales[0].income
             show Sellinfo
-            click Game.Closesellinfo
+            press Close sales
             show Sellinfo
             " + Studio.Run(200) + @"
             show Game.objectsales
@@ -80,12 +82,20 @@ public class ReleaseTests
             show GameDevText
             show fanatic.fadv
             show Game.Myrevew10
-            click Game.MyGameRevew
+            press Menu button
+            press My company button
+            press Top ten button
+            press My reviews
             show Top 10 name
-            click Game.GDShow
-            click Game.SequelBttonINfo Pick 1
+            press Games button
+            press Released games
+            press Pick 1
             show mpname
-            show unitsold");
+            show unitsold
+            press Make sequel
+            show Pcontent
+            show Game.Officez[0].IsSequel
+            show Game.objectbin[0].gamename");
         Assert.Contains("Announced Star Quest To Be Realeased", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
         Assert.Contains("text: Pixel Forge", Play.Value(output, "33"));
         Assert.Contains("Game.objectsales = [1]", output);
@@ -101,36 +111,49 @@ public class ReleaseTests
         Assert.Contains("text: Star Quest", Play.Value(output, "Top 10 name"));
         Assert.Contains("Name:~ Star Quest", Play.Value(output, "mpname"));
         Assert.Contains("Unit Sold:~", Play.Value(output, "unitsold"));
+        // Its details offer a sequel, which opens the design form for it.
+        Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
+        Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsSequel"));
+        Assert.Equal("Star Quest", Play.Value(output, "Game.objectbin[0].gamename"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     [Fact]
     public void ChangingTheReleaseDateFreesTheOldWeekAndTakesTheNewOne()
     {
-        string output = Play.Run(Studio.Released + @"
-            click Game.ChangeDate
-            click Game.SequelBttonINfo Pick 1
-            click Game.OnClkRelease 40
+        string output = Play.Run(Studio.Released + Studio.Run(24) + @"
+            press Games button
+            press Change date
+            press Pick 1
+            show 26
+            press 40
             show 33
             show 40
             show Game.objecttogosales
             show Game.objecttogosales[0].releaseweek
             show GameDevText
-            click Game.UNrealeasd
+            press Games button
+            press Unreleased
             show GameDevText");
         Assert.Contains("text: Button", Play.Value(output, "33"));
+        // The release in week 26 hid the weeks 26 to 30; the calendar shows them again the next
+        // time it opens (Calendar.mybutton), before it hides the five from the current week.
+        Assert.StartsWith("(active)", Play.Value(output, "26"));
         Assert.Contains("text: Pixel Forge", Play.Value(output, "40"));
         Assert.StartsWith("[1]", Play.Value(output, "Game.objecttogosales"));
         Assert.Equal("40", Play.Value(output, "Game.objecttogosales[0].releaseweek"));
         Assert.Contains("Announced Star Quest", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
         // Scheduled, it is no longer an unreleased game.
         Assert.Contains("No game is available.", Play.Value(output, "GameDevText"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     [Fact]
     public void WithNoFinishedGameTheReleaseListSaysSoAndCloses()
     {
         string output = Play.Run(Studio.Found + @"
-            click Game.Showdelay
+            press Games button
+            press Release
             show SequelShow
             show GameDevText
             show Game.objecttogosales");
@@ -167,9 +190,10 @@ public class ReleaseTests
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
     }
 
-    // Two games finished (week 52) and released in weeks 54 and 55: each week every title on sale
-    // sells one week's units (sales2 sells every title, so the calendar calls it once a week, not
-    // once per title). Watched each second, a week's step in saleweektotal adds that week's units.
+    // Two games finished (week 52) and released in weeks 57 and 58 (the calendar hides the five
+    // weeks from the current one): each week every title on sale sells one week's units (sales2
+    // sells every title, so the calendar calls it once a week, not once per title). Watched each
+    // second, a week's step in saleweektotal adds that week's units.
     [Fact]
     public void WithTwoGamesOnSaleEachSellsOneWeekPerWeek()
     {
@@ -187,14 +211,24 @@ public class ReleaseTests
             press None
             press FinishB
             show Game.Officez[0].ographics
-            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(54) + @"
-            click Game.Showdelay
-            click Game.SequelBttonINfo Pick 1
-            click Game.OnClkRelease 55
-            " + Studio.Run(30) + @"
+            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(57) + @"
+            press Games button
+            press Release
+            press Pick 1
+            press 58
+            " + Studio.Run(60) + @"
             show Game.objectsales
+            press Games button
+            press Released games
+            show Pick 2
+            press Pick 2
+            show mpname
             " + string.Concat(Enumerable.Repeat(Watch, 20)));
         Assert.StartsWith("[2]", Play.Value(output, "Game.objectsales"));
+        // The list of two released titles shows its second button again, which the one-title list
+        // before it hid (issue 17.3).
+        Assert.StartsWith("(active) | text: Moon Quest", Play.Value(output, "Pick 2"));
+        Assert.Contains("Name:~ Moon Quest", Play.Value(output, "mpname"));
         // The office starts the second game with none of the first one's points.
         Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
         long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
