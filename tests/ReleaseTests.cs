@@ -87,11 +87,22 @@ public class ReleaseTests
             press Top ten button
             press My reviews
             show Top 10 name
+            press My company button
+            press Fans button
+            show Fans panel
+            show fanatic.ft
+            show Adventure fans/Image.fillAmount
+            show Rpg fans/pchartfan.transform.eulerAngles.z
+            show Everyone fans/Image.fillAmount
+            show Teen fans/Image.fillAmount
+            show Adult fans/pchartfan.transform.eulerAngles.z
             press Games button
             press Released games
             press Pick 1
             show mpname
             show unitsold
+            press Page 2
+            show Details page 2
             press Make sequel
             show Pcontent
             show Game.Officez[0].IsSequel
@@ -109,8 +120,18 @@ public class ReleaseTests
         Assert.True(Play.Number(output, "fanatic.fadv") > 0);
         Assert.StartsWith("[1]", Play.Value(output, "Game.Myrevew10"));
         Assert.Contains("text: Star Quest", Play.Value(output, "Top 10 name"));
+        // The fans panel fills each genre's bar with its share of all fans, and turns each pie
+        // segment by the shares before it.
+        Assert.StartsWith("(active)", Play.Value(output, "Fans panel"));
+        double adventure = Play.Number(output, "Adventure fans/Image.fillAmount");
+        Assert.Equal(Play.Number(output, "fanatic.fadv") / Play.Number(output, "fanatic.ft"), adventure, 4);
+        Assert.Equal(-360 * adventure, Play.Number(output, "Rpg fans/pchartfan.transform.eulerAngles.z"), 2);
+        double teen = Play.Number(output, "Teen fans/Image.fillAmount");
+        Assert.True(teen > 0);
+        Assert.Equal(-360 * (Play.Number(output, "Everyone fans/Image.fillAmount") + teen), Play.Number(output, "Adult fans/pchartfan.transform.eulerAngles.z"), 2);
         Assert.Contains("Name:~ Star Quest", Play.Value(output, "mpname"));
         Assert.Contains("Unit Sold:~", Play.Value(output, "unitsold"));
+        Assert.StartsWith("(active)", Play.Value(output, "Details page 2"));
         // Its details offer a sequel, which opens the design form for it.
         Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsSequel"));
@@ -148,6 +169,8 @@ public class ReleaseTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
+    // The game selection's other panels: the fans' request (a suggested genre) and the add-ons,
+    // each with its close.
     [Fact]
     public void WithNoFinishedGameTheReleaseListSaysSoAndCloses()
     {
@@ -156,10 +179,29 @@ public class ReleaseTests
             press Release
             show SequelShow
             show GameDevText
-            show Game.objecttogosales");
+            show Game.objecttogosales
+            press Games button
+            press Fan request
+            show Game selection
+            show Fan request panel
+            show Suggested genre
+            press Close request
+            show Fan request panel
+            press Games button
+            press Add-ons
+            show Peripheral
+            press Close peripheral
+            show Peripheral");
         Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
         Assert.Contains("No game available to delay the release.", Play.Value(output, "GameDevText"));
         Assert.Equal("[0]", Play.Value(output, "Game.objecttogosales"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Game selection"));
+        Assert.Contains("Fan request panel (active)", output);
+        Assert.Matches("text: (Action|Adventure|Rpg|Simulation|Strategy|Casual|Sports)$", Play.Value(output, "Suggested genre"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Fan request panel"));
+        Assert.Contains("Peripheral (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Peripheral"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Issue 6: the advertising style picked after the review and before Finish moves the game's hype
@@ -223,12 +265,15 @@ public class ReleaseTests
             show Pick 2
             press Pick 2
             show mpname
+            press Close details
+            show Game details
             " + string.Concat(Enumerable.Repeat(Watch, 20)));
         Assert.StartsWith("[2]", Play.Value(output, "Game.objectsales"));
         // The list of two released titles shows its second button again, which the one-title list
         // before it hid (issue 17.3).
         Assert.StartsWith("(active) | text: Moon Quest", Play.Value(output, "Pick 2"));
         Assert.Contains("Name:~ Moon Quest", Play.Value(output, "mpname"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Game details"));
         // The office starts the second game with none of the first one's points.
         Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
         long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
