@@ -87,6 +87,15 @@ public class ReleaseTests
             press Top ten button
             press My reviews
             show Top 10 name
+            press All reviews
+            show Game.Gamerevew10[9].name
+            show Top 1 name
+            show Top 10 name
+            press My revenue
+            show Top 10 name
+            press All revenue
+            show Game.Gamerevenue10[9].name
+            show Top 1 name
             press My company button
             press Fans button
             show Fans panel
@@ -119,7 +128,15 @@ public class ReleaseTests
         Assert.Contains("Star Quest Sold", Play.Value(output, "GameDevText"));
         Assert.True(Play.Number(output, "fanatic.fadv") > 0);
         Assert.StartsWith("[1]", Play.Value(output, "Game.Myrevew10"));
-        Assert.Contains("text: Star Quest", Play.Value(output, "Top 10 name"));
+        // The top tens: the studio's own (one title, in the last row) and all studios' (full lists,
+        // the best in the first row), each filled by its button.
+        string[] top1 = output.Split('\n').Where(l => l.StartsWith("Top 1 name (")).ToArray();
+        string[] top10 = output.Split('\n').Where(l => l.StartsWith("Top 10 name (")).ToArray();
+        Assert.Contains("text: Star Quest", top10[0]);
+        Assert.EndsWith("text: " + Play.Value(output, "Game.Gamerevew10[9].name"), top1[0]);
+        Assert.DoesNotContain("Star Quest", top10[1]);
+        Assert.Contains("text: Star Quest", top10[2]);
+        Assert.EndsWith("text: " + Play.Value(output, "Game.Gamerevenue10[9].name"), top1[1]);
         // The fans panel fills each genre's bar with its share of all fans, and turns each pie
         // segment by the shares before it.
         Assert.StartsWith("(active)", Play.Value(output, "Fans panel"));
