@@ -18,7 +18,7 @@ public partial class Game :MonoBehaviour {
 		// decides which slots get hidden. Values outside 1..59 match no branch and hide nothing.
 		jrd = Calendar.cweek;
 		// Each branch hides slots jrd through jrd+4, so week 10 hides j10, j11, j12, j13 and j14.
-		// Slots are only ever set inactive here, never shown again.
+		// ClendarChkGAme above has shown again the slots that an earlier call hid.
 		if (jrd == 1) {
 			j1.gameObject.SetActive (false);
 			j2.gameObject.SetActive (false);

@@ -6,9 +6,8 @@ public partial class Game : MonoBehaviour {
 
 	/// <summary>
 	/// Opens the week screen: shows the main panel, runs the calendar and game checks, then hides
-	/// five consecutive week buttons j1..j59 starting at the current week. Buttons are only ever
-	/// deactivated here, never re-enabled, so buttons hidden on an earlier call stay hidden unless
-	/// other code turns them back on.
+	/// five consecutive week buttons j1..j59 starting at the current week. The calendar check shows
+	/// again every week button (Calendar.mybutton) that an earlier call hid.
 	/// </summary>
 	public void UserWeek() {
 		// The week is copied into jrd once, so the button range below is fixed by the week at
