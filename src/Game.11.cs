@@ -552,11 +552,11 @@ public partial class Game : MonoBehaviour
 				List<Object> temp = objectsq.Where(x => x.scale == "AAA" || x.scale == "Large").ToList();
 				tyt = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject.name;
 				i = SequelButtons.FindIndex(x => x.gameObject.name == tyt);
-				i = temp[i].id;
-				i = objectsq.FindIndex(x=>x.id==i);
 
 				if (todlc)
 				{
+					i = temp[i].id;
+					i = objectsq.FindIndex(x=>x.id==i);
 					objectsq[i].dlccount += 1;
 					Officez[officeno].ThisDlc = true;
 					todlc = false;
@@ -856,6 +856,12 @@ public partial class Game : MonoBehaviour
 		//show List as buttons
 		public void ShowListUi()
 		{
+			// Every button shows again first, so a list longer than the last one has all its
+			// buttons; each mode below then hides the ones past the end of its own list.
+			for (int j = 0; j < SequelButtons.Count; j++)
+			{
+				SequelButtons[j].gameObject.SetActive(true);
+			}
 
 			if (Isguiactive == true)
 			{

@@ -49,9 +49,10 @@ public static class Studio
     public static string Release(int week, string style = "None") => @"
         press " + style + @"
         press FinishB
-        click Game.Showdelay
-        click Game.SequelBttonINfo Pick 1
-        click Game.OnClkRelease " + week + "\n";
+        press Games button
+        press Release
+        press Pick 1
+        press " + week + "\n";
 
     // An Adventure game (Small: development ends in week 26), released in week 33.
     public static readonly string Released = Found + Design("Star Quest", "Adventure", "Small") + Develop() + Release(33);
@@ -60,10 +61,11 @@ public static class Studio
 // Job: release and sell (release week, advertising, weekly sales, hype, fans, close-out, top tens, history).
 public class ReleaseTests
 {
+    // On the console (a small share), so that its sales fall to the close-out within the session.
     [Fact]
     public void AReleasedGameSellsWeeklyThenClosesOutIntoFansTopTenAndHistory()
     {
-        string output = Play.Run(Studio.Released + @"
+        string output = Play.Run(Studio.Released.Replace("press Msoft PC", "press Msoft console") + @"
             show GameDevText
             show 33
             show Game.objecttogosales
@@ -72,7 +74,7 @@ public class ReleaseTests
             show Game.objectsales[0].unitsold
             show Game.objectsales[0].income
             show Sellinfo
-            click Game.Closesellinfo
+            press Close sales
             show Sellinfo
             " + Studio.Run(200) + @"
             show Game.objectsales
@@ -80,12 +82,40 @@ public class ReleaseTests
             show GameDevText
             show fanatic.fadv
             show Game.Myrevew10
-            click Game.MyGameRevew
+            press Menu button
+            press My company button
+            press Top ten button
+            press My reviews
             show Top 10 name
-            click Game.GDShow
-            click Game.SequelBttonINfo Pick 1
+            press All reviews
+            show Game.Gamerevew10[9].name
+            show Top 1 name
+            show Top 10 name
+            press My revenue
+            show Top 10 name
+            press All revenue
+            show Game.Gamerevenue10[9].name
+            show Top 1 name
+            press My company button
+            press Fans button
+            show Fans panel
+            show fanatic.ft
+            show Adventure fans/Image.fillAmount
+            show Rpg fans/pchartfan.transform.eulerAngles.z
+            show Everyone fans/Image.fillAmount
+            show Teen fans/Image.fillAmount
+            show Adult fans/pchartfan.transform.eulerAngles.z
+            press Games button
+            press Released games
+            press Pick 1
             show mpname
-            show unitsold");
+            show unitsold
+            press Page 2
+            show Details page 2
+            press Make sequel
+            show Pcontent
+            show Game.Officez[0].IsSequel
+            show Game.objectbin[0].gamename");
         Assert.Contains("Announced Star Quest To Be Realeased", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
         Assert.Contains("text: Pixel Forge", Play.Value(output, "33"));
         Assert.Contains("Game.objectsales = [1]", output);
@@ -98,45 +128,97 @@ public class ReleaseTests
         Assert.Contains("Star Quest Sold", Play.Value(output, "GameDevText"));
         Assert.True(Play.Number(output, "fanatic.fadv") > 0);
         Assert.StartsWith("[1]", Play.Value(output, "Game.Myrevew10"));
-        Assert.Contains("text: Star Quest", Play.Value(output, "Top 10 name"));
+        // The top tens: the studio's own (one title, in the last row) and all studios' (full lists,
+        // the best in the first row), each filled by its button.
+        string[] top1 = output.Split('\n').Where(l => l.StartsWith("Top 1 name (")).ToArray();
+        string[] top10 = output.Split('\n').Where(l => l.StartsWith("Top 10 name (")).ToArray();
+        Assert.Contains("text: Star Quest", top10[0]);
+        Assert.EndsWith("text: " + Play.Value(output, "Game.Gamerevew10[9].name"), top1[0]);
+        Assert.DoesNotContain("Star Quest", top10[1]);
+        Assert.Contains("text: Star Quest", top10[2]);
+        Assert.EndsWith("text: " + Play.Value(output, "Game.Gamerevenue10[9].name"), top1[1]);
+        // The fans panel fills each genre's bar with its share of all fans, and turns each pie
+        // segment by the shares before it.
+        Assert.StartsWith("(active)", Play.Value(output, "Fans panel"));
+        double adventure = Play.Number(output, "Adventure fans/Image.fillAmount");
+        Assert.Equal(Play.Number(output, "fanatic.fadv") / Play.Number(output, "fanatic.ft"), adventure, 4);
+        Assert.Equal(-360 * adventure, Play.Number(output, "Rpg fans/pchartfan.transform.eulerAngles.z"), 2);
+        double teen = Play.Number(output, "Teen fans/Image.fillAmount");
+        Assert.True(teen > 0);
+        Assert.Equal(-360 * (Play.Number(output, "Everyone fans/Image.fillAmount") + teen), Play.Number(output, "Adult fans/pchartfan.transform.eulerAngles.z"), 2);
         Assert.Contains("Name:~ Star Quest", Play.Value(output, "mpname"));
         Assert.Contains("Unit Sold:~", Play.Value(output, "unitsold"));
+        Assert.StartsWith("(active)", Play.Value(output, "Details page 2"));
+        // Its details offer a sequel, which opens the design form for it.
+        Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
+        Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsSequel"));
+        Assert.Equal("Star Quest", Play.Value(output, "Game.objectbin[0].gamename"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     [Fact]
     public void ChangingTheReleaseDateFreesTheOldWeekAndTakesTheNewOne()
     {
-        string output = Play.Run(Studio.Released + @"
-            click Game.ChangeDate
-            click Game.SequelBttonINfo Pick 1
-            click Game.OnClkRelease 40
+        string output = Play.Run(Studio.Released + Studio.Run(24) + @"
+            press Games button
+            press Change date
+            press Pick 1
+            show 26
+            press 40
             show 33
             show 40
             show Game.objecttogosales
             show Game.objecttogosales[0].releaseweek
             show GameDevText
-            click Game.UNrealeasd
+            press Games button
+            press Unreleased
             show GameDevText");
         Assert.Contains("text: Button", Play.Value(output, "33"));
+        // The release in week 26 hid the weeks 26 to 30; the calendar shows them again the next
+        // time it opens (Calendar.mybutton), before it hides the five from the current week.
+        Assert.StartsWith("(active)", Play.Value(output, "26"));
         Assert.Contains("text: Pixel Forge", Play.Value(output, "40"));
         Assert.StartsWith("[1]", Play.Value(output, "Game.objecttogosales"));
         Assert.Equal("40", Play.Value(output, "Game.objecttogosales[0].releaseweek"));
         Assert.Contains("Announced Star Quest", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
         // Scheduled, it is no longer an unreleased game.
         Assert.Contains("No game is available.", Play.Value(output, "GameDevText"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
+    // The game selection's other panels: the fans' request (a suggested genre) and the add-ons,
+    // each with its close.
     [Fact]
     public void WithNoFinishedGameTheReleaseListSaysSoAndCloses()
     {
         string output = Play.Run(Studio.Found + @"
-            click Game.Showdelay
+            press Games button
+            press Release
             show SequelShow
             show GameDevText
-            show Game.objecttogosales");
+            show Game.objecttogosales
+            press Games button
+            press Fan request
+            show Game selection
+            show Fan request panel
+            show Suggested genre
+            press Close request
+            show Fan request panel
+            press Games button
+            press Add-ons
+            show Peripheral
+            press Close peripheral
+            show Peripheral");
         Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
         Assert.Contains("No game available to delay the release.", Play.Value(output, "GameDevText"));
         Assert.Equal("[0]", Play.Value(output, "Game.objecttogosales"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Game selection"));
+        Assert.Contains("Fan request panel (active)", output);
+        Assert.Matches("text: (Action|Adventure|Rpg|Simulation|Strategy|Casual|Sports)$", Play.Value(output, "Suggested genre"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Fan request panel"));
+        Assert.Contains("Peripheral (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Peripheral"));
+        Assert.DoesNotContain("no button of the scene", output);
     }
 
     // Issue 6: the advertising button only picks the style; at Finish the last style picked moves
@@ -172,9 +254,10 @@ public class ReleaseTests
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
     }
 
-    // Two games finished (week 52) and released in weeks 54 and 55: each week every title on sale
-    // sells one week's units (sales2 sells every title, so the calendar calls it once a week, not
-    // once per title). Watched each second, a week's step in saleweektotal adds that week's units.
+    // Two games finished (week 52) and released in weeks 57 and 58 (the calendar hides the five
+    // weeks from the current one): each week every title on sale sells one week's units (sales2
+    // sells every title, so the calendar calls it once a week, not once per title). Watched each
+    // second, a week's step in saleweektotal adds that week's units.
     [Fact]
     public void WithTwoGamesOnSaleEachSellsOneWeekPerWeek()
     {
@@ -192,14 +275,27 @@ public class ReleaseTests
             press None
             press FinishB
             show Game.Officez[0].ographics
-            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(54) + @"
-            click Game.Showdelay
-            click Game.SequelBttonINfo Pick 1
-            click Game.OnClkRelease 55
-            " + Studio.Run(30) + @"
+            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(57) + @"
+            press Games button
+            press Release
+            press Pick 1
+            press 58
+            " + Studio.Run(60) + @"
             show Game.objectsales
+            press Games button
+            press Released games
+            show Pick 2
+            press Pick 2
+            show mpname
+            press Close details
+            show Game details
             " + string.Concat(Enumerable.Repeat(Watch, 20)));
         Assert.StartsWith("[2]", Play.Value(output, "Game.objectsales"));
+        // The list of two released titles shows its second button again, which the one-title list
+        // before it hid (issue 17.3).
+        Assert.StartsWith("(active) | text: Moon Quest", Play.Value(output, "Pick 2"));
+        Assert.Contains("Name:~ Moon Quest", Play.Value(output, "mpname"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Game details"));
         // The office starts the second game with none of the first one's points.
         Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
         long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
