@@ -14,11 +14,11 @@ public static class Studio
     public static string Design(string name, string genre, string scale) => DesignTests.Form("3", name, genre, scale) + DesignTests.Story;
 
     // The phases' sliders, each set once its panel is open (waits in seconds of development: a
-    // Small game's phases open at 25, 55, 85 and 120 s, a Large game's at 40, 200, 330 and 500 s),
+    // Small game's phases open at 28, 58, 92 and 128 s, a Large game's at 42, 212, 346 and 522 s),
     // then the testers' feedback and bug fixing, until FinishB shows.
     public static string Develop(bool large = false)
     {
-        int[] w = large ? new[] { 50, 160, 140, 180, 230, 120 } : new[] { 30, 30, 35, 40, 25, 60 };
+        int[] w = large ? new[] { 50, 170, 140, 180, 230, 120 } : new[] { 30, 36, 35, 40, 25, 60 };
         return Run(w[0]) + @"
             slide StorySlider 7
             slide GameplaySlider 8
@@ -69,7 +69,7 @@ public class ReleaseTests
             show GameDevText
             show 33
             show Game.objecttogosales
-            " + Studio.Run(80) + @"
+            " + Studio.Run(120) + @"
             show Game.objectsales
             show Game.objectsales[0].unitsold
             show Game.objectsales[0].income
@@ -280,7 +280,7 @@ public class ReleaseTests
             press Release
             press Pick 1
             press 58
-            " + Studio.Run(60) + @"
+            " + Studio.Run(100) + @"
             show Game.objectsales
             press Games button
             press Released games

@@ -176,7 +176,7 @@ public class SequelTests
     {
         foreach (var platforms in new[] { "press Msoft PC", "press Msoft PC\npress Msoft slot 2\npress Msoft console" })
         {
-            string output = Play.Run(Studio.Released.Replace("press Msoft PC", platforms) + Studio.Run(80) + @"
+            string output = Play.Run(Studio.Released.Replace("press Msoft PC", platforms) + Studio.Run(120) + @"
                 show platformz.Pcshare
                 show Game.objectsales[0].ConsoleName2
                 show Game.objectsales[0].newunitsold
