@@ -93,6 +93,7 @@ public class ConsoleTests
             show Msoft deal offer
             show Game.Officez[0].IsItExclusive
             show platformz.Contractername
+            show Pcontent
             show 030");
         Assert.Equal(new[] { "(active)", "(inactive)", "(inactive)" }, RivalTests.All(output, "Msoft deal question"));
         Assert.Contains("IsItExclusive = False", output);
@@ -106,6 +107,8 @@ public class ConsoleTests
         Assert.Equal(new[] { "null", "Msoft" }, RivalTests.All(output, "platformz.Contractername"));
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsItExclusive"));
         Assert.Contains("text: Pixel Forge And Msoft collaborate.", Play.Value(output, "030"));
+        // The signed deal opens the design form for the exclusive project.
+        Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
         Assert.DoesNotContain("no button of the scene", output);
     }
 

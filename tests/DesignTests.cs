@@ -216,4 +216,37 @@ public class DesignTests
         Assert.Contains("The Studio is already working on the project.", Play.Value(output, "GameDevPanel"));
         Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[0].ogname"));
     }
+
+    // The design office is picked before the form opens: an office without staff gets the message,
+    // the first office gets the form.
+    [Fact]
+    public void TheOfficePickedDesignsTheGame()
+    {
+        string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
+        System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 20000000, \"Amount1\": 20000000}");
+        string output = Play.Run(Found + @"
+            press Menu button
+            press Options button
+            click money.mload
+            press Offices button
+            press New office
+            press Paris
+            press Open office
+            press Pick office
+            click Game.officechk 1
+            show Design office
+            show Game.officeno
+            press New game
+            show GameDevPanel
+            press Close message
+            press Pick office
+            click Game.officechk 0
+            press New game
+            show Pcontent", saves);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Design office"));
+        Assert.Equal("1", Play.Value(output, "Game.officeno"));
+        Assert.Contains("This Studio doesn't have any employee in it.", Play.Value(output, "GameDevPanel"));
+        Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
+        Assert.DoesNotContain("no button of the scene", output);
+    }
 }
