@@ -222,16 +222,7 @@ public class DesignTests
     [Fact]
     public void TheOfficePickedDesignsTheGame()
     {
-        string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
-        System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 20000000, \"Amount1\": 20000000}");
-        string output = Play.Run(Found + @"
-            press Menu button
-            press Options button
-            click money.mload
-            press Offices button
-            press New office
-            press Paris
-            press Open office
+        string output = OfficeTests.PlayWithMoney(20000000, OfficeTests.OpenParis + @"
             press Pick office
             click Game.officechk 1
             show Design office
@@ -242,7 +233,7 @@ public class DesignTests
             press Pick office
             click Game.officechk 0
             press New game
-            show Pcontent", saves);
+            show Pcontent");
         Assert.StartsWith("(inactive)", Play.Value(output, "Design office"));
         Assert.Equal("1", Play.Value(output, "Game.officeno"));
         Assert.Contains("This Studio doesn't have any employee in it.", Play.Value(output, "GameDevPanel"));

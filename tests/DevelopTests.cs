@@ -145,16 +145,7 @@ public class DevelopTests
     [Fact]
     public void AThirdOfficeOpensProductionPanelOneAtItsProductionStage()
     {
-        string saves = System.IO.Directory.CreateTempSubdirectory("studio").FullName;
-        System.IO.File.WriteAllText(System.IO.Path.Combine(saves, "msave.tgp"), "{\"Amount\": 60000000, \"Amount1\": 60000000}");
-        string output = Play.Run(DesignTests.Found + @"
-            press Menu button
-            press Options button
-            click money.mload
-            press Offices button
-            press New office
-            press Paris
-            press Open office
+        string output = OfficeTests.PlayWithMoney(60000000, OfficeTests.OpenParis + @"
             press Menu button
             press Offices button
             press New office
@@ -184,7 +175,7 @@ public class DevelopTests
             run 0.2
             press Production 1 done
             show Game.Officez[2].ogname
-            show Game.Officez[2].rcontent", saves);
+            show Game.Officez[2].rcontent");
         Assert.Contains("PreProdPanel (active)", output);
         Assert.StartsWith("(active)", Play.Value(output, "Production panel 1"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Production panel 2"));

@@ -4,14 +4,14 @@ using Xunit;
 public class OfficeTests
 {
     // The founded studio with a saved amount of money loaded, as a loaded game would have it.
-    static string PlayWithMoney(long amount, string session)
+    internal static string PlayWithMoney(long amount, string session)
     {
         string saves = Directory.CreateTempSubdirectory("studio").FullName;
         File.WriteAllText(Path.Combine(saves, "msave.tgp"), "{\"Amount\": " + amount + ", \"Amount1\": " + amount + "}");
         return Play.Run(StartTests.Found + "\npress Menu button\npress Options button\nclick money.mload\n" + session, saves);
     }
 
-    const string OpenParis = @"
+    internal const string OpenParis = @"
         press Menu button
         press Offices button
         press New office
