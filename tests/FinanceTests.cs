@@ -315,8 +315,8 @@ public class FinanceInProcessTests
         }
     }
 
-    // No play in this commit raises the reputation above one star (only a loaded save sets it),
-    // and investors sell back only to a studio of three stars or more: the test gives it three.
+    // Investors sell back only to a studio of three stars or more, which takes several
+    // well-reviewed games (or a loaded save) to reach: the test gives the studio three.
     [Fact]
     public void InvestorsSellTheirSharesBack()
     {
