@@ -99,6 +99,8 @@ public class RivalTests
             show money.Amount
             press NewsClose
             show oscar.ptym
+            press Play
+            show oscar.ptym
             press EA info
             show EA/company.TCGameINventory.text");
         // A week's button on the calendar shows that week's launch (each button its own week's);
@@ -117,6 +119,8 @@ public class RivalTests
         Assert.DoesNotContain("! exception in press", output);
         // The campaign's pause is not the newspaper's: the closed newspaper's button can't lift it.
         Assert.Contains("> press NewsClose\nNewsClose is not showing\n> show oscar.ptym\noscar.ptym = True", output);
+        // The player's Play restarts the clock.
+        Assert.Equal("False", Play.Value(output, "oscar.ptym"));
         Assert.NotEqual("0", Play.Value(output, "EA/company.TCGameINventory.text"));
         Assert.DoesNotContain("no button of the scene", output);
     }
