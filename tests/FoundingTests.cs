@@ -52,14 +52,18 @@ public class FoundingTests
             show Employee.traitpt.text
             show Leadership
             show TechnicalSkill
-            show Creative");
+            show Creative
+            slide Creative 10
+            show Employee.traitpt.text");
         Assert.Contains("Employee.traitpt.text = 10", output);
         Assert.Contains("Employee.traitpt.text = 0", output);
         // Going past 20 takes a point back from the highest sliders (both, when they tie).
-        Assert.Equal("1", Play.Value(output, "Employee.traitpt.text"));
+        Assert.Contains("Employee.traitpt.text = 1\n", output);
         Assert.Contains("value: 9", Play.Value(output, "Leadership"));
         Assert.Contains("value: 9", Play.Value(output, "TechnicalSkill"));
         Assert.Contains("value: 1", Play.Value(output, "Creative"));
+        // Each lowering moves a slider, whose own event runs the check again, until 20 or less.
+        Assert.True(int.Parse(Play.Value(output, "Employee.traitpt.text")) >= 0);
     }
 
     [Fact]

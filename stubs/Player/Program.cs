@@ -76,6 +76,9 @@ class Host
             }
             foreach (var e in new[] { "onValueChanged", "onEndEdit" })
                 if (json.TryGetProperty(e, out var handlers)) events[(obj, e)] = handlers.EnumerateArray().Select(c => c.GetString()).ToList();
+            // A slider raises its own event whenever its value changes.
+            if (events.ContainsKey((obj, "onValueChanged")) && obj.components.OfType<Slider>().FirstOrDefault() is Slider moved)
+                moved.onValueChanged.AddListener(v => Raise(obj, "onValueChanged"));
             if (json.TryGetProperty("active", out var active)) obj.SetActive(active.GetBoolean());
         }
         foreach (var s in scripts.ToList()) Fill(s, 0);
@@ -297,9 +300,7 @@ class Host
                 Raise(field, "onEndEdit");
                 break;
             case "slide":
-                var slider = Find(a);
-                slider.GetComponent<Slider>().value = float.Parse(rest, CultureInfo.InvariantCulture);
-                Raise(slider, "onValueChanged");
+                Find(a).GetComponent<Slider>().value = float.Parse(rest, CultureInfo.InvariantCulture);
                 break;
             case "pick":
                 var dropdown = Find(a).GetComponent<Dropdown>();

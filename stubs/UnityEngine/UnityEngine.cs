@@ -327,10 +327,18 @@ namespace UnityEngine.UI
         float current;
         internal float minValue;
         public float maxValue { get; set; } = 1f;
+        // Raised when the value changes, by a player or by code, as Unity's slider does.
+        internal readonly UnityEvent<float> onValueChanged = new UnityEvent<float>();
         public virtual float value
         {
             get { return current; }
-            set { current = Math.Clamp(value, minValue, Math.Max(minValue, maxValue)); }
+            set
+            {
+                float next = Math.Clamp(value, minValue, Math.Max(minValue, maxValue));
+                if (next == current) return;
+                current = next;
+                onValueChanged.Invoke(next);
+            }
         }
     }
 
