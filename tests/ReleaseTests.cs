@@ -67,7 +67,11 @@ public class ReleaseTests
     {
         string output = Play.Run(Studio.Released.Replace("press Msoft PC", "press Msoft console") + @"
             show GameDevText
+            press Calendar button
             show 33
+            show 34
+            show 33/Button.interactable
+            press Close calendar
             show Game.objecttogosales
             " + Studio.Run(120) + @"
             show Game.objectsales
@@ -117,7 +121,10 @@ public class ReleaseTests
             show Game.Officez[0].IsSequel
             show Game.objectbin[0].gamename");
         Assert.Contains("Announced Star Quest To Be Realeased", output.Split('\n').First(l => l.StartsWith("GameDevText (")));
-        Assert.Contains("text: Pixel Forge", Play.Value(output, "33"));
+        // The calendar shows the week the release marked, and only that, inert while it is open.
+        Assert.Equal("(active) | text: Pixel Forge", Play.Value(output, "33"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "34"));
+        Assert.Equal("False", Play.Value(output, "33/Button.interactable"));
         Assert.Contains("Game.objectsales = [1]", output);
         Assert.True(Play.Number(output, "Game.objectsales[0].unitsold") > 0);
         Assert.True(Play.Number(output, "Game.objectsales[0].income") > 0);
