@@ -211,10 +211,20 @@ public class DesignTests
             press New game
             show Pcontent
             show GameDevPanel
-            show Game.Officez[0].ogname");
+            show Game.Officez[0].ogname
+            press Close message
+            press Games button
+            press Add-ons
+            press Dlc
+            show SequelShow
+            press Close titles
+            show SequelShow");
         Assert.Contains("(inactive)", Play.Value(output, "Pcontent"));
         Assert.Contains("The Studio is already working on the project.", Play.Value(output, "GameDevPanel"));
         Assert.Equal("Star Quest", Play.Value(output, "Game.Officez[0].ogname"));
+        // A refused add-on leaves the title list open, and its close hides it.
+        Assert.Contains("SequelShow (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
     }
 
     // The design office is picked before the form opens: an office without staff gets the message,

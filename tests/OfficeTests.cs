@@ -81,6 +81,36 @@ public class OfficeTests
         Assert.Equal("10000000", Play.Value(six, "money.Amount"));
     }
 
+    // The offices panel, the map and the confirm each close without buying.
+    [Fact]
+    public void TheOfficePanelsCloseWithoutBuying()
+    {
+        string output = PlayWithMoney(25000000, @"
+            press Menu button
+            press Offices button
+            press Close offices
+            show Officep
+            press Offices button
+            press New office
+            press Paris
+            show OfficeDebug
+            press Cancel office
+            show OfficeDebug
+            show WorldMap
+            press Close map
+            show WorldMap
+            show money.Amount
+            show Game.Officez[1].Ispurchased");
+        Assert.StartsWith("(inactive)", Play.Value(output, "Officep"));
+        Assert.Contains("OfficeDebug (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "OfficeDebug"));
+        Assert.Contains("WorldMap (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "WorldMap"));
+        Assert.Equal("25000000", Play.Value(output, "money.Amount"));
+        Assert.Equal("False", Play.Value(output, "Game.Officez[1].Ispurchased"));
+        Assert.DoesNotContain("is not showing", output);
+    }
+
     [Fact]
     public void SwitchingOfficeShowsThatOffice()
     {

@@ -142,6 +142,8 @@ public class SequelTests
             show Game.act
             show Action games
             show Demand
+            press Close trends
+            show Trends
             show Calendar.smonth
             press Game world button
             press Market share button
@@ -156,7 +158,8 @@ public class SequelTests
         string genre = Play.Value(output, "Game.MGT");
         Assert.Contains(genre, new[] { "Action", "Adventure", "Rpg", "Simulation", "Strategy", "Casual", "Sports" });
         Assert.Contains("text: " + genre, Play.Value(output, "Trending genre"));
-        Assert.StartsWith("(active)", Play.Value(output, "Trends"));
+        Assert.Contains("Trends (active)", output);
+        Assert.StartsWith("(inactive)", Play.Value(output, "Trends"));
         Assert.Contains("text: " + Play.Value(output, "Game.act"), Play.Value(output, "Action games"));
         int month = (int)Play.Number(output, "Calendar.smonth");
         Assert.Contains("text: " + new[] { "Low", "Medium", "High" }[(month - 1) / 2 % 3], Play.Value(output, "Demand"));
