@@ -1372,99 +1372,99 @@ public class Research : MonoBehaviour
         dt23.GetComponentInChildren<Text>().text = bcopy23.GetComponentInChildren<Text>().text;
 
 
-        if (dt0.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt0.GetComponentInChildren<Text>().text == "Button")
         {
             dt0.gameObject.SetActive(false);
         }
-        if (dt1.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt1.GetComponentInChildren<Text>().text == "Button")
         {
             dt1.gameObject.SetActive(false);
         }
-        if (dt2.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt2.GetComponentInChildren<Text>().text == "Button")
         {
             dt2.gameObject.SetActive(false);
         }
-        if (dt3.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt3.GetComponentInChildren<Text>().text == "Button")
         {
             dt3.gameObject.SetActive(false);
         }
-        if (dt4.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt4.GetComponentInChildren<Text>().text == "Button")
         {
             dt4.gameObject.SetActive(false);
         }
-        if (dt5.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt5.GetComponentInChildren<Text>().text == "Button")
         {
             dt5.gameObject.SetActive(false);
         }
-        if (dt6.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt6.GetComponentInChildren<Text>().text == "Button")
         {
             dt6.gameObject.SetActive(false);
         }
-        if (dt7.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt7.GetComponentInChildren<Text>().text == "Button")
         {
             dt7.gameObject.SetActive(false);
         }
-        if (dt8.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt8.GetComponentInChildren<Text>().text == "Button")
         {
             dt8.gameObject.SetActive(false);
         }
-        if (dt9.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt9.GetComponentInChildren<Text>().text == "Button")
         {
             dt9.gameObject.SetActive(false);
         }
-        if (dt10.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt10.GetComponentInChildren<Text>().text == "Button")
         {
             dt10.gameObject.SetActive(false);
         }
-        if (dt11.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt11.GetComponentInChildren<Text>().text == "Button")
         {
             dt11.gameObject.SetActive(false);
         }
-        if (dt12.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt12.GetComponentInChildren<Text>().text == "Button")
         {
             dt12.gameObject.SetActive(false);
         }
-        if (dt13.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt13.GetComponentInChildren<Text>().text == "Button")
         {
             dt13.gameObject.SetActive(false);
         }
-        if (dt14.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt14.GetComponentInChildren<Text>().text == "Button")
         {
             dt14.gameObject.SetActive(false);
         }
-        if (dt15.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt15.GetComponentInChildren<Text>().text == "Button")
         {
             dt15.gameObject.SetActive(false);
         }
-        if (dt16.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt16.GetComponentInChildren<Text>().text == "Button")
         {
             dt16.gameObject.SetActive(false);
         }
-        if (dt17.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt17.GetComponentInChildren<Text>().text == "Button")
         {
             dt17.gameObject.SetActive(false);
         }
-        if (dt18.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt18.GetComponentInChildren<Text>().text == "Button")
         {
             dt18.gameObject.SetActive(false);
         }
-        if (dt19.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt19.GetComponentInChildren<Text>().text == "Button")
         {
             dt19.gameObject.SetActive(false);
         }
-        if (dt20.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt20.GetComponentInChildren<Text>().text == "Button")
         {
             dt20.gameObject.SetActive(false);
         }
-        if (dt21.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt21.GetComponentInChildren<Text>().text == "Button")
         {
             dt21.gameObject.SetActive(false);
         }
-        if (dt22.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt22.GetComponentInChildren<Text>().text == "Button")
         {
             dt22.gameObject.SetActive(false);
         }
-        if (dt23.GetComponentInChildren<Text>().text == "Toggle")
+        if (dt23.GetComponentInChildren<Text>().text == "Button")
         {
             dt23.gameObject.SetActive(false);
         }

@@ -199,6 +199,7 @@ public class ResearchTests
         Assert.StartsWith("(inactive)", Play.Value(output, "Owned tech 15"));
         Assert.Contains("Engine panel (active)", output);
         Assert.StartsWith("(active) | text: 2D Graphics 2", Play.Value(output, "Engine tech 0"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Engine tech 15"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine panel"));
         Assert.StartsWith("[1]", Play.Value(output, "Research.myTech"));
         Assert.Equal("Forge One", Play.Value(output, "Research.myTech[0].ename"));
