@@ -77,6 +77,7 @@ public class ResearchTests
         show Engine tech 0
         show Engine tech 15
         type EngineName Forge One
+        pick EngineGenre 2
         press Add engine
         show Engine panel
         show Research.myTech
@@ -203,7 +204,7 @@ public class ResearchTests
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine panel"));
         Assert.StartsWith("[1]", Play.Value(output, "Research.myTech"));
         Assert.Equal("Forge One", Play.Value(output, "Research.myTech[0].ename"));
-        Assert.Equal("Action", Play.Value(output, "Research.myTech[0].zeGener"));
+        Assert.Equal("Rpg", Play.Value(output, "Research.myTech[0].zeGener"));
         Assert.Equal("2D Graphics 2", Play.Value(output, "Research.myTech[0].ze0"));
         Assert.StartsWith("Mono Sound", Play.Value(output, "Research.myTech[0].ze8"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine form"));

@@ -350,7 +350,8 @@ namespace UnityEngine.UI
         public class DropdownEvent : UnityEvent<int> { }
         public DropdownEvent onValueChanged { get; } = new DropdownEvent();
         public int value;
-        internal void Pick(int option) { value = option; onValueChanged.Invoke(option); }
+        internal List<string> options = new List<string>();
+        internal void Pick(int option) { value = option; if (option < options.Count) GetComponentInChildren<Text>().text = options[option]; onValueChanged.Invoke(option); }
     }
 }
 
