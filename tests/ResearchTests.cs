@@ -27,6 +27,9 @@ public class ResearchTests
         show money.Amount
         press Buy tech 0
         show Research.myT0
+        show oscar.ptym
+        press Close research
+        show oscar.ptym
         run 8
         show Game.ResearchPoint
         " + Months(8) + @"
@@ -135,6 +138,8 @@ public class ResearchTests
         Assert.Contains("Tech 0 (active) | text: 2D Graphics 2", output);
         Assert.Contains("Buy tech 0 is disabled", output);
         Assert.Equal("0", Values(output, "Research.myT0")[0]);
+        // The open panel holds the clock; Close research restarts it.
+        Assert.Equal(new[] { "True", "False" }, Values(output, "oscar.ptym"));
     }
 
     [Fact]
