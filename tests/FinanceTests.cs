@@ -101,7 +101,7 @@ public class FinanceTests
             show Scheldulerz
             press End game
             show EndPanel
-            show Mainpanel");
+            show Start panel");
         Assert.DoesNotContain("no button of the scene", o);
         string[] lines = o.Split('\n');
         // In credit: neither the warning nor the end.
@@ -117,7 +117,7 @@ public class FinanceTests
         Assert.Equal("(active) | text: Investors give cash for a share.", Text(o, "Money tip"));
         Assert.StartsWith("(inactive)", Text(o, "Scheldulerz"));
         Assert.StartsWith("(inactive)", Text(o, "EndPanel"));
-        Assert.StartsWith("(active)", Text(o, "Mainpanel"));
+        Assert.StartsWith("(active)", Text(o, "Start panel"));
     }
 
     // The first line at or after "from" that starts with "prefix".
