@@ -27,6 +27,9 @@ public class ResearchTests
         show money.Amount
         press Buy tech 0
         show Research.myT0
+        show oscar.ptym
+        press Close research
+        show oscar.ptym
         run 8
         show Game.ResearchPoint
         " + Months(8) + @"
@@ -77,6 +80,7 @@ public class ResearchTests
         show Engine tech 0
         show Engine tech 15
         type EngineName Forge One
+        pick EngineGenre 2
         press Add engine
         show Engine panel
         show Research.myTech
@@ -134,6 +138,8 @@ public class ResearchTests
         Assert.Contains("Tech 0 (active) | text: 2D Graphics 2", output);
         Assert.Contains("Buy tech 0 is disabled", output);
         Assert.Equal("0", Values(output, "Research.myT0")[0]);
+        // The open panel holds the clock; Close research restarts it.
+        Assert.Equal(new[] { "True", "False" }, Values(output, "oscar.ptym"));
     }
 
     [Fact]
@@ -199,10 +205,11 @@ public class ResearchTests
         Assert.StartsWith("(inactive)", Play.Value(output, "Owned tech 15"));
         Assert.Contains("Engine panel (active)", output);
         Assert.StartsWith("(active) | text: 2D Graphics 2", Play.Value(output, "Engine tech 0"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "Engine tech 15"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine panel"));
         Assert.StartsWith("[1]", Play.Value(output, "Research.myTech"));
         Assert.Equal("Forge One", Play.Value(output, "Research.myTech[0].ename"));
-        Assert.Equal("Action", Play.Value(output, "Research.myTech[0].zeGener"));
+        Assert.Equal("Rpg", Play.Value(output, "Research.myTech[0].zeGener"));
         Assert.Equal("2D Graphics 2", Play.Value(output, "Research.myTech[0].ze0"));
         Assert.StartsWith("Mono Sound", Play.Value(output, "Research.myTech[0].ze8"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine form"));
