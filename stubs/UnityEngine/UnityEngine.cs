@@ -359,7 +359,13 @@ namespace UnityEngine.UI
         public DropdownEvent onValueChanged { get; } = new DropdownEvent();
         public int value;
         internal List<string> options = new List<string>();
-        internal void Pick(int option) { value = option; if (option < options.Count) GetComponentInChildren<Text>().text = options[option]; onValueChanged.Invoke(option); }
+        // A pick shows the option's text in the dropdown's caption, as Unity's does.
+        internal void Pick(int option)
+        {
+            value = option;
+            if (option < options.Count) GetComponentInChildren<Text>().text = options[option];
+            onValueChanged.Invoke(option);
+        }
     }
 }
 
