@@ -937,6 +937,7 @@ public void CloseFeedback()
             }
         }
         StartDevelopment = false;
+        ghype = 0;
 
         // The sequel step works on the last objectPlot entry, which must be the record just added
         // above. Its fans are taken from the predecessor in objectbin, and the predecessor is then

@@ -42,6 +42,7 @@ public class GamePlayPanel : MonoBehaviour
         Scalez.GetComponentInChildren<Text>().text = "Scale";
         Platformz1.GetComponentInChildren<Text>().text = "Platform";
         Platformz2.GetComponentInChildren<Text>().text = "Platform";
+        Game.cname2 = null;
         Costp.GetComponentInChildren<Text>().text = "Cost";
         Timep.GetComponentInChildren<Text>().text = "Time";
         // Hides all twelve marker objects so the next design starts with none shown.

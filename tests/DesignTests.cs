@@ -158,7 +158,8 @@ public class DesignTests
 
     // The form check: an empty name keeps Next disabled (and pressing it does nothing); typing the
     // name, with everything else picked, enables it (the field's own check runs when typing ends).
-    // After the form is closed and opened again, a sub-genre not chosen again keeps Next disabled.
+    // After the form is closed and opened again, Next is disabled, and a sub-genre not chosen again
+    // keeps it so.
     [Fact]
     public void TheFormCheckKeepsNextDisabledUntilEveryFieldIsChosen()
     {
@@ -181,6 +182,7 @@ public class DesignTests
             show Pcontent
             show SubGenre
             press New game
+            show Next/Button.interactable
             type GameName Star Quest
             pick GenreDropdown 0
             press Topic Fantasy
@@ -197,7 +199,9 @@ public class DesignTests
         Assert.Equal("True", shown[1].Groups[1].Value);
         Assert.Contains("(inactive)", Play.Value(output, "Pcontent"));
         Assert.Contains("text: SubGenre", Play.Value(output, "SubGenre"));
+        // The closed form opens again fresh, with Next disabled (issue 21.7).
         Assert.Equal("False", shown[2].Groups[1].Value);
+        Assert.Equal("False", shown[3].Groups[1].Value);
         Assert.DoesNotContain("no button of the scene", output);
     }
 

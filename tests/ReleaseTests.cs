@@ -271,17 +271,20 @@ public class ReleaseTests
             show Game.objectsales[1].saleweektotal
             show Game.objectsales[1].unitsold
             show Game.objectsales[1].weekunit";
-        string output = Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
-            press None
+        string output = Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small").Replace("press Msoft PC", "press Msoft PC\npress Msoft slot 2\npress Msoft console") + Studio.Develop() + @"
+            press Secretive
             press FinishB
             show Game.Officez[0].ographics
-            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(57) + @"
+            " + Studio.Design("Moon Quest", "Adventure", "Small").Replace("press New game", "press New game\nshow Next/Button.interactable") + Studio.Develop() + Studio.Release(57) + @"
             press Games button
             press Release
             press Pick 1
             press 58
             " + Studio.Run(100) + @"
             show Game.objectsales
+            show Game.objectsales[0].hype
+            show Game.objectsales[1].hype
+            show Game.objectsales[1].ConsoleName2
             press Games button
             press Released games
             show Pick 2
@@ -296,8 +299,13 @@ public class ReleaseTests
         Assert.StartsWith("(active) | text: Moon Quest", Play.Value(output, "Pick 2"));
         Assert.Contains("Name:~ Moon Quest", Play.Value(output, "mpname"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Game details"));
-        // The office starts the second game with none of the first one's points.
+        // The office starts the second game with none of the first one's points, on a fresh form
+        // (Next disabled), with no hype and no second platform of the first one (issues 21.7, 22.1, 22.4).
         Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
+        Assert.Equal("False", Play.Value(output, "Next/Button.interactable"));
+        Assert.NotEqual(0, Play.Number(output, "Game.objectsales[0].hype"));
+        Assert.Equal("0", Play.Value(output, "Game.objectsales[1].hype"));
+        Assert.Equal("null", Play.Value(output, "Game.objectsales[1].ConsoleName2"));
         long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
             .Select(m => long.Parse(m.Groups[1].Value)).ToArray();
         int weeks = 0;
