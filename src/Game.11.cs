@@ -756,8 +756,7 @@ public partial class Game : MonoBehaviour
 
 			}
 			
-			// Details view for titles in objectPlot. The size checks here read objectsq[i], but
-			// the printed values come from objectPlot[i].
+			// Details view for titles in objectPlot; every value is read from objectPlot[i].
 			if (unrealesdez == true)
 			{
 				Datashow.SetActive(true);
@@ -767,41 +766,41 @@ public partial class Game : MonoBehaviour
 			// These checks use >, so exactly 1000 keeps its raw form. Each check can overwrite the
 			// one before it, so the largest matching suffix wins. ToString("n1") formats the value
 			// unscaled, so 2,000,000 shows as "2,000,000.0M".
-			if (objectsq[i].cost > 1000)
+			if (objectPlot[i].cost > 1000)
 				{
 					gdsz.gdscost = "Cost:~ " + objectPlot[i].cost.ToString("n1") + "K";
 				}
-				if (objectsq[i].cost > 1000000)
+				if (objectPlot[i].cost > 1000000)
 				{
 					gdsz.gdscost = "Cost:~ " + objectPlot[i].cost.ToString("n1") + "M";
 				}
-				if (objectsq[i].cost > 1000000000)
+				if (objectPlot[i].cost > 1000000000)
 				{
 					gdsz.gdscost = "Cost:~ " + objectPlot[i].cost.ToString("n1") + "B";
 				}
 				gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz;
-			if (objectsq[i].fanz > 1000)
+			if (objectPlot[i].fanz > 1000)
 				{
 					gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz.ToString("n1") + "K";
 				}
-				if (objectsq[i].fanz > 1000000)
+				if (objectPlot[i].fanz > 1000000)
 				{
 					gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz.ToString("n1") + "M";
 				}
-				if (objectsq[i].fanz > 1000000000)
+				if (objectPlot[i].fanz > 1000000000)
 				{
 					gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz.ToString("n1") + "B";
 				}
 				gdsz.gdsincome = "Income:~ " + objectPlot[i].income;
-			if (objectsq[i].income > 1000)
+			if (objectPlot[i].income > 1000)
 				{
 					gdsz.gdsincome = "Income:~ " + objectPlot[i].income.ToString("n1") + "K";
 				}
-				if (objectsq[i].income > 1000000)
+				if (objectPlot[i].income > 1000000)
 				{
 					gdsz.gdsincome = "Income:~ " + objectPlot[i].income.ToString("n1") + "M";
 				}
-				if (objectsq[i].income > 1000000000)
+				if (objectPlot[i].income > 1000000000)
 				{
 					gdsz.gdsincome = "Income:~ " + objectPlot[i].income.ToString("n1") + "B";
 				}
@@ -809,31 +808,31 @@ public partial class Game : MonoBehaviour
 				gdsz.gdssgener = "Sub Gener:~ " + objectPlot[i].SubGener;
 				gdsz.gdssqno = "Sequels:~ " + objectPlot[i].sequno;
 				gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold;
-			if (objectsq[i].unitsold > 1000)
+			if (objectPlot[i].unitsold > 1000)
 				{
 					gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold.ToString("n1") + "K";
 				}
-				if (objectsq[i].unitsold > 1000000)
+				if (objectPlot[i].unitsold > 1000000)
 				{
 					gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold.ToString("n1") + "M";
 				}
-				if (objectsq[i].unitsold > 1000000000)
+				if (objectPlot[i].unitsold > 1000000000)
 				{
 					gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold.ToString("n1") + "B";
 				}
 				gdsz.gdsrelesedate = "Release Year:~ " + objectPlot[i].releseyear;
 			gdsz.gdstopic = "Topic:~ " + objectPlot[i].topicname;
-				if (objectsq[i].ConsoleName2 == null)
+				if (objectPlot[i].ConsoleName2 == null)
 				{
-					gdsz.gdsplatform = "PLatform:~ " + objectsq[i].ConsoleName1;
+					gdsz.gdsplatform = "PLatform:~ " + objectPlot[i].ConsoleName1;
 				}
-				if (objectsq[i].ConsoleName1 == null)
+				if (objectPlot[i].ConsoleName1 == null)
 				{
-					gdsz.gdsplatform = "PLatform:~ " + objectsq[i].ConsoleName2;
+					gdsz.gdsplatform = "PLatform:~ " + objectPlot[i].ConsoleName2;
 				}
-				if (objectsq[i].ConsoleName1 != null && objectsq[i].ConsoleName2 != null)
+				if (objectPlot[i].ConsoleName1 != null && objectPlot[i].ConsoleName2 != null)
 				{
-					gdsz.gdsplatform = "PLatform:~ " + objectsq[i].ConsoleName1 + "," + objectsq[i].ConsoleName2;
+					gdsz.gdsplatform = "PLatform:~ " + objectPlot[i].ConsoleName1 + "," + objectPlot[i].ConsoleName2;
 				}
 				gdsz.gdstotalsaleweek = "Total weeks on chart:~ " + objectPlot[i].saleweektotal;
 				gdsz.gdsexpansion = "Expansion:~ " + objectPlot[i].expansioncount;

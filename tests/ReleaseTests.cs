@@ -241,6 +241,8 @@ public class ReleaseTests
         Assert.NotEqual(0, Play.Number(secretive, "Game.objectPlot[0].hype"));
     }
 
+    // A finished game carries the studio reputation it was made under, and the Unreleased list
+    // shows its details.
     [Fact]
     public void AFinishedGameCarriesTheStudioReputation()
     {
@@ -249,9 +251,20 @@ public class ReleaseTests
             " + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
             show CReputation.Reputation
             press FinishB
-            show Game.objectPlot[0].crep");
+            show Game.objectPlot[0].crep
+            press Games button
+            press Unreleased
+            press Pick 1
+            show mpname
+            show zgdsplatform
+            show SequelShow");
         Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> press New game")), "Game.gcrep"));
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
+        // Its details, with nothing released yet, are read from the unreleased list (issue 22.2).
+        Assert.EndsWith("text: Name:~ Star Quest", Play.Value(output, "mpname"));
+        Assert.EndsWith("text: PLatform:~ PC", Play.Value(output, "zgdsplatform"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
+        Assert.Contains("exceptions: 0", output);
     }
 
     // Two games finished (week 52) and released in weeks 57 and 58 (the calendar hides the five
