@@ -299,8 +299,8 @@ public partial class Game : MonoBehaviour {
             contractfu += Time.deltaTime;
             contractbar.maxValue = Officez[officeno].contractlvl;
             contractbar.value = contractfu;
-            // The payout happens once: contraactwin is cleared and contractlvl is zeroed in the
-            // same step. Until then the office stays marked subworking.
+            // The payout happens once: contraactwin is cleared and contractlvl and the timer are
+            // zeroed in the same step. Until then the office stays marked subworking.
             if (contractfu > Officez[officeno].contractlvl)
             {
                 money.Amount += Officez[officeno].contractmoney;
@@ -311,6 +311,7 @@ public partial class Game : MonoBehaviour {
                 contract.contraactwin = false;
                 Officez[officeno].subworking = false;
                 Officez[officeno].contractlvl = 0;
+                contractfu = 0;
             }
         }
     }

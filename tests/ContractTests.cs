@@ -36,7 +36,8 @@ public class ContractTests
             show ContractLost
             run 20
             show money.contractmoney
-            show Game.Officez[0].subworking");
+            show Game.Officez[0].subworking
+            show Game.contractfu");
         Assert.DoesNotContain("no button of the scene", output);
         Assert.StartsWith("[3]", Play.Value(output, "Contract/contract.Clist"));
         // The window opens in place of the panel that holds its button.
@@ -47,6 +48,8 @@ public class ContractTests
         Assert.StartsWith("(inactive)", Play.Value(output, "ContractLost"));
         Assert.Equal("500", Play.Value(output, "money.contractmoney"));
         Assert.Equal("False", Play.Value(output, "Game.Officez[0].subworking"));
+        // The paid contract's timer starts again for the next one (issue 22.3).
+        Assert.Equal("0", Play.Value(output, "Game.contractfu"));
         Assert.Contains("ContractLost (active) | text: Contract Lost to", output);
     }
 
