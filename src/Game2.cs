@@ -908,6 +908,7 @@ public void CloseFeedback()
 
         if (Officez[officeno].IsItExclusive)
         {
+            tname = Officez[officeno].ogname;
             UserDevelopedGameARelease.GetComponentInChildren<Text>().text = UserName + " Released " + tname + " which is console exclusive";
             // Every platform loses one relation point for an exclusive release. The contract
             // holder also gets -1 below 80 or +2 above 80. Example: the holder at 85 nets +1,

@@ -94,7 +94,11 @@ public class ConsoleTests
             show Game.Officez[0].IsItExclusive
             show platformz.Contractername
             show Pcontent
-            show 030");
+            show 030
+            " + Studio.Design("Lantern Works", "Adventure", "Small") + Studio.Develop() + @"
+            press None
+            press FinishB
+            show UserDevelopedGameARelease");
         Assert.Equal(new[] { "(active)", "(inactive)", "(inactive)" }, RivalTests.All(output, "Msoft deal question"));
         Assert.Contains("IsItExclusive = False", output);
         Assert.Equal(new[] { "(active)", "(inactive)", "(inactive)" }, System.Array.ConvertAll(RivalTests.All(output, "Msoft deal offer"), v => v.Substring(0, v.IndexOf(')') + 1)));
@@ -109,6 +113,8 @@ public class ConsoleTests
         Assert.Contains("text: Pixel Forge And Msoft collaborate.", Play.Value(output, "030"));
         // The signed deal opens the design form for the exclusive project.
         Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
+        // The finished exclusive is announced by its name (issue 22.5).
+        Assert.Contains(" Lantern Works ", Play.Value(output, "UserDevelopedGameARelease"));
         Assert.DoesNotContain("no button of the scene", output);
     }
 
