@@ -468,8 +468,8 @@ public partial class Game :MonoBehaviour {
 	}
 
 /// <summary>
-/// Clears the week's release, expansion, DLC and dialog flags together, so the next week starts
-/// with all of them false.
+/// Clears the week's release, expansion, DLC, remaster and dialog flags together, so the next
+/// week starts with all of them false.
 /// </summary>
 private void	Chkbooz(){
 		IsThisExpansion = false;
@@ -479,6 +479,8 @@ private void	Chkbooz(){
 		gdsguiactv = false;
 		unrealesdez = false;
 		Isguiactive = false;
+		todlc = false;
+		toremasterz = false;
 	}
 
 

@@ -62,11 +62,12 @@ public class SequelTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // A title whose sequel was picked (it left objectsq) can still be remastered (issue 17.2).
+    // A title whose sequel was picked (it left objectsq) can still be remastered (issue 17.2). A
+    // DLC refused before its release (no title on sale) leaves the remaster no DLC (issue 22.8).
     [Fact]
     public void ATitleGivenASequelCanStillBeRemastered()
     {
-        string output = Play.Run(LargeOnSale + @"
+        string output = Play.Run(LargeOnSale.Replace("press FinishB", "press FinishB\npress Games button\npress Add-ons\npress Dlc\nshow GameDevText\npress Close message") + @"
             press Games button
             press Sequel
             press Pick 1
@@ -76,9 +77,12 @@ public class SequelTests
             press Remaster
             press Pick 1
             show Game.Officez[0].IsRemastered
+            show Game.Officez[0].ThisDlc
             show Game.objectdlcmaster[0].gamename");
+        Assert.Contains("You can only make dlc and remaster for Large and AAA games.", Play.Value(output, "GameDevText"));
         Assert.StartsWith("[1]", Play.Value(output, "Game.objectbin"));
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsRemastered"));
+        Assert.Equal("False", Play.Value(output, "Game.Officez[0].ThisDlc"));
         Assert.Equal("Star Quest", Play.Value(output, "Game.objectdlcmaster[0].gamename"));
         Assert.Contains("exceptions: 0", output);
     }
