@@ -941,11 +941,11 @@ public void CloseFeedback()
         ghype = 0;
 
         // The sequel step works on the last objectPlot entry, which must be the record just added
-        // above. Its fans are taken from the predecessor in objectbin, and the predecessor is then
-        // removed.
+        // above. It is numbered one past its predecessor (sqsetno), its fans are taken from the
+        // predecessor in objectbin, and the predecessor is then removed.
         if (Officez[officeno].IsSequel)
         {
-            objectPlot[objectPlot.Count - 1].sequno += 1;
+            objectPlot[objectPlot.Count - 1].sequno = sqsetno + 1;
             int index = objectbin.FindIndex(x => x.id == Officez[officeno].pid);
             objectPlot[objectPlot.Count - 1].fanz = objectbin[index].fanz;
             objectbin.RemoveAt(index);

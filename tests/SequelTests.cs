@@ -122,10 +122,23 @@ public class SequelTests
             show Game.objectPlot[0].gamename
             show Game.objectPlot[0].sequno
             show Game.objectPlot[0].fanz
-            show Game.objectbin");
+            show Game.objectbin
+            press Games button
+            press Release
+            press Pick 1
+            press 4
+            " + Studio.Run(80) + @"
+            press Games button
+            press Sequel
+            press Pick 1
+            " + Studio.Design("Star Quest 3", "Adventure", "Small") + Studio.Develop() + @"
+            press FinishB
+            show Game.objectPlot[0].gamename
+            show Game.objectPlot[0].sequno");
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsSequel"));
-        Assert.Equal("Star Quest 2", Play.Value(output, "Game.objectPlot[0].gamename"));
-        Assert.Equal("2", Play.Value(output, "Game.objectPlot[0].sequno"));
+        // The sequel is numbered one past its predecessor, and a sequel of it one more (issue 22.7).
+        Assert.Equal(new[] { "Star Quest 2", "Star Quest 3" }, RivalTests.All(output, "Game.objectPlot[0].gamename"));
+        Assert.Equal(new[] { "2", "3" }, RivalTests.All(output, "Game.objectPlot[0].sequno"));
         Assert.Equal(Play.Value(output, "Game.objectbin[0].fanz"), Play.Value(output, "Game.objectPlot[0].fanz"));
         Assert.Equal("[0]", Play.Value(output, "Game.objectbin"));
     }
