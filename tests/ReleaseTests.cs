@@ -267,10 +267,11 @@ public class ReleaseTests
         Assert.Contains("exceptions: 0", output);
     }
 
-    // Two games finished (week 52) and released in weeks 57 and 58 (the calendar hides the five
-    // weeks from the current one): each week every title on sale sells one week's units (sales2
-    // sells every title, so the calendar calls it once a week, not once per title). Watched each
-    // second, a week's step in saleweektotal adds that week's units.
+    // Two games finished (week 52; the first on PC and Msoft's console, advertised secretively)
+    // and released in weeks 57 and 58 (the calendar hides the five weeks from the current one):
+    // each week every title on sale sells one week's units (sales2 sells every title, so the
+    // calendar calls it once a week, not once per title). Watched each second, a week's step in
+    // saleweektotal adds that week's units.
     [Fact]
     public void WithTwoGamesOnSaleEachSellsOneWeekPerWeek()
     {
