@@ -908,6 +908,7 @@ public void CloseFeedback()
 
         if (Officez[officeno].IsItExclusive)
         {
+            tname = Officez[officeno].ogname;
             UserDevelopedGameARelease.GetComponentInChildren<Text>().text = UserName + " Released " + tname + " which is console exclusive";
             // Every platform loses one relation point for an exclusive release. The contract
             // holder also gets -1 below 80 or +2 above 80. Example: the holder at 85 nets +1,
@@ -937,13 +938,14 @@ public void CloseFeedback()
             }
         }
         StartDevelopment = false;
+        ghype = 0;
 
         // The sequel step works on the last objectPlot entry, which must be the record just added
-        // above. Its fans are taken from the predecessor in objectbin, and the predecessor is then
-        // removed.
+        // above. It is numbered one past its predecessor (sqsetno), its fans are taken from the
+        // predecessor in objectbin, and the predecessor is then removed.
         if (Officez[officeno].IsSequel)
         {
-            objectPlot[objectPlot.Count - 1].sequno += 1;
+            objectPlot[objectPlot.Count - 1].sequno = sqsetno + 1;
             int index = objectbin.FindIndex(x => x.id == Officez[officeno].pid);
             objectPlot[objectPlot.Count - 1].fanz = objectbin[index].fanz;
             objectbin.RemoveAt(index);

@@ -248,6 +248,8 @@ public class ReleaseTests
         Assert.NotEqual(0, Play.Number(secretive, "Game.objectPlot[0].hype"));
     }
 
+    // A finished game carries the studio reputation it was made under, and the Unreleased list
+    // shows its details.
     [Fact]
     public void AFinishedGameCarriesTheStudioReputation()
     {
@@ -256,15 +258,27 @@ public class ReleaseTests
             " + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
             show CReputation.Reputation
             press FinishB
-            show Game.objectPlot[0].crep");
+            show Game.objectPlot[0].crep
+            press Games button
+            press Unreleased
+            press Pick 1
+            show mpname
+            show zgdsplatform
+            show SequelShow");
         Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> press New game")), "Game.gcrep"));
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
+        // Its details, with nothing released yet, are read from the unreleased list (issue 22.2).
+        Assert.EndsWith("text: Name:~ Star Quest", Play.Value(output, "mpname"));
+        Assert.EndsWith("text: PLatform:~ PC", Play.Value(output, "zgdsplatform"));
+        Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
+        Assert.Contains("exceptions: 0", output);
     }
 
-    // Two games finished (week 52) and released in weeks 57 and 58 (the calendar hides the five
-    // weeks from the current one): each week every title on sale sells one week's units (sales2
-    // sells every title, so the calendar calls it once a week, not once per title). Watched each
-    // second, a week's step in saleweektotal adds that week's units.
+    // Two games finished (week 52; the first on PC and Msoft's console, advertised secretively)
+    // and released in weeks 57 and 58 (the calendar hides the five weeks from the current one):
+    // each week every title on sale sells one week's units (sales2 sells every title, so the
+    // calendar calls it once a week, not once per title). Watched each second, a week's step in
+    // saleweektotal adds that week's units.
     [Fact]
     public void WithTwoGamesOnSaleEachSellsOneWeekPerWeek()
     {
@@ -278,17 +292,20 @@ public class ReleaseTests
             show Game.objectsales[1].saleweektotal
             show Game.objectsales[1].unitsold
             show Game.objectsales[1].weekunit";
-        string output = Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small") + Studio.Develop() + @"
-            press None
+        string output = Play.Run(Studio.Found + Studio.Design("Star Quest", "Adventure", "Small").Replace("press Msoft PC", "press Msoft PC\npress Msoft slot 2\npress Msoft console") + Studio.Develop() + @"
+            press Secretive
             press FinishB
             show Game.Officez[0].ographics
-            " + Studio.Design("Moon Quest", "Adventure", "Small") + Studio.Develop() + Studio.Release(57) + @"
+            " + Studio.Design("Moon Quest", "Adventure", "Small").Replace("press New game", "press New game\nshow Next/Button.interactable") + Studio.Develop() + Studio.Release(57) + @"
             press Games button
             press Release
             press Pick 1
             press 58
             " + Studio.Run(100) + @"
             show Game.objectsales
+            show Game.objectsales[0].hype
+            show Game.objectsales[1].hype
+            show Game.objectsales[1].ConsoleName2
             press Games button
             press Released games
             show Pick 2
@@ -303,8 +320,13 @@ public class ReleaseTests
         Assert.StartsWith("(active) | text: Moon Quest", Play.Value(output, "Pick 2"));
         Assert.Contains("Name:~ Moon Quest", Play.Value(output, "mpname"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Game details"));
-        // The office starts the second game with none of the first one's points.
+        // The office starts the second game with none of the first one's points, on a fresh form
+        // (Next disabled), with no hype and no second platform of the first one (issues 21.7, 22.1, 22.4).
         Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
+        Assert.Equal("False", Play.Value(output, "Next/Button.interactable"));
+        Assert.NotEqual(0, Play.Number(output, "Game.objectsales[0].hype"));
+        Assert.Equal("0", Play.Value(output, "Game.objectsales[1].hype"));
+        Assert.Equal("null", Play.Value(output, "Game.objectsales[1].ConsoleName2"));
         long[] Seen(int i, string member) => System.Text.RegularExpressions.Regex.Matches(output, @"Game\.objectsales\[" + i + @"\]\." + member + @" = (\d+)")
             .Select(m => long.Parse(m.Groups[1].Value)).ToArray();
         int weeks = 0;

@@ -62,11 +62,12 @@ public class SequelTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // A title whose sequel was picked (it left objectsq) can still be remastered (issue 17.2).
+    // A title whose sequel was picked (it left objectsq) can still be remastered (issue 17.2). A
+    // DLC refused before its release (no title on sale) leaves the remaster no DLC (issue 22.8).
     [Fact]
     public void ATitleGivenASequelCanStillBeRemastered()
     {
-        string output = Play.Run(LargeOnSale + @"
+        string output = Play.Run(LargeOnSale.Replace("press FinishB", "press FinishB\npress Games button\npress Add-ons\npress Dlc\nshow GameDevText\npress Close message") + @"
             press Games button
             press Sequel
             press Pick 1
@@ -76,9 +77,12 @@ public class SequelTests
             press Remaster
             press Pick 1
             show Game.Officez[0].IsRemastered
+            show Game.Officez[0].ThisDlc
             show Game.objectdlcmaster[0].gamename");
+        Assert.Contains("You can only make dlc and remaster for Large and AAA games.", Play.Value(output, "GameDevText"));
         Assert.StartsWith("[1]", Play.Value(output, "Game.objectbin"));
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsRemastered"));
+        Assert.Equal("False", Play.Value(output, "Game.Officez[0].ThisDlc"));
         Assert.Equal("Star Quest", Play.Value(output, "Game.objectdlcmaster[0].gamename"));
         Assert.Contains("exceptions: 0", output);
     }
@@ -118,10 +122,23 @@ public class SequelTests
             show Game.objectPlot[0].gamename
             show Game.objectPlot[0].sequno
             show Game.objectPlot[0].fanz
-            show Game.objectbin");
+            show Game.objectbin
+            press Games button
+            press Release
+            press Pick 1
+            press 4
+            " + Studio.Run(80) + @"
+            press Games button
+            press Sequel
+            press Pick 1
+            " + Studio.Design("Star Quest 3", "Adventure", "Small") + Studio.Develop() + @"
+            press FinishB
+            show Game.objectPlot[0].gamename
+            show Game.objectPlot[0].sequno");
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsSequel"));
-        Assert.Equal("Star Quest 2", Play.Value(output, "Game.objectPlot[0].gamename"));
-        Assert.Equal("2", Play.Value(output, "Game.objectPlot[0].sequno"));
+        // The sequel is numbered one past its predecessor, and a sequel of it one more (issue 22.7).
+        Assert.Equal(new[] { "Star Quest 2", "Star Quest 3" }, RivalTests.All(output, "Game.objectPlot[0].gamename"));
+        Assert.Equal(new[] { "2", "3" }, RivalTests.All(output, "Game.objectPlot[0].sequno"));
         Assert.Equal(Play.Value(output, "Game.objectbin[0].fanz"), Play.Value(output, "Game.objectPlot[0].fanz"));
         Assert.Equal("[0]", Play.Value(output, "Game.objectbin"));
     }
