@@ -110,8 +110,14 @@ public class ReleaseTests
             show Teen fans/Image.fillAmount
             show Adult fans/pchartfan.transform.eulerAngles.z
             press Games button
+            press Sequel
+            press Close titles
+            press Games button
             press Released games
             press Pick 1
+            show Pcontent
+            show Game.Officez[0].IsSequel
+            show Game.objectsq
             show mpname
             show unitsold
             press Page 2
@@ -153,6 +159,10 @@ public class ReleaseTests
         double teen = Play.Number(output, "Teen fans/Image.fillAmount");
         Assert.True(teen > 0);
         Assert.Equal(-360 * (Play.Number(output, "Everyone fans/Image.fillAmount") + teen), Play.Number(output, "Adult fans/pchartfan.transform.eulerAngles.z"), 2);
+        // A sequel list closed without a pick starts no sequel at the next list's pick (issue 25).
+        Assert.StartsWith("(inactive)", output.Split('\n').First(l => l.StartsWith("Pcontent (")).Substring(9));
+        Assert.Contains("Game.Officez[0].IsSequel = False", output);
+        Assert.StartsWith("[1]", Play.Value(output, "Game.objectsq"));
         Assert.Contains("Name:~ Star Quest", Play.Value(output, "mpname"));
         Assert.Contains("Unit Sold:~", Play.Value(output, "unitsold"));
         Assert.StartsWith("(active)", Play.Value(output, "Details page 2"));
