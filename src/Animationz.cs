@@ -16,13 +16,13 @@ public class Animationz : MonoBehaviour {
 	void Start () {
 		transform.localScale = new Vector3 (cube.transform.localScale.x,cube.transform.localScale.y,cube.transform.localScale.z);
 
-		// Exact float comparisons only match angles stored precisely; 315 puts the marker one
+		// Approximate float comparisons match angles read back with small rounding; 315 puts the marker one
 		// sphere height above the point.
-		if(transform.localEulerAngles.z==315){
+		if(Mathf.Approximately(transform.localEulerAngles.z,315)){
 			transform.position = new Vector3 (cube.transform.position.x+(cube.transform.localScale.y/2+(cube.transform.localScale.y/4))+Sphere.transform.localScale.y/2,Sphere.transform.position.y+Sphere.transform.localScale.y,1);
 			linegraph.Zn45 = false;
 		}
-		if(transform.localEulerAngles.z==90){
+		if(Mathf.Approximately(transform.localEulerAngles.z,90)){
 			transform.position = new Vector3 (cube.transform.position.x+(cube.transform.localScale.y/2+(cube.transform.localScale.y/4))+Sphere.transform.localScale.y/2,Sphere.transform.position.y,1);
 			linegraph.Zp90 = false;
 		}
@@ -42,7 +42,7 @@ public class Animationz : MonoBehaviour {
 			linegraph.Zp60 = false;
 			}
 		}
-		if(transform.localEulerAngles.z==300){
+		if(Mathf.Approximately(transform.localEulerAngles.z,300)){
 			transform.position = new Vector3 (cube.transform.position.x+(cube.transform.localScale.y/2+(cube.transform.localScale.y/4))+Sphere.transform.localScale.y/2,Sphere.transform.position.y+Sphere.transform.localScale.y/2,1);
 			linegraph.Zn60 = false;
 			print("300");

@@ -219,6 +219,8 @@ namespace UnityEngine
         public static int Max(params int[] values) { return values.Max(); }
         public static float Min(params float[] values) { return values.Min(); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+        // Equal up to a small rounding relative to the larger value.
+        public static bool Approximately(float a, float b) { return Math.Abs(a - b) <= 1e-5f * Math.Max(1f, Math.Max(Math.Abs(a), Math.Abs(b))); }
     }
 
     public static class Application
