@@ -54,9 +54,8 @@ public class BarGraph : MonoBehaviour {
 				}
 
 			}
-			// A value equal to medium matches neither branch and keeps its raw price as its bar
-			// height.
-			if(one1>medium){
+			// A value equal to medium takes the middle band below.
+			if(one1>=medium){
 				
 				if(one1>medium){
 					// Heights from the first block can never exceed medium here, since they fall
@@ -80,7 +79,7 @@ public class BarGraph : MonoBehaviour {
 				}
 
 			}
-			if(two1>medium){
+			if(two1>=medium){
 				
 				if(two1>medium){
 					two1 = Random.Range(1.2f,1.7f);
@@ -102,7 +101,7 @@ public class BarGraph : MonoBehaviour {
 				}
 
 			}
-			if(three1>medium){
+			if(three1>=medium){
 				
 				if(three1>medium){
 					three1 = Random.Range(1.2f,1.7f);
@@ -124,7 +123,7 @@ public class BarGraph : MonoBehaviour {
 				}
 
 			}
-			if(four1>medium){
+			if(four1>=medium){
 				
 				if(four1>medium){
 					four1 = Random.Range(1.2f,1.7f);
@@ -146,7 +145,7 @@ public class BarGraph : MonoBehaviour {
 				}
 
 			}
-			if(five1>medium){
+			if(five1>=medium){
 				
 				if(five1>medium){
 					five1 = Random.Range(1.2f,1.7f);
