@@ -646,7 +646,7 @@ public partial class Game : MonoBehaviour
        {
            zone1=0.02f;
        }
-         if(ztwo1<1.26f)
+         if(zone1>1.26f)
        {
            zone1=1.26f;
        }
@@ -654,7 +654,7 @@ public partial class Game : MonoBehaviour
        {
            ztwo1=0.02f;
        }
-         if(ztwo1<1.26f)
+         if(ztwo1>1.26f)
        {
            ztwo1=1.26f;
        }
@@ -662,7 +662,7 @@ public partial class Game : MonoBehaviour
        {
            zthree1=0.02f;
        }
-         if(zthree1<1.26f)
+         if(zthree1>1.26f)
        {
            zthree1=1.26f;
        }
@@ -670,7 +670,7 @@ public partial class Game : MonoBehaviour
        {
            zfour1=0.02f;
        }
-         if(zfour1<1.26f)
+         if(zfour1>1.26f)
        {
            zfour1=1.26f;
        }
@@ -678,7 +678,7 @@ public partial class Game : MonoBehaviour
        {
            zfive1=0.02f;
        }
-         if(zfive1<1.26f)
+         if(zfive1>1.26f)
        {
            zfive1=1.26f;
        }
@@ -751,6 +751,7 @@ public partial class Game : MonoBehaviour
            Tdemand.text="High";
        }
    }
+    private float deltatimer;
     /// <summary>
     /// Updates the progress view for Officez[officeno]. The value is assigned before maxValue, so
     /// the slider clamps the value against the old maximum.
@@ -759,8 +760,8 @@ public partial class Game : MonoBehaviour
     {
         Progressbar.value=Officez[officeno].startdev;
         Progressbar.maxValue=Officez[officeno].stopdev;
-         float deltatimer= Time.deltaTime;
-         if(deltatimer==2)
+         deltatimer+= Time.deltaTime;
+         if(deltatimer>=2)
          {
         gfxtext.text=Officez[officeno].ographics.ToString();
         soundtext.text=Officez[officeno].osound.ToString();
