@@ -641,7 +641,7 @@ public class platformz: MonoBehaviour {
             Penalty = UnityEngine.Random.Range(1000000, 2000000);
             Reward = UnityEngine.Random.Range(10000000, 20000000);
         }
-        if (CReputation.Reputation == 2)
+        if (CReputation.Reputation >= 2)
         {
             Penalty = UnityEngine.Random.Range(10000000, 20000000);
             Reward = UnityEngine.Random.Range(50000000, 70000000);
