@@ -839,8 +839,7 @@ public class PreProd1 : MonoBehaviour {
 				preprodonegameplay = 5;
 			}
 		}
-		// In this sub-genre, slider value 5 is listed in two branches, so the later branch's
-		// rating is the one kept.
+		// In this sub-genre, each slider value from 1 to 10 is listed in exactly one branch.
 		if (subgnr.Gnrno == 6) {
 			if (Sgp.value == 1 || Sgp.value == 2) {
 				preprodonegameplay = 0;
@@ -857,7 +856,7 @@ public class PreProd1 : MonoBehaviour {
 			if (Sgp.value == 8) {
 				preprodonegameplay = 5;
 			}
-			if (Sgp.value == 9 || Sgp.value == 5) {
+			if (Sgp.value == 9 || Sgp.value == 6) {
 				preprodonegameplay = 2;
 			}
 			if (Sgp.value == 10) {

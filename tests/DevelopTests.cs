@@ -203,6 +203,9 @@ public class DevelopTests
         Assert.Equal(18, Play.Number(eighteen, "subgnr.Gnrno"));
         Assert.Equal(1, Play.Number(three, "Game.Officez[0].rstory"));
         Assert.Equal(5, Play.Number(eighteen, "Game.Officez[0].rstory"));
+        // Every position has its rating: sub-genre 6 rates gameplay 6 as 2.
+        string six = Play.Run(Session("6", PreProduction.Replace("GameplaySlider 1", "GameplaySlider 6")));
+        Assert.Equal(2, Play.Number(six, "Game.Officez[0].rgplay"));
     }
 
     // Issue 5: good and poor slider choices give different reviews. At Finish the review moves the
