@@ -314,7 +314,7 @@ public class  Production2: MonoBehaviour
             {
                 sgvale = 1;
             }
-            if (Sg.value == 10 || Sg.value == 5 || Sg.value == 9)
+            if (Sg.value == 10 || Sg.value == 4 || Sg.value == 9)
             {
                 sgvale = 2;
             }
@@ -353,8 +353,7 @@ public class  Production2: MonoBehaviour
 
 
         }
-        // Setting 9 is assigned twice in this genre. The later block runs last, so a setting of 9
-        // ends with sgvale 2, not 3.
+        // In this genre a setting of 8 gives sgvale 3 and a setting of 9 gives sgvale 2.
         if (subgnr.Gnrno == 12)
         {
             if (Sg.value == 10 || Sg.value == 3 || Sg.value == 4)
@@ -369,7 +368,7 @@ public class  Production2: MonoBehaviour
             {
                 sgvale = 4;
             }
-            if (Sg.value == 9)
+            if (Sg.value == 8)
             {
                 sgvale = 3;
             }
@@ -1001,8 +1000,7 @@ public class  Production2: MonoBehaviour
 
 
         }
-        // Setting 6 appears in two blocks here. Both assign 3, so the result does not depend on
-        // their order.
+        // Setting 4 gives 3 here, the same score as settings 2, 3 and 6.
         if (subgnr.Gnrno == 15)
         {
             if (Ss.value == 10 || Ss.value == 8 || Ss.value == 9)
@@ -1017,7 +1015,7 @@ public class  Production2: MonoBehaviour
             {
                 ssvale = 0;
             }
-            if (Ss.value == 6)
+            if (Ss.value == 4)
             {
                 ssvale = 3;
             }
