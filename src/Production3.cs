@@ -159,8 +159,6 @@ public class Production3 : MonoBehaviour
                 savale = 4;
             }
         }
-        // For this genre, any position not listed in these checks assigns nothing. savale then
-        // keeps the level left over from a previous frame or a previous genre.
         if (subgnr.Gnrno == 5)
         {
             if (Sa.value == 1)
@@ -178,6 +176,10 @@ public class Production3 : MonoBehaviour
             if (Sa.value == 7 || Sa.value == 9)
             {
                 savale = 3;
+            }
+            if (Sa.value == 8)
+            {
+                savale = 4;
             }
         }
         if (subgnr.Gnrno == 6)
