@@ -295,8 +295,7 @@ public class ProductionPanel1 : MonoBehaviour {
 		}
 
 		// For genre 13, a value of 8 matches both the score-3 branch and the final score-4 branch.
-		// Because the later assignment wins, 8 gives 4 and 9 gives 3. No branch covers 10, so a
-		// slider at 10 leaves the previous score unchanged.
+		// Because the later assignment wins, 8 gives 4, while 9 and 10 give 3.
 		if (subgnr.Gnrno == 13) {
 			if (LevelDesign.value == 1 || LevelDesign.value == 2 || LevelDesign.value == 3|| LevelDesign.value == 4) {
 				prodonelevel = 0;
@@ -304,7 +303,7 @@ public class ProductionPanel1 : MonoBehaviour {
 			if (LevelDesign.value == 6 || LevelDesign.value == 7) {
 				prodonelevel = 2;
 			}
-			if (LevelDesign.value == 8 || LevelDesign.value == 9) {
+			if (LevelDesign.value == 8 || LevelDesign.value == 9 || LevelDesign.value == 10) {
 				prodonelevel = 3;
 			}
 			if (LevelDesign.value == 5) {
@@ -706,8 +705,7 @@ public class ProductionPanel1 : MonoBehaviour {
 		}
 
 		// For genre 13, a value of 8 again matches both the score-3 branch and the final score-4
-		// branch, so 8 ends as 4. A content value of 10 matches nothing and keeps the previous
-		// score.
+		// branch, so 8 ends as 4. A content value of 9 or 10 scores 3.
 		if (subgnr.Gnrno == 13) {
 			if (ContentDesign.value == 1 || ContentDesign.value == 2 || ContentDesign.value == 3|| ContentDesign.value == 4) {
 				prodoneContent = 0;
@@ -715,7 +713,7 @@ public class ProductionPanel1 : MonoBehaviour {
 			if (ContentDesign.value == 6 || ContentDesign.value == 7) {
 				prodoneContent = 2;
 			}
-			if (ContentDesign.value == 8 || ContentDesign.value == 9) {
+			if (ContentDesign.value == 8 || ContentDesign.value == 9 || ContentDesign.value == 10) {
 				prodoneContent = 3;
 			}
 			if (ContentDesign.value == 5) {
