@@ -88,28 +88,28 @@ public partial class company : MonoBehaviour
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt2 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 31;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt3 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 32;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt4 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 33;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt5 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 34;
@@ -165,28 +165,28 @@ public partial class company : MonoBehaviour
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt2 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 31;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt3 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 32;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt4 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 33;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt5 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 34;
@@ -246,28 +246,28 @@ public partial class company : MonoBehaviour
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt2 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 31;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt3 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 32;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt4 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 33;
                         gtmp.Add(gselllist[product]);
                         gselllist.RemoveAt(product);
                     }
-                    if (rivalpt5 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 34;
