@@ -32,7 +32,7 @@ public partial class company : MonoBehaviour {
 					rivalpt5 = Mathf.Max (new[] {  rivals [0].GetComponent<company> ().WeekReview [39], rivals [1].GetComponent<company> ().WeekReview [39], rivals [2].GetComponent<company> ().WeekReview [39], rivals [3].GetComponent<company> ().WeekReview [39] });
 
 					//First Company Type for sales Consider Rvew of rival company and find the closet one. Then Releas on that particular day.
-					if (person == personality.Steady) {
+					if (person == personality.Destructive) {
 						//week 1
 						if (rivalpt1 > gselllist [ 0].revew) {
 
@@ -152,7 +152,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt2 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 36;
@@ -161,7 +161,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt3 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 37;
@@ -170,7 +170,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt4 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 38;
@@ -179,7 +179,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt5 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 39;
@@ -190,9 +190,8 @@ public partial class company : MonoBehaviour {
 
 						}								
 					}
-					// This block also matches Steady and runs after the block above, on the titles
-					// still left. When the rival peak is higher, it takes the lowest-reviewed
-					// title at index 0.
+					// When the rival peak is higher, Steady takes the lowest-reviewed title at
+					// index 0.
 					if (person == personality.Steady) {
 						if (rivalpt1 > gselllist [0].revew) {
 							product = 0;
@@ -252,7 +251,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt2 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 36;
@@ -261,7 +260,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt3 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 37;
@@ -270,7 +269,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt4 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 38;
@@ -279,7 +278,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt5 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 39;
@@ -359,7 +358,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt2 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 36;
@@ -368,7 +367,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt3 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 37;
@@ -377,7 +376,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt4 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 38;
@@ -386,7 +385,7 @@ public partial class company : MonoBehaviour {
 							gselllist.RemoveAt(product);
 
 
-						}if(rivalpt5 <= gselllist[0].revew){
+						}if(gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew){
 							product = gselllist.Count / 2;
 
 							gselllist[product].calendardate = 39;
