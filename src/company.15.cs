@@ -118,18 +118,19 @@ public partial class company : MonoBehaviour
 				}
 			}
 			// When a rival is stronger in a week, Steady picks the game whose review is nearest to
-			// rivalpt instead of the last one. If that game is at index 0, the reference review
-			// for the later tests changes.
+			// rivalpt instead of the last one. The reference review is read once before any
+			// removal, so the later tests keep it even if the game at index 0 is taken.
 			if (person == personality.Steady)
 			{
-				if (rivalpt1 > gselllist[0].revew)
+				var steadyref = gselllist[0].revew;
+				if (rivalpt1 > steadyref)
 				{
 					// Ties go to the later element, because x is kept only when it is strictly
 					// closer. For example, with reviews 70 and 80 and rivalpt 78, the distances
 					// are 8 and 2, so 80 is chosen.
 					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
 					{
-						return (!(Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt))) ? y : x;
+						return (!(Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1))) ? y : x;
 					}).id;
 					// The pick is found again by id because Aggregate returns the game object, not
 					// its index. This assumes ids are unique in gselllist.
@@ -139,11 +140,11 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 > gselllist[0].revew)
+				if (rivalpt2 > steadyref)
 				{
 					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
 					{
-						return (!(Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt))) ? y : x;
+						return (!(Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2))) ? y : x;
 					}).id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 46;
@@ -151,11 +152,11 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 > gselllist[0].revew)
+				if (rivalpt3 > steadyref)
 				{
 					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
 					{
-						return (!(Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt))) ? y : x;
+						return (!(Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3))) ? y : x;
 					}).id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 47;
@@ -163,11 +164,11 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 > gselllist[0].revew)
+				if (rivalpt4 > steadyref)
 				{
 					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
 					{
-						return (!(Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt))) ? y : x;
+						return (!(Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4))) ? y : x;
 					}).id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 48;
@@ -175,11 +176,11 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 > gselllist[0].revew)
+				if (rivalpt5 > steadyref)
 				{
 					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
 					{
-						return (!(Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt))) ? y : x;
+						return (!(Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5))) ? y : x;
 					}).id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 49;
@@ -187,7 +188,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt1 <= gselllist[0].revew)
+				if (rivalpt1 <= steadyref)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 45;
@@ -195,7 +196,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 <= gselllist[0].revew)
+				if (rivalpt2 <= steadyref)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 46;
@@ -203,7 +204,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 <= gselllist[0].revew)
+				if (rivalpt3 <= steadyref)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 47;
@@ -211,7 +212,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 <= gselllist[0].revew)
+				if (rivalpt4 <= steadyref)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 48;
@@ -219,7 +220,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 <= gselllist[0].revew)
+				if (rivalpt5 <= steadyref)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 49;
@@ -242,7 +243,7 @@ public partial class company : MonoBehaviour
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 46;
-					gque.Add(gselllist[product]);
+					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
