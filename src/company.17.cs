@@ -133,26 +133,27 @@ public partial class company : MonoBehaviour
             // of taking the tail. Otherwise it takes the tail, as Busy does.
             if (person == personality.Steady)
             {
-                if (rivalpt1 > gselllist[0].revew)
+                var leadrevew = gselllist[0].revew;
+                if (rivalpt1 > leadrevew)
                 {
                     // Aggregate keeps x on ties, so the earliest title at the smallest distance
                     // wins. Aggregate throws on an empty sequence, so gselllist must still hold
                     // titles here.
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1) ? x : y);
                     // The title is looked up again by id to get its index for RemoveAt. If two
                     // titles share an id, FindIndex returns the first one.
                     product1 = closest.id;
-                    // The chosen title can be at index 0. Removing it changes gselllist[0], so
-                    // later week tests in this branch compare against a different title.
+                    // The chosen title can be at index 0, so the week tests in this branch use
+                    // the lead review read before any pick.
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 55;
                     gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 > gselllist[0].revew)
+                if (rivalpt2 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 56;
@@ -160,9 +161,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 > gselllist[0].revew)
+                if (rivalpt3 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 57;
@@ -170,9 +171,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 > gselllist[0].revew)
+                if (rivalpt4 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 58;
@@ -180,9 +181,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 > gselllist[0].revew)
+                if (rivalpt5 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 59;
@@ -192,7 +193,7 @@ public partial class company : MonoBehaviour
                 }
 
 
-                if (rivalpt1 <= gselllist[0].revew)
+                if (rivalpt1 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 55;
@@ -200,7 +201,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 <= gselllist[0].revew)
+                if (rivalpt2 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 56;
@@ -208,7 +209,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 <= gselllist[0].revew)
+                if (rivalpt3 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 57;
@@ -216,7 +217,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 <= gselllist[0].revew)
+                if (rivalpt4 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 58;
@@ -224,7 +225,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (rivalpt5 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 59;
@@ -329,9 +330,10 @@ public partial class company : MonoBehaviour
             // Growth uses the same selection rule as Steady.
             if (person == personality.Growth)
             {
-                if (rivalpt1 > gselllist[0].revew)
+                var leadrevew = gselllist[0].revew;
+                if (rivalpt1 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 55;
@@ -339,9 +341,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 > gselllist[0].revew)
+                if (rivalpt2 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 56;
@@ -349,9 +351,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 > gselllist[0].revew)
+                if (rivalpt3 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 57;
@@ -359,9 +361,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 > gselllist[0].revew)
+                if (rivalpt4 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 58;
@@ -369,9 +371,9 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 > gselllist[0].revew)
+                if (rivalpt5 > leadrevew)
                 {
-                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y);
                     product1 = closest.id;
                     product = gselllist.FindIndex(x => x.id == product1);
                     gselllist[product].calendardate = 59;
@@ -381,7 +383,7 @@ public partial class company : MonoBehaviour
                 }
 
 
-                if (rivalpt1 <= gselllist[0].revew)
+                if (rivalpt1 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 55;
@@ -389,7 +391,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 <= gselllist[0].revew)
+                if (rivalpt2 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 56;
@@ -397,7 +399,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 <= gselllist[0].revew)
+                if (rivalpt3 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 57;
@@ -405,7 +407,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 <= gselllist[0].revew)
+                if (rivalpt4 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 58;
@@ -413,7 +415,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (rivalpt5 <= leadrevew)
                 {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 59;
