@@ -119,7 +119,7 @@ public partial class company : MonoBehaviour
                         AvgChkr();
                     }
 
-                    if (rivalpt2 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 2;
@@ -128,7 +128,7 @@ public partial class company : MonoBehaviour
                         AvgChkr();
                     }
 
-                    if (rivalpt3 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 3;
@@ -137,7 +137,7 @@ public partial class company : MonoBehaviour
                         AvgChkr();
                     }
 
-                    if (rivalpt4 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 4;
@@ -145,7 +145,7 @@ public partial class company : MonoBehaviour
                         gselllist.RemoveAt(product);
                         AvgChkr();
                     }
-                    if (rivalpt5 <= gselllist[0].revew)
+                    if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                     {
                         product = gselllist.Count / 2;
                         gselllist[product].calendardate = 5;
@@ -212,7 +212,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 2;
@@ -221,7 +221,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 3;
@@ -230,7 +230,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 4;
@@ -238,7 +238,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 5;
@@ -311,7 +311,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 2;
@@ -320,7 +320,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 3;
@@ -329,7 +329,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 4;
@@ -337,7 +337,7 @@ public partial class company : MonoBehaviour
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 5;
@@ -576,7 +576,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 7;
@@ -585,7 +585,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 8;
@@ -594,7 +594,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 9;
@@ -653,7 +653,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 7;
@@ -662,7 +662,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 8;
@@ -671,7 +671,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 9;
@@ -735,7 +735,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 7;
@@ -744,7 +744,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 8;
@@ -753,7 +753,7 @@ public partial class company : MonoBehaviour
                     AvgChkr();
                 }
 
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 9;
