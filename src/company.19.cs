@@ -110,7 +110,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt2 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -120,7 +120,7 @@ public partial class company : MonoBehaviour {
 					AvgChkr();
 				}
 
-				if (rivalpt3 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -131,7 +131,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt4 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -142,7 +142,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt5 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -224,7 +224,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt2 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -234,7 +234,7 @@ public partial class company : MonoBehaviour {
 					AvgChkr();
 				}
 
-				if (rivalpt3 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -245,7 +245,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt4 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -256,7 +256,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt5 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -339,7 +339,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt2 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -349,7 +349,7 @@ public partial class company : MonoBehaviour {
 					AvgChkr();
 				}
 
-				if (rivalpt3 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -360,7 +360,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt4 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
@@ -371,7 +371,7 @@ public partial class company : MonoBehaviour {
 
 				}
 
-				if (rivalpt5 <= gselllist[0].revew)
+				if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
 				{
 
 					product = (gselllist.Count) / 2;
