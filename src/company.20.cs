@@ -76,35 +76,35 @@ public partial class company : MonoBehaviour {
 				}
 				// Weeks where the rival is no better than the head title get the middle title.
 				// With six titles, Count / 2 picks index 3.
-				if (rivalpt1 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt1 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 15;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt2 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 16;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}	
-				if (rivalpt3 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt3 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 17;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt4 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt4 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 18;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt5 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 19;
 					gtmp.Add (gselllist [product]);
@@ -156,28 +156,28 @@ public partial class company : MonoBehaviour {
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt2 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 16;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}	
-				if (rivalpt3 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt3 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 17;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt4 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt4 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 18;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt5 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 19;
 					gtmp.Add (gselllist [product]);
@@ -235,28 +235,28 @@ public partial class company : MonoBehaviour {
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt2 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 16;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}	
-				if (rivalpt3 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt3 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 17;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt4 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt4 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 18;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 <= gselllist [0].revew) {
+				if (gselllist.Count > 0 && rivalpt5 <= gselllist [0].revew) {
 					product = gselllist.Count / 2;
 					gselllist [product].calendardate = 19;
 					gtmp.Add (gselllist [product]);
