@@ -40,7 +40,7 @@ public partial class company:MonoBehaviour{
 				if (rivalpt1 > gselllist [0].revew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 20;
-					gque.Add (gselllist [product]);
+					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
@@ -111,11 +111,12 @@ public partial class company:MonoBehaviour{
 		
 			if (person == personality.Steady)
 			{
-				if (rivalpt1 > gselllist [0].revew) {
+				var leadrevew = gselllist [0].revew;
+				if (rivalpt1 > leadrevew) {
 					// Aggregate keeps whichever game has the smaller review distance. Because the
 					// test is a strict "<", a tie goes to the later element y. It throws if
 					// gselllist is empty, and the count check above prevents that here.
-					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt1)<Mathf.Abs(y.revew - rivalpt1)? x : y);
 					product1 = closestgame.id;
 					// The index is looked up again by id because Aggregate returns the game
 					// itself. FindIndex gives the first game with that id, so games that share an
@@ -123,13 +124,13 @@ public partial class company:MonoBehaviour{
 					product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 20;
 					gtmp.Add (gselllist [product]);
-					// Removing the closest game can remove gselllist[0], so the next week's
-					// comparison may use a different game's review.
+					// Removing the closest game can remove gselllist[0], so the weekly
+					// comparisons use the review read before any removal.
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 > gselllist [0].revew) {
-					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt2 > leadrevew) {
+					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt2)<Mathf.Abs(y.revew - rivalpt2)? x : y);
 					product1 = closestgame.id;
 					product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 21;
@@ -137,8 +138,8 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt3 > gselllist [0].revew) {
-					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt3 > leadrevew) {
+					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt3)<Mathf.Abs(y.revew - rivalpt3)? x : y);
 					product1 = closestgame.id;
 					product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 22;
@@ -146,8 +147,8 @@ public partial class company:MonoBehaviour{
 						gselllist.RemoveAt (product);
 						AvgChkr ();
 					}
-				if (rivalpt4 > gselllist [0].revew) {
-					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt4 > leadrevew) {
+					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt4)<Mathf.Abs(y.revew - rivalpt4)? x : y);
 					product1 = closestgame.id;
 					product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 23;
@@ -155,8 +156,8 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 > gselllist [0].revew) {
-					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt5 > leadrevew) {
+					var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt5)<Mathf.Abs(y.revew - rivalpt5)? x : y);
 					product1 = closestgame.id;
 					product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 24;
@@ -164,35 +165,35 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt1 <= gselllist [0].revew) {
+				if (rivalpt1 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 20;
-					gque.Add (gselllist [product]);
+					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 <= gselllist [0].revew) {
+				if (rivalpt2 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 21;
 						gtmp.Add (gselllist [product]);
 						gselllist.RemoveAt (product);
 						AvgChkr ();
 					}
-				if (rivalpt3 <= gselllist [0].revew) {
+				if (rivalpt3 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 22;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt4 <= gselllist [0].revew) {
+				if (rivalpt4 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 23;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 <= gselllist [0].revew) {
+				if (rivalpt5 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 24;
 					gtmp.Add (gselllist [product]);
@@ -274,8 +275,9 @@ public partial class company:MonoBehaviour{
 				}
 			}
 			if (person == personality.Growth) {
-				if (rivalpt1 > gselllist [0].revew) {
-						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				var leadrevew = gselllist [0].revew;
+				if (rivalpt1 > leadrevew) {
+						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt1)<Mathf.Abs(y.revew - rivalpt1)? x : y);
 						product1 = closestgame.id;
 						product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 20;
@@ -283,8 +285,8 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 > gselllist [0].revew) {
-						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt2 > leadrevew) {
+						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt2)<Mathf.Abs(y.revew - rivalpt2)? x : y);
 						product1 = closestgame.id;
 						product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 21;
@@ -292,8 +294,8 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt3 > gselllist [0].revew) {
-						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt3 > leadrevew) {
+						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt3)<Mathf.Abs(y.revew - rivalpt3)? x : y);
 						product1 = closestgame.id;
 						product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 22;
@@ -301,8 +303,8 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt4 > gselllist [0].revew) {
-						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt4 > leadrevew) {
+						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt4)<Mathf.Abs(y.revew - rivalpt4)? x : y);
 						product1 = closestgame.id;
 						product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 23;
@@ -310,8 +312,8 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 > gselllist [0].revew) {
-						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt)<Mathf.Abs(y.revew - rivalpt)? x : y);
+				if (rivalpt5 > leadrevew) {
+						var closestgame= gselllist.Aggregate((x,y)=>Mathf.Abs(x.revew - rivalpt5)<Mathf.Abs(y.revew - rivalpt5)? x : y);
 						product1 = closestgame.id;
 						product=gselllist.FindIndex(x=> x.id==product1);
 					gselllist [product].calendardate = 24;
@@ -319,35 +321,35 @@ public partial class company:MonoBehaviour{
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt1 <= gselllist [0].revew) {
+				if (rivalpt1 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 20;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt2 <= gselllist [0].revew) {
+				if (rivalpt2 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 21;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt3 <= gselllist [0].revew) {
+				if (rivalpt3 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 22;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt4 <= gselllist [0].revew) {
+				if (rivalpt4 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 23;
 					gtmp.Add (gselllist [product]);
 					gselllist.RemoveAt (product);
 					AvgChkr ();
 				}
-				if (rivalpt5 <= gselllist [0].revew) {
+				if (rivalpt5 <= leadrevew) {
 					product = gselllist.Count - 1;
 					gselllist [product].calendardate = 24;
 					gtmp.Add (gselllist [product]);
