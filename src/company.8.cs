@@ -647,7 +647,7 @@ public partial class company : MonoBehaviour
 		}
 		if (person == personality.Steady)
 		{
-			int y = UnityEngine.Random.Range(0, 1);
+			int y = UnityEngine.Random.Range(0, 2);
 
 			if (y == 0)
 			{
