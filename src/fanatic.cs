@@ -157,7 +157,7 @@ public class fanatic : MonoBehaviour
                 if (activornot[i] == 0)
                 {
                     Cbutn[i].gameObject.SetActive(false);
-                    Cbutn[i].GetComponentInChildren<Text>().text = activinfo[i];
+                    Cbutn[i].GetComponentInChildren<Text>(true).text = activinfo[i];
                 }
             }
         }

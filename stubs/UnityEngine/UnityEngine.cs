@@ -22,7 +22,7 @@ namespace UnityEngine
         public GameObject gameObject { get { return owner; } }
         public Transform transform { get { return owner.transform; } }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
+        public T GetComponentInChildren<T>(bool includeInactive = false) { return owner.GetComponentInChildren<T>(includeInactive); }
     }
 
     public class Behaviour : Component
@@ -99,11 +99,11 @@ namespace UnityEngine
                 foreach (var g in child.gameObject.Tree()) yield return g;
         }
 
-        public T GetComponentInChildren<T>()
+        public T GetComponentInChildren<T>(bool includeInactive = false)
         {
             foreach (var g in Tree())
             {
-                if (!g.activeInHierarchy && g != this) continue;
+                if (!includeInactive && !g.activeInHierarchy && g != this) continue;
                 var c = g.components.OfType<T>().FirstOrDefault();
                 if (c != null) return c;
             }
