@@ -596,9 +596,10 @@ public class money : MonoBehaviour {
 		else
 		{
 			numStr=(double)MonthCost/1000000000;
-			// The total is formatted here, but no label is assigned in this region.
+			// The total is formatted here and assigned to TE below.
 			suffix="B";
 		}
+		TE.text="-$"+numStr.ToString("n1")+suffix;
 		
 		#endregion
 		#region ShareIncome

@@ -59,6 +59,7 @@ public class FinanceTests
             show Bank
             press Finance button
             show money.LoanInterest.text
+            show money.TE.text
             show money.Amount" + Months(40) + @"
             show money.Amount");
         Assert.DoesNotContain("no button of the scene", o);
@@ -75,6 +76,8 @@ public class FinanceTests
         Assert.Equal("Monthly Interest: 7.8K", Text(o, "sbi.loanInterest.text"));
         Assert.StartsWith("(inactive)", Text(o, "Bank"));
         Assert.Equal("-$7.8K", Text(o, "money.LoanInterest.text"));
+        // The report's total expenditure is the interest alone here.
+        Assert.Equal("-$7.8K", Text(o, "money.TE.text"));
         // A month later the interest (70000 / 9) has been taken, and the balance is otherwise kept.
         Assert.Contains("money.Amount = 110000", o);
         long after = N(o, "money.Amount");
