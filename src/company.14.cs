@@ -98,7 +98,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 41;
@@ -106,7 +106,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 42;
@@ -114,7 +114,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 43;
@@ -122,7 +122,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 44;
@@ -185,7 +185,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 41;
@@ -193,7 +193,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 42;
@@ -201,7 +201,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 43;
@@ -209,7 +209,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 44;
@@ -277,7 +277,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt2 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 41;
@@ -285,7 +285,7 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt3 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 42;
@@ -293,14 +293,14 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt4 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 43;
                     gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                 }
-                if (rivalpt5 <= gselllist[0].revew)
+                if (gselllist.Count > 0 && rivalpt5 <= gselllist[0].revew)
                 {
                     product = gselllist.Count / 2;
                     gselllist[product].calendardate = 44;
