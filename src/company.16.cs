@@ -31,7 +31,7 @@ public partial class company : MonoBehaviour {
                     // while more than one remains.
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 50;
-                    gque.Add(gselllist[product]);
+                    gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                     AvgChkr();
 
@@ -257,13 +257,15 @@ public partial class company : MonoBehaviour {
             }
 
             // When a rival outscores the lead game, Growth picks the game whose review is closest
-            // to rivalpt instead of the last one.
+            // to that week's rivalpt instead of the last one. The lead review is read once, so
+            // each week passes exactly one of its two tests.
             if (person == personality.Growth) {
+                var leadrevew = gselllist[0].revew;
 
-                if (rivalpt1 > gselllist[0].revew) {
+                if (rivalpt1 > leadrevew) {
                     // Because the comparison is strict, a tie in distance keeps the later game.
                     // Aggregate throws if gselllist is empty.
-                    var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+                    var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1) ? x : y);
                     product1 = item.id;
                     // The game is found again by id to get its index. If two games share an id,
                     // FindIndex returns the first, which may not be the one Aggregate chose.
@@ -273,9 +275,9 @@ public partial class company : MonoBehaviour {
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 > gselllist[0].revew) {
+                if (rivalpt2 > leadrevew) {
 
-					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y);
                     product1 = item.id;
 					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 51;
@@ -285,9 +287,9 @@ public partial class company : MonoBehaviour {
                     AvgChkr();
 
                 }
-                if (rivalpt3 > gselllist[0].revew) {
+                if (rivalpt3 > leadrevew) {
 
-					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y);
                     product1 = item.id;
 					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 52;
@@ -296,9 +298,9 @@ public partial class company : MonoBehaviour {
                     AvgChkr();
 
                 }
-                if (rivalpt4 > gselllist[0].revew) {
+                if (rivalpt4 > leadrevew) {
 
-					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y);
                     product1 = item.id;
 					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 53;
@@ -307,9 +309,9 @@ public partial class company : MonoBehaviour {
 
                     AvgChkr();
                 }
-                if (rivalpt5 > gselllist[0].revew) {
+                if (rivalpt5 > leadrevew) {
 
-					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt) < Mathf.Abs(y.revew - rivalpt) ? x : y);
+					var item = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y);
                     product1 = item.id;
 					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 54;
@@ -322,35 +324,35 @@ public partial class company : MonoBehaviour {
 
                 // The second pass falls back to taking the last game, as the other personalities
                 // do.
-                if (rivalpt1 <= gselllist[0].revew) {
+                if (rivalpt1 <= leadrevew) {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 50;
                     gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt2 <= gselllist[0].revew) {
+                if (rivalpt2 <= leadrevew) {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 51;
                     gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt3 <= gselllist[0].revew) {
+                if (rivalpt3 <= leadrevew) {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 52;
                     gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt4 <= gselllist[0].revew) {
+                if (rivalpt4 <= leadrevew) {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 53;
                     gtmp.Add(gselllist[product]);
                     gselllist.RemoveAt(product);
                     AvgChkr();
                 }
-                if (rivalpt5 <= gselllist[0].revew) {
+                if (rivalpt5 <= leadrevew) {
                     product = gselllist.Count - 1;
                     gselllist[product].calendardate = 54;
                     gtmp.Add(gselllist[product]);
