@@ -112,11 +112,13 @@ public partial class company : MonoBehaviour
 			}
 			if (person == personality.Steady)
 			{
-				if (rivalpt1 > gselllist[0].revew)
+				var leadrevew = gselllist[0].revew;
+				if (rivalpt1 > leadrevew)
 				{
-					// The title whose review is closest to rivalpt is chosen by id. On a tie the
-					// later element wins, because the comparison is a strict less-than.
-					companyasset companyasset = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					// The title whose review is closest to that week's rivalpt is chosen by id. On a
+					// tie the later element wins, because the comparison is a strict less-than. The
+					// week tests use the lead review read before any pick.
+					companyasset companyasset = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt1) < (float)Mathf.Abs(y.revew - rivalpt1))) ? y : x);
 					product1 = companyasset.id;
 					// The title is found again by id to get its index for RemoveAt. This assumes
 					// ids are unique within gselllist.
@@ -126,9 +128,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 > gselllist[0].revew)
+				if (rivalpt2 > leadrevew)
 				{
-					companyasset companyasset2 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset2 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt2) < (float)Mathf.Abs(y.revew - rivalpt2))) ? y : x);
 					product1 = companyasset2.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 26;
@@ -136,9 +138,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 > gselllist[0].revew)
+				if (rivalpt3 > leadrevew)
 				{
-					companyasset companyasset3 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset3 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt3) < (float)Mathf.Abs(y.revew - rivalpt3))) ? y : x);
 					product1 = companyasset3.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 27;
@@ -146,9 +148,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 > gselllist[0].revew)
+				if (rivalpt4 > leadrevew)
 				{
-					companyasset companyasset4 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset4 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt4) < (float)Mathf.Abs(y.revew - rivalpt4))) ? y : x);
 					product1 = companyasset4.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 28;
@@ -156,9 +158,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 > gselllist[0].revew)
+				if (rivalpt5 > leadrevew)
 				{
-					companyasset companyasset5 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset5 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt5) < (float)Mathf.Abs(y.revew - rivalpt5))) ? y : x);
 					product1 = companyasset5.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 29;
@@ -166,7 +168,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt1 <= gselllist[0].revew)
+				if (rivalpt1 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 25;
@@ -174,7 +176,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 <= gselllist[0].revew)
+				if (rivalpt2 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 26;
@@ -182,7 +184,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 <= gselllist[0].revew)
+				if (rivalpt3 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 27;
@@ -190,7 +192,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 <= gselllist[0].revew)
+				if (rivalpt4 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 28;
@@ -198,7 +200,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 <= gselllist[0].revew)
+				if (rivalpt5 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 29;
@@ -292,9 +294,10 @@ public partial class company : MonoBehaviour
 			}
 			if (person == personality.Growth)
 			{
-				if (rivalpt1 > gselllist[0].revew)
+				var leadrevew = gselllist[0].revew;
+				if (rivalpt1 > leadrevew)
 				{
-					companyasset companyasset6 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset6 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt1) < (float)Mathf.Abs(y.revew - rivalpt1))) ? y : x);
 					product1 = companyasset6.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 25;
@@ -302,9 +305,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 > gselllist[0].revew)
+				if (rivalpt2 > leadrevew)
 				{
-					companyasset companyasset7 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset7 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt2) < (float)Mathf.Abs(y.revew - rivalpt2))) ? y : x);
 					product1 = companyasset7.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 26;
@@ -312,9 +315,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 > gselllist[0].revew)
+				if (rivalpt3 > leadrevew)
 				{
-					companyasset companyasset8 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset8 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt3) < (float)Mathf.Abs(y.revew - rivalpt3))) ? y : x);
 					product1 = companyasset8.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 27;
@@ -322,9 +325,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 > gselllist[0].revew)
+				if (rivalpt4 > leadrevew)
 				{
-					companyasset companyasset9 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset9 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt4) < (float)Mathf.Abs(y.revew - rivalpt4))) ? y : x);
 					product1 = companyasset9.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 28;
@@ -332,9 +335,9 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 > gselllist[0].revew)
+				if (rivalpt5 > leadrevew)
 				{
-					companyasset companyasset10 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt) < (float)Mathf.Abs(y.revew - rivalpt))) ? y : x);
+					companyasset companyasset10 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt5) < (float)Mathf.Abs(y.revew - rivalpt5))) ? y : x);
 					product1 = companyasset10.id;
 					product = gselllist.FindIndex((companyasset x) => x.id == product1);
 					gselllist[product].calendardate = 29;
@@ -342,7 +345,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt1 <= gselllist[0].revew)
+				if (rivalpt1 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 25;
@@ -350,7 +353,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 <= gselllist[0].revew)
+				if (rivalpt2 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 26;
@@ -358,7 +361,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 <= gselllist[0].revew)
+				if (rivalpt3 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 27;
@@ -366,7 +369,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 <= gselllist[0].revew)
+				if (rivalpt4 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 28;
@@ -374,7 +377,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 <= gselllist[0].revew)
+				if (rivalpt5 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 29;
