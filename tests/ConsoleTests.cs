@@ -113,7 +113,7 @@ public class ConsoleTests
         Assert.Contains("text: Pixel Forge And Msoft collaborate.", Play.Value(output, "030"));
         // The signed deal opens the design form for the exclusive project.
         Assert.StartsWith("(active)", Play.Value(output, "Pcontent"));
-        // The finished exclusive is announced by its name (issue 22.5).
+        // The finished exclusive is announced by its name.
         Assert.Contains(" Lantern Works ", Play.Value(output, "UserDevelopedGameARelease"));
         Assert.DoesNotContain("no button of the scene", output);
     }

@@ -48,7 +48,7 @@ public class ContractTests
         Assert.StartsWith("(inactive)", Play.Value(output, "ContractLost"));
         Assert.Equal("500", Play.Value(output, "money.contractmoney"));
         Assert.Equal("False", Play.Value(output, "Game.Officez[0].subworking"));
-        // The paid contract's timer starts again for the next one (issue 22.3).
+        // The paid contract's timer starts again for the next one.
         Assert.Equal("0", Play.Value(output, "Game.contractfu"));
         Assert.Contains("ContractLost (active) | text: Contract Lost to", output);
     }

@@ -199,7 +199,7 @@ public class DesignTests
         Assert.Equal("True", shown[1].Groups[1].Value);
         Assert.Contains("(inactive)", Play.Value(output, "Pcontent"));
         Assert.Contains("text: SubGenre", Play.Value(output, "SubGenre"));
-        // The closed form opens again fresh, with Next disabled (issue 21.7).
+        // The closed form opens again fresh, with Next disabled.
         Assert.Equal("False", shown[2].Groups[1].Value);
         Assert.Equal("False", shown[3].Groups[1].Value);
         Assert.DoesNotContain("no button of the scene", output);

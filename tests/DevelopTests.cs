@@ -185,7 +185,7 @@ public class DevelopTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // Issue 4: the sub-genre picked on the form sets the tables the sliders are rated against.
+    // The sub-genre picked on the form sets the tables the sliders are rated against.
     [Fact]
     public void TwoSubGenresRateTheSameSliderPositionDifferently()
     {
@@ -208,7 +208,7 @@ public class DevelopTests
         Assert.Equal(2, Play.Number(six, "Game.Officez[0].rgplay"));
     }
 
-    // Issue 5: good and poor slider choices give different reviews. At Finish the review moves the
+    // Good and poor slider choices give different reviews. At Finish the review moves the
     // studio's reputation (the 1 to 5 stars that hiring, investors, contracts and console deals
     // read): a good one raises it, a poor one can't take it below 1 star. The stars set the hiring
     // tier on the next frame.
@@ -241,7 +241,7 @@ public class DevelopTests
         Assert.Equal(1, Play.Number(poor, "Employee.emptry"));
     }
 
-    // Issue 5: a game made under an exclusive deal with Msoft is paid the deal's reward at release
+    // A game made under an exclusive deal with Msoft is paid the deal's reward at release
     // when it reviews 80 or more, and pays the penalty below. A founder alone tops out under 80, so
     // the studio (money loaded from a save) hires 19 staff in Berlin and trains each twice (a
     // trained member moves to the end of the list, so "staff 1" is always the next one). The deal

@@ -159,7 +159,7 @@ public class ReleaseTests
         double teen = Play.Number(output, "Teen fans/Image.fillAmount");
         Assert.True(teen > 0);
         Assert.Equal(-360 * (Play.Number(output, "Everyone fans/Image.fillAmount") + teen), Play.Number(output, "Adult fans/pchartfan.transform.eulerAngles.z"), 2);
-        // A sequel list closed without a pick starts no sequel at the next list's pick (issue 25).
+        // A sequel list closed without a pick starts no sequel at the next list's pick.
         Assert.StartsWith("(inactive)", output.Split('\n').First(l => l.StartsWith("Pcontent (")).Substring(9));
         Assert.Contains("Game.Officez[0].IsSequel = False", output);
         Assert.StartsWith("[1]", Play.Value(output, "Game.objectsq"));
@@ -238,7 +238,7 @@ public class ReleaseTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // Issue 6: the advertising button only picks the style; at Finish the last style picked moves
+    // The advertising button only picks the style; at Finish the last style picked moves
     // the game's hype once, by the review worked out then (no advertising leaves it). The finished
     // game carries the studio reputation it was made under.
     [Fact]
@@ -277,7 +277,7 @@ public class ReleaseTests
             show SequelShow");
         Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> press New game")), "Game.gcrep"));
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
-        // Its details, with nothing released yet, are read from the unreleased list (issue 22.2).
+        // Its details, with nothing released yet, are read from the unreleased list.
         Assert.EndsWith("text: Name:~ Star Quest", Play.Value(output, "mpname"));
         Assert.EndsWith("text: PLatform:~ PC", Play.Value(output, "zgdsplatform"));
         Assert.StartsWith("(inactive)", Play.Value(output, "SequelShow"));
@@ -326,12 +326,12 @@ public class ReleaseTests
             " + string.Concat(Enumerable.Repeat(Watch, 20)));
         Assert.StartsWith("[2]", Play.Value(output, "Game.objectsales"));
         // The list of two released titles shows its second button again, which the one-title list
-        // before it hid (issue 17.3).
+        // before it hid.
         Assert.StartsWith("(active) | text: Moon Quest", Play.Value(output, "Pick 2"));
         Assert.Contains("Name:~ Moon Quest", Play.Value(output, "mpname"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Game details"));
         // The office starts the second game with none of the first one's points, on a fresh form
-        // (Next disabled), with no hype and no second platform of the first one (issues 21.7, 22.1, 22.4).
+        // (Next disabled), with no hype and no second platform of the first one.
         Assert.Equal("0", Play.Value(output, "Game.Officez[0].ographics"));
         Assert.Equal("False", Play.Value(output, "Next/Button.interactable"));
         Assert.NotEqual(0, Play.Number(output, "Game.objectsales[0].hype"));

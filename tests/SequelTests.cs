@@ -55,15 +55,15 @@ public class SequelTests
         Assert.Equal("False", Play.Value(output, "Game.Officez[0].IsRemastered"));
         Assert.Equal("[0]", Play.Value(output, "Game.objectdlcmaster"));
         // The remastered title, no longer in objectall, closes out and leaves the sales list with
-        // the remaster on it (issue 17.2).
+        // the remaster on it.
         Assert.Contains("Game.objectsales = [2]", output);
         Assert.StartsWith("[1]", Play.Value(output, "Game.objectsales"));
         Assert.Contains("exceptions: 0", output);
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // A title whose sequel was picked (it left objectsq) can still be remastered (issue 17.2). A
-    // DLC refused before its release (no title on sale) leaves the remaster no DLC (issue 22.8).
+    // A title whose sequel was picked (it left objectsq) can still be remastered. A
+    // DLC refused before its release (no title on sale) leaves the remaster no DLC.
     [Fact]
     public void ATitleGivenASequelCanStillBeRemastered()
     {
@@ -136,7 +136,7 @@ public class SequelTests
             show Game.objectPlot[0].gamename
             show Game.objectPlot[0].sequno");
         Assert.Equal("True", Play.Value(output, "Game.Officez[0].IsSequel"));
-        // The sequel is numbered one past its predecessor, and a sequel of it one more (issue 22.7).
+        // The sequel is numbered one past its predecessor, and a sequel of it one more.
         Assert.Equal(new[] { "Star Quest 2", "Star Quest 3" }, RivalTests.All(output, "Game.objectPlot[0].gamename"));
         Assert.Equal(new[] { "2", "3" }, RivalTests.All(output, "Game.objectPlot[0].sequno"));
         Assert.Equal(Play.Value(output, "Game.objectbin[0].fanz"), Play.Value(output, "Game.objectPlot[0].fanz"));
@@ -188,7 +188,7 @@ public class SequelTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // A game sells its platforms' market share more (issue 17.4): at newunitsold 20 to 29 a week
+    // A game sells its platforms' market share more: at newunitsold 20 to 29 a week
     // sells 500 to 1000 units, and with PC's share added (71% here), or PC's and a console's, more
     // than 1000 a week.
     [Fact]
