@@ -61,7 +61,7 @@ public class Feedback : MonoBehaviour
                 Showstar(Fstars[i], stars);
             }
         }
-        // The review shows as stars the way Game.3 shows averages: 80 gives 80*5/100 = 4.
+        // The review shows as stars the way Game.officestatus shows averages: 80 gives 80*5/100 = 4.
         Showstar(Rstar, Review.revew * 5 / 100);
         Ftext.text = s + "Expected review " + Review.revew + "/100";
     }

@@ -32,7 +32,7 @@ public class subgnr : MonoBehaviour
     public GameObject SubGenerP;    // list of sub-genre buttons
 
     /// <summary>
-    /// Sets Gnrno from Game.subgenername. Game.7 calls it right after setting subgenername from an
+    /// Sets Gnrno from Game.subgenername. Game.OfficeGamephases calls it right after setting subgenername from an
     /// office, so the panels rate that office's sub-genre. An unknown or empty name gives 0.
     /// </summary>
     public static void CheckSubG()
