@@ -417,9 +417,9 @@ public partial class company : MonoBehaviour
                         // bmarket 0.4 sets bmarket to 0.25 and leaves hype at 0. The cap
                         // overwrites bmarket itself, so afterwards it holds the amount actually
                         // taken.
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         // This writes into the entry held in gselllist, so the lost hype carries
                         // over. Each later call starts from the lowered value.
@@ -434,9 +434,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -447,9 +447,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -459,9 +459,9 @@ public partial class company : MonoBehaviour
                     {
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -477,9 +477,9 @@ public partial class company : MonoBehaviour
                     regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                     regression = (regressionptcalci * 100) / (yel * 10000);
 
-                    if ((float)gselllist[product].hype < bmarket)
+                    if (gselllist[product].hype < bmarket)
                     {
-                        bmarket = (float)gselllist[product].hype;
+                        bmarket = gselllist[product].hype;
                     }
                     gselllist[product].hype = gselllist[product].hype - bmarket;
                     regression = regression - gselllist[product].hype;
@@ -496,9 +496,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -509,9 +509,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -522,9 +522,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -535,9 +535,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -550,9 +550,9 @@ public partial class company : MonoBehaviour
                     regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                     regression = (regressionptcalci * 100) / (yel * 10000);
 
-                    if ((float)gselllist[product].hype < bmarket)
+                    if (gselllist[product].hype < bmarket)
                     {
-                        bmarket = (float)gselllist[product].hype;
+                        bmarket = gselllist[product].hype;
                     }
                     gselllist[product].hype = gselllist[product].hype - bmarket;
                     regression = regression - gselllist[product].hype;
@@ -570,9 +570,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -583,9 +583,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -596,9 +596,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -609,9 +609,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -624,9 +624,9 @@ public partial class company : MonoBehaviour
                     regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                     regression = (regressionptcalci * 100) / (yel * 10000);
 
-                    if ((float)gselllist[product].hype < bmarket)
+                    if (gselllist[product].hype < bmarket)
                     {
-                        bmarket = (float)gselllist[product].hype;
+                        bmarket = gselllist[product].hype;
                     }
                     gselllist[product].hype = gselllist[product].hype - bmarket;
                     regression = regression - gselllist[product].hype;
@@ -644,9 +644,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -657,9 +657,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -670,9 +670,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -683,9 +683,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -698,9 +698,9 @@ public partial class company : MonoBehaviour
                     regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                     regression = (regressionptcalci * 100) / (yel * 10000);
 
-                    if ((float)gselllist[product].hype < bmarket)
+                    if (gselllist[product].hype < bmarket)
                     {
-                        bmarket = (float)gselllist[product].hype;
+                        bmarket = gselllist[product].hype;
                     }
                     gselllist[product].hype = gselllist[product].hype - bmarket;
                     regression = regression - gselllist[product].hype;
@@ -718,9 +718,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -731,9 +731,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -744,9 +744,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -757,9 +757,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -772,9 +772,9 @@ public partial class company : MonoBehaviour
                     regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                     regression = (regressionptcalci * 100) / (yel * 10000);
 
-                    if ((float)gselllist[product].hype < bmarket)
+                    if (gselllist[product].hype < bmarket)
                     {
-                        bmarket = (float)gselllist[product].hype;
+                        bmarket = gselllist[product].hype;
                     }
                     gselllist[product].hype = gselllist[product].hype - bmarket;
                     regression = regression - gselllist[product].hype;
@@ -791,9 +791,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -804,9 +804,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -817,9 +817,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -830,9 +830,9 @@ public partial class company : MonoBehaviour
                         regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
-                        if ((float)gselllist[product].hype < bmarket)
+                        if (gselllist[product].hype < bmarket)
                         {
-                            bmarket = (float)gselllist[product].hype;
+                            bmarket = gselllist[product].hype;
                         }
                         gselllist[product].hype = gselllist[product].hype - bmarket;
                         regression = regression - gselllist[product].hype;
@@ -845,9 +845,9 @@ public partial class company : MonoBehaviour
                     regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                     regression = (regressionptcalci * 100) / (yel * 10000);
 
-                    if ((float)gselllist[product].hype < bmarket)
+                    if (gselllist[product].hype < bmarket)
                     {
-                        bmarket = (float)gselllist[product].hype;
+                        bmarket = gselllist[product].hype;
                     }
                     gselllist[product].hype = gselllist[product].hype - bmarket;
                     regression = regression - gselllist[product].hype;

@@ -128,13 +128,10 @@ public partial class company : MonoBehaviour
 					// Ties go to the later element, because x is kept only when it is strictly
 					// closer. For example, with reviews 70 and 80 and rivalpt 78, the distances
 					// are 8 and 2, so 80 is chosen.
-					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
-					{
-						return (!(Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1))) ? y : x;
-					}).id;
+					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1) ? x : y).id;
 					// The pick is found again by id because Aggregate returns the game object, not
 					// its index. This assumes ids are unique in gselllist.
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 45;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -142,11 +139,8 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt2 > steadyref)
 				{
-					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
-					{
-						return (!(Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2))) ? y : x;
-					}).id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y).id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 46;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -154,11 +148,8 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt3 > steadyref)
 				{
-					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
-					{
-						return (!(Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3))) ? y : x;
-					}).id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y).id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 47;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -166,11 +157,8 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt4 > steadyref)
 				{
-					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
-					{
-						return (!(Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4))) ? y : x;
-					}).id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y).id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 48;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -178,11 +166,8 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt5 > steadyref)
 				{
-					product1 = gselllist.Aggregate(delegate(companyasset x, companyasset y)
-					{
-						return (!(Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5))) ? y : x;
-					}).id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y).id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 49;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -362,16 +347,16 @@ public partial class company : MonoBehaviour
 			{
 				// Sorted in ascending order, so the last index holds the best-reviewed game, which
 				// is the one announced.
-				gtmp = gtmp.OrderBy((companyasset x) => x.revew).ToList();
+				gtmp = gtmp.OrderBy(x => x.revew).ToList();
 				product = gtmp.Count - 1;
 				nameanddatesetter12();
 				CompanyCalendar13();
 				Creleasedate.SetActive(true);
 				// The int overload of Range excludes the upper bound, so the index always stays
 				// inside NRealeseDate.
-				Creleasedate.GetComponentInChildren<Text>().text = base.gameObject.name + NRealeseDate[UnityEngine.Random.Range(0, NRealeseDate.Count)];
+				Creleasedate.GetComponentInChildren<Text>().text = gameObject.name + NRealeseDate[UnityEngine.Random.Range(0, NRealeseDate.Count)];
 				// nama is read here after nameanddatesetter12 and CompanyCalendar13 have run.
-				NewsContentCompany[14] = base.gameObject.name + " has announced that " + gtmp[product].name + " will launch in " + nama + ".";
+				NewsContentCompany[14] = gameObject.name + " has announced that " + gtmp[product].name + " will launch in " + nama + ".";
 				// MOneyMaker must run before compechk and totalcopies are copied onto the game.
 				MOneyMaker();
 				gtmp[product].compechk = compechk;

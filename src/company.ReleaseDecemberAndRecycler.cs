@@ -118,11 +118,11 @@ public partial class company : MonoBehaviour
 					// The title whose review is closest to that week's rivalpt is chosen by id. On a
 					// tie the later element wins, because the comparison is a strict less-than. The
 					// week tests use the lead review read before any pick.
-					companyasset companyasset = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt1) < (float)Mathf.Abs(y.revew - rivalpt1))) ? y : x);
-					product1 = companyasset.id;
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1) ? x : y);
+					product1 = closest.id;
 					// The title is found again by id to get its index for RemoveAt. This assumes
 					// ids are unique within gselllist.
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 25;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -130,9 +130,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt2 > leadrevew)
 				{
-					companyasset companyasset2 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt2) < (float)Mathf.Abs(y.revew - rivalpt2))) ? y : x);
-					product1 = companyasset2.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 26;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -140,9 +140,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt3 > leadrevew)
 				{
-					companyasset companyasset3 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt3) < (float)Mathf.Abs(y.revew - rivalpt3))) ? y : x);
-					product1 = companyasset3.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 27;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -150,9 +150,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt4 > leadrevew)
 				{
-					companyasset companyasset4 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt4) < (float)Mathf.Abs(y.revew - rivalpt4))) ? y : x);
-					product1 = companyasset4.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 28;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -160,9 +160,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt5 > leadrevew)
 				{
-					companyasset companyasset5 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt5) < (float)Mathf.Abs(y.revew - rivalpt5))) ? y : x);
-					product1 = companyasset5.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 29;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -297,9 +297,9 @@ public partial class company : MonoBehaviour
 				var leadrevew = gselllist[0].revew;
 				if (rivalpt1 > leadrevew)
 				{
-					companyasset companyasset6 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt1) < (float)Mathf.Abs(y.revew - rivalpt1))) ? y : x);
-					product1 = companyasset6.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt1) < Mathf.Abs(y.revew - rivalpt1) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 25;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -307,9 +307,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt2 > leadrevew)
 				{
-					companyasset companyasset7 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt2) < (float)Mathf.Abs(y.revew - rivalpt2))) ? y : x);
-					product1 = companyasset7.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 26;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -317,9 +317,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt3 > leadrevew)
 				{
-					companyasset companyasset8 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt3) < (float)Mathf.Abs(y.revew - rivalpt3))) ? y : x);
-					product1 = companyasset8.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 27;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -327,9 +327,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt4 > leadrevew)
 				{
-					companyasset companyasset9 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt4) < (float)Mathf.Abs(y.revew - rivalpt4))) ? y : x);
-					product1 = companyasset9.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 28;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -337,9 +337,9 @@ public partial class company : MonoBehaviour
 				}
 				if (rivalpt5 > leadrevew)
 				{
-					companyasset companyasset10 = gselllist.Aggregate((companyasset x, companyasset y) => (!((float)Mathf.Abs(x.revew - rivalpt5) < (float)Mathf.Abs(y.revew - rivalpt5))) ? y : x);
-					product1 = companyasset10.id;
-					product = gselllist.FindIndex((companyasset x) => x.id == product1);
+					companyasset closest = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y);
+					product1 = closest.id;
+					product = gselllist.FindIndex(x => x.id == product1);
 					gselllist[product].calendardate = 29;
 					gtmp.Add(gselllist[product]);
 					gselllist.RemoveAt(product);
@@ -391,7 +391,7 @@ public partial class company : MonoBehaviour
 			{
 				// Sorting by review in ascending order puts the best-reviewed candidate last, and
 				// that one is launched.
-				gtmp = gtmp.OrderBy((companyasset x) => x.revew).ToList();
+				gtmp = gtmp.OrderBy(x => x.revew).ToList();
 				product = gtmp.Count - 1;
 				// nameanddatesetter12 reads gtmp[product], so product has to point at the chosen
 				// title before this call.
@@ -400,8 +400,8 @@ public partial class company : MonoBehaviour
 				Creleasedate.SetActive(true);
 				// The name is followed by a random announcement line from NRealeseDate. That list
 				// must not be empty, or the indexer throws.
-				Creleasedate.GetComponentInChildren<Text>().text = base.gameObject.name + NRealeseDate[UnityEngine.Random.Range(0, NRealeseDate.Count)];
-				NewsContentCompany[14] = base.gameObject.name + " has announced that " + gtmp[product].name + " will launch in " + nama + ".";
+				Creleasedate.GetComponentInChildren<Text>().text = gameObject.name + NRealeseDate[UnityEngine.Random.Range(0, NRealeseDate.Count)];
+				NewsContentCompany[14] = gameObject.name + " has announced that " + gtmp[product].name + " will launch in " + nama + ".";
 				MOneyMaker();
 				gtmp[product].compechk = compechk;
 				gtmp[product].mearn = totalcopies;
@@ -466,7 +466,7 @@ public partial class company : MonoBehaviour
 		// review in ascending order, so index 0 is the weakest title.
 		if (gselllist.Count >= 3)
 		{
-			gselllist = gselllist.OrderBy((companyasset x) => x.revew).ToList();
+			gselllist = gselllist.OrderBy(x => x.revew).ToList();
 			weekfind++;
 			product = 0;
 			nameanddatesetter();
@@ -481,8 +481,8 @@ public partial class company : MonoBehaviour
 				gselllist[product].releasedate = gmoretym;
 				nameanddatesetter2();
 				Creleasedate.SetActive(true);
-				Creleasedate.GetComponentInChildren<Text>().text = base.gameObject.name + NRealeseDate[UnityEngine.Random.Range(0, NRealeseDate.Count)];
-				NewsContentCompany[14] = base.gameObject.name + " has announced that " + gselllist[product].name + " will launch in " + nama + ".";
+				Creleasedate.GetComponentInChildren<Text>().text = gameObject.name + NRealeseDate[UnityEngine.Random.Range(0, NRealeseDate.Count)];
+				NewsContentCompany[14] = gameObject.name + " has announced that " + gselllist[product].name + " will launch in " + nama + ".";
 				CompanyCalendar();
 				gselllist[product].compechk = compechk;
 				gselllist[product].calendardate = compechk;
