@@ -122,8 +122,8 @@ public partial class company : MonoBehaviour
 			// removal, so the later tests keep it even if the game at index 0 is taken.
 			if (person == personality.Steady)
 			{
-				var steadyref = gselllist[0].revew;
-				if (rivalpt1 > steadyref)
+				var leadrevew = gselllist[0].revew;
+				if (rivalpt1 > leadrevew)
 				{
 					// Ties go to the later element, because x is kept only when it is strictly
 					// closer. For example, with reviews 70 and 80 and rivalpt 78, the distances
@@ -137,7 +137,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 > steadyref)
+				if (rivalpt2 > leadrevew)
 				{
 					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt2) < Mathf.Abs(y.revew - rivalpt2) ? x : y).id;
 					product = gselllist.FindIndex(x => x.id == product1);
@@ -146,7 +146,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 > steadyref)
+				if (rivalpt3 > leadrevew)
 				{
 					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt3) < Mathf.Abs(y.revew - rivalpt3) ? x : y).id;
 					product = gselllist.FindIndex(x => x.id == product1);
@@ -155,7 +155,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 > steadyref)
+				if (rivalpt4 > leadrevew)
 				{
 					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt4) < Mathf.Abs(y.revew - rivalpt4) ? x : y).id;
 					product = gselllist.FindIndex(x => x.id == product1);
@@ -164,7 +164,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 > steadyref)
+				if (rivalpt5 > leadrevew)
 				{
 					product1 = gselllist.Aggregate((x, y) => Mathf.Abs(x.revew - rivalpt5) < Mathf.Abs(y.revew - rivalpt5) ? x : y).id;
 					product = gselllist.FindIndex(x => x.id == product1);
@@ -173,7 +173,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt1 <= steadyref)
+				if (rivalpt1 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 45;
@@ -181,7 +181,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt2 <= steadyref)
+				if (rivalpt2 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 46;
@@ -189,7 +189,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt3 <= steadyref)
+				if (rivalpt3 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 47;
@@ -197,7 +197,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt4 <= steadyref)
+				if (rivalpt4 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 48;
@@ -205,7 +205,7 @@ public partial class company : MonoBehaviour
 					gselllist.RemoveAt(product);
 					AvgChkr();
 				}
-				if (rivalpt5 <= steadyref)
+				if (rivalpt5 <= leadrevew)
 				{
 					product = gselllist.Count - 1;
 					gselllist[product].calendardate = 49;
