@@ -597,7 +597,7 @@ public partial class Game : MonoBehaviour {
                 // pass, and both are recalculated only afterward. This way each game's sales
                 // figure lags its inputs by one update.
                 objectsales[i].newunitsold = (objectsales[i].saleshype + objectsales[i].salesgradient) / 2;
-                objectsales[i].saleshype = (objectsales[i].hype + ((objectsales[i]._ghype) * (int)hypegradient)) / 2;
+                objectsales[i].saleshype = (objectsales[i].hype + (int)((objectsales[i]._ghype) * hypegradient)) / 2;
                 // The gradient uses _reputation as it stands before this game's crep is applied
                 // below. The first game in the list therefore sees the value left by the previous
                 // game or the previous frame.
@@ -985,19 +985,19 @@ public partial class Game : MonoBehaviour {
             //object this section is for dlc/expansion/remaster
             if (objectsales[i].ThisDlc)
             {
-                objectsales[i].dlcsales += objectsales[i].unitsold;
+                objectsales[i].dlcsales += (int)objectsales[i].weekunit;
             }
             if (objectsales[i].ThisRemaster)
             {
-                objectsales[i].remastersells += objectsales[i].unitsold;
+                objectsales[i].remastersells += (int)objectsales[i].weekunit;
             }
             if (objectsales[i].ThisExpansion)
             {
-                objectsales[i].expansionsales += objectsales[i].unitsold;
+                objectsales[i].expansionsales += (int)objectsales[i].weekunit;
             }
             if (!objectsales[i].ThisDlc && !objectsales[i].ThisRemaster && !objectsales[i].ThisExpansion)
             {
-                objectsales[i].Totalunitsell += objectsales[i].unitsold;
+                objectsales[i].Totalunitsell += (int)objectsales[i].weekunit;
             }
             //end section
 

@@ -764,45 +764,45 @@ public partial class Game : MonoBehaviour
 				gdsz.gdsavgr = "Review:~ " + objectPlot[i].gamereview;
 				gdsz.gdscost = "Cost:~ " + objectPlot[i].cost;
 			// These checks use >, so exactly 1000 keeps its raw form. Each check can overwrite the
-			// one before it, so the largest matching suffix wins. ToString("n1") formats the value
-			// unscaled, so 2,000,000 shows as "2,000,000.0M".
+			// one before it, so the largest matching suffix wins, and the value is scaled to it:
+			// 2,000,000 shows as "2.0M".
 			if (objectPlot[i].cost > 1000)
 				{
-					gdsz.gdscost = "Cost:~ " + objectPlot[i].cost.ToString("n1") + "K";
+					gdsz.gdscost = "Cost:~ " + (objectPlot[i].cost / 1000.0).ToString("n1") + "K";
 				}
 				if (objectPlot[i].cost > 1000000)
 				{
-					gdsz.gdscost = "Cost:~ " + objectPlot[i].cost.ToString("n1") + "M";
+					gdsz.gdscost = "Cost:~ " + (objectPlot[i].cost / 1000000.0).ToString("n1") + "M";
 				}
 				if (objectPlot[i].cost > 1000000000)
 				{
-					gdsz.gdscost = "Cost:~ " + objectPlot[i].cost.ToString("n1") + "B";
+					gdsz.gdscost = "Cost:~ " + (objectPlot[i].cost / 1000000000.0).ToString("n1") + "B";
 				}
 				gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz;
 			if (objectPlot[i].fanz > 1000)
 				{
-					gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz.ToString("n1") + "K";
+					gdsz.gdsfan = "Fans:~ " + (objectPlot[i].fanz / 1000.0).ToString("n1") + "K";
 				}
 				if (objectPlot[i].fanz > 1000000)
 				{
-					gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz.ToString("n1") + "M";
+					gdsz.gdsfan = "Fans:~ " + (objectPlot[i].fanz / 1000000.0).ToString("n1") + "M";
 				}
 				if (objectPlot[i].fanz > 1000000000)
 				{
-					gdsz.gdsfan = "Fans:~ " + objectPlot[i].fanz.ToString("n1") + "B";
+					gdsz.gdsfan = "Fans:~ " + (objectPlot[i].fanz / 1000000000.0).ToString("n1") + "B";
 				}
 				gdsz.gdsincome = "Income:~ " + objectPlot[i].income;
 			if (objectPlot[i].income > 1000)
 				{
-					gdsz.gdsincome = "Income:~ " + objectPlot[i].income.ToString("n1") + "K";
+					gdsz.gdsincome = "Income:~ " + (objectPlot[i].income / 1000.0).ToString("n1") + "K";
 				}
 				if (objectPlot[i].income > 1000000)
 				{
-					gdsz.gdsincome = "Income:~ " + objectPlot[i].income.ToString("n1") + "M";
+					gdsz.gdsincome = "Income:~ " + (objectPlot[i].income / 1000000.0).ToString("n1") + "M";
 				}
 				if (objectPlot[i].income > 1000000000)
 				{
-					gdsz.gdsincome = "Income:~ " + objectPlot[i].income.ToString("n1") + "B";
+					gdsz.gdsincome = "Income:~ " + (objectPlot[i].income / 1000000000.0).ToString("n1") + "B";
 				}
 				gdsz.gdsmgener = "Gener:~ " + objectPlot[i].MainGener;
 				gdsz.gdssgener = "Sub Gener:~ " + objectPlot[i].SubGener;
@@ -810,15 +810,15 @@ public partial class Game : MonoBehaviour
 				gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold;
 			if (objectPlot[i].unitsold > 1000)
 				{
-					gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold.ToString("n1") + "K";
+					gdsz.gdsunitsold = "Unit Sold:~ " + (objectPlot[i].unitsold / 1000.0).ToString("n1") + "K";
 				}
 				if (objectPlot[i].unitsold > 1000000)
 				{
-					gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold.ToString("n1") + "M";
+					gdsz.gdsunitsold = "Unit Sold:~ " + (objectPlot[i].unitsold / 1000000.0).ToString("n1") + "M";
 				}
 				if (objectPlot[i].unitsold > 1000000000)
 				{
-					gdsz.gdsunitsold = "Unit Sold:~ " + objectPlot[i].unitsold.ToString("n1") + "B";
+					gdsz.gdsunitsold = "Unit Sold:~ " + (objectPlot[i].unitsold / 1000000000.0).ToString("n1") + "B";
 				}
 				gdsz.gdsrelesedate = "Release Year:~ " + objectPlot[i].releseyear;
 			gdsz.gdstopic = "Topic:~ " + objectPlot[i].topicname;

@@ -1076,6 +1076,10 @@ public class  Production2: MonoBehaviour
             {
                 ssvale = 1;
             }
+            if (Ss.value == 8)
+            {
+                ssvale = 2;
+            }
             if (Ss.value == 5)
             {
                 ssvale = 5;

@@ -1270,8 +1270,7 @@ public class ProductionPanel1 : MonoBehaviour {
 		}
 
 		// For genre 22, a value of 8 matches both the score-2 branch and the later score-3 branch,
-		// so it ends as 3. No branch covers 7 or 10, and those values keep the previous world
-		// score.
+		// so it ends as 3, as 10 does. The peak is at 7.
 		if (subgnr.Gnrno == 22) {
 			if (WorldDesign.value == 1 || WorldDesign.value == 2) {
 				prodoneworld = 0;
@@ -1284,8 +1283,11 @@ public class ProductionPanel1 : MonoBehaviour {
 			}
 			// This branch must stay after the 5-6-8-9 branch for a value of 8 to score 3 rather
 			// than 2.
-			if (WorldDesign.value == 8) {
+			if (WorldDesign.value == 8 || WorldDesign.value == 10) {
 				prodoneworld = 3;
+			}
+			if (WorldDesign.value == 7) {
+				prodoneworld = 4;
 			}
 		}
 	}

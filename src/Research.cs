@@ -1544,11 +1544,11 @@ public class Research : MonoBehaviour
 
         //Блок коретировщика
         if (MyTec == 23) { MyTec = 10; }
-        if (MyTec >= 20) { MyTec = UnityEngine.Random.Range(8, 10); } //Самая сложная фаза
-        if (MyTec > 15 && MyTec < 20) { MyTec = UnityEngine.Random.Range(5, 8); } //Сложная фаза
-        if (MyTec > 10 && MyTec <= 15) { MyTec = UnityEngine.Random.Range(4, 6); } //Опасная фаза
-        if (MyTec > 5 && MyTec <= 10) { MyTec = UnityEngine.Random.Range(2, 4); } //Трудная фаза
-        if (MyTec < 5) { MyTec = 1; }
+        else if (MyTec >= 20) { MyTec = UnityEngine.Random.Range(8, 10); } //Самая сложная фаза
+        else if (MyTec > 15 && MyTec < 20) { MyTec = UnityEngine.Random.Range(5, 8); } //Сложная фаза
+        else if (MyTec > 10 && MyTec <= 15) { MyTec = UnityEngine.Random.Range(4, 6); } //Опасная фаза
+        else if (MyTec > 5 && MyTec <= 10) { MyTec = UnityEngine.Random.Range(2, 4); } //Трудная фаза
+        else if (MyTec <= 5) { MyTec = 1; }
     }
     #endregion
 

@@ -267,24 +267,24 @@ public partial class company : MonoBehaviour
                 badMarketing = Random.value > 0.7f;
                 if (badMarketing == true)
                 {
-                    if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
+                    if (gselllist[product].revew < 60)
                     {
                         // Both bounds are equal, so this always gives 0.4.
                         bmarket = Random.Range(0.4f, 0.4f);
                     }
-                    if (gselllist[product].revew <= 60 && gselllist[product].revew < 70)
+                    if (gselllist[product].revew >= 60 && gselllist[product].revew < 70)
                     {
                         bmarket = Random.Range(0.3f, 0.4f);
                     }
-                    if (gselllist[product].revew <= 70 && gselllist[product].revew < 80)
+                    if (gselllist[product].revew >= 70 && gselllist[product].revew < 80)
                     {
                         bmarket = Random.Range(0.2f, 0.3f);
                     }
-                    if (gselllist[product].revew <= 80 && gselllist[product].revew < 90)
+                    if (gselllist[product].revew >= 80 && gselllist[product].revew < 90)
                     {
                         bmarket = Random.Range(0.1f, 0.2f);
                     }
-                    if (gselllist[product].revew > 90)
+                    if (gselllist[product].revew >= 90)
                     {
                         bmarket = Random.Range(0, 0.1f);
                     }
@@ -301,23 +301,23 @@ public partial class company : MonoBehaviour
                 badMarketing = Random.value > 0.6f;
                 if (badMarketing == true)
                 {
-                    if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
+                    if (gselllist[product].revew < 60)
                     {
                         bmarket = Random.Range(0.3f, 0.5f);
                     }
-                    if (gselllist[product].revew <= 60 && gselllist[product].revew < 70)
+                    if (gselllist[product].revew >= 60 && gselllist[product].revew < 70)
                     {
                         bmarket = Random.Range(0.3f, 0.4f);
                     }
-                    if (gselllist[product].revew <= 70 && gselllist[product].revew < 80)
+                    if (gselllist[product].revew >= 70 && gselllist[product].revew < 80)
                     {
                         bmarket = Random.Range(0.2f, 0.3f);
                     }
-                    if (gselllist[product].revew <= 80 && gselllist[product].revew < 90)
+                    if (gselllist[product].revew >= 80 && gselllist[product].revew < 90)
                     {
                         bmarket = Random.Range(0.1f, 0.2f);
                     }
-                    if (gselllist[product].revew > 90)
+                    if (gselllist[product].revew >= 90)
                     {
                         bmarket = Random.Range(0, 0.1f);
                     }
@@ -332,23 +332,23 @@ public partial class company : MonoBehaviour
                 badMarketing = Random.value > 0.5f;
                 if (badMarketing == true)
                 {
-                    if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
+                    if (gselllist[product].revew < 60)
                     {
                         bmarket = Random.Range(0.4f, 0.5f);
                     }
-                    if (gselllist[product].revew <= 60 && gselllist[product].revew < 70)
+                    if (gselllist[product].revew >= 60 && gselllist[product].revew < 70)
                     {
                         bmarket = Random.Range(0.3f, 0.4f);
                     }
-                    if (gselllist[product].revew <= 70 && gselllist[product].revew < 80)
+                    if (gselllist[product].revew >= 70 && gselllist[product].revew < 80)
                     {
                         bmarket = Random.Range(0.2f, 0.3f);
                     }
-                    if (gselllist[product].revew <= 80 && gselllist[product].revew < 90)
+                    if (gselllist[product].revew >= 80 && gselllist[product].revew < 90)
                     {
                         bmarket = Random.Range(0.1f, 0.2f);
                     }
-                    if (gselllist[product].revew > 90)
+                    if (gselllist[product].revew >= 90)
                     {
                         bmarket = Random.Range(0, 0.1f);
                     }
@@ -363,25 +363,25 @@ public partial class company : MonoBehaviour
                 badMarketing = Random.value > 0.4f;
                 if (badMarketing == true)
                 {
-                    if (gselllist[product].revew <= 50 && gselllist[product].revew < 60)
+                    if (gselllist[product].revew < 60)
                     {
                         // For the same review range, Criminal's ranges sit 0.1 above Steady's, so
                         // a Criminal company loses more hype per bad-marketing roll.
                         bmarket = Random.Range(0.5f, 0.6f);
                     }
-                    if (gselllist[product].revew <= 60 && gselllist[product].revew < 70)
+                    if (gselllist[product].revew >= 60 && gselllist[product].revew < 70)
                     {
                         bmarket = Random.Range(0.4f, 0.5f);
                     }
-                    if (gselllist[product].revew <= 70 && gselllist[product].revew < 80)
+                    if (gselllist[product].revew >= 70 && gselllist[product].revew < 80)
                     {
                         bmarket = Random.Range(0.3f, 0.4f);
                     }
-                    if (gselllist[product].revew <= 80 && gselllist[product].revew < 90)
+                    if (gselllist[product].revew >= 80 && gselllist[product].revew < 90)
                     {
                         bmarket = Random.Range(0.2f, 0.3f);
                     }
-                    if (gselllist[product].revew > 90)
+                    if (gselllist[product].revew >= 90)
                     {
                         // Criminal's top range reaches 0.2, where the other personalities stop at
                         // 0.1.
@@ -457,6 +457,7 @@ public partial class company : MonoBehaviour
                     }
                     if (person == personality.Growth)
                     {
+                        regressionptcalci = rivals.Select(i => i.GetComponent<company>().WeekReview[(compechk) - 1]).Sum();
                         regression = (regressionptcalci * 100) / (yel * 10000);
 
                         if (gselllist[product].hype < bmarket)

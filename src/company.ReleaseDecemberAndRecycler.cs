@@ -576,15 +576,15 @@ public partial class company : MonoBehaviour
 			{
 				cgameh = 0.3f;
 			}
-			if (cgamer < 80 && cgamer > 71)
+			if (cgamer < 80 && cgamer >= 70)
 			{
 				cgameh = 0.5f;
 			}
-			if (cgamer < 90 && cgamer > 81)
+			if (cgamer < 90 && cgamer >= 80)
 			{
 				cgameh = 0.8f;
 			}
-			if (cgamer <= 100 && cgamer > 91)
+			if (cgamer <= 100 && cgamer >= 90)
 			{
 				cgameh = 0.9f;
 			}
@@ -595,15 +595,15 @@ public partial class company : MonoBehaviour
 			{
 				cgameh = UnityEngine.Random.Range(0.3f, 0.6f);
 			}
-			if (cgamer < 80 && cgamer > 71)
+			if (cgamer < 80 && cgamer >= 70)
 			{
 				cgameh = 0.7f;
 			}
-			if (cgamer < 90 && cgamer > 81)
+			if (cgamer < 90 && cgamer >= 80)
 			{
 				cgameh = 0.9f;
 			}
-			if (cgamer <= 100 && cgamer > 91)
+			if (cgamer <= 100 && cgamer >= 90)
 			{
 				cgameh = 1f;
 			}
@@ -614,15 +614,15 @@ public partial class company : MonoBehaviour
 			{
 				cgameh = UnityEngine.Random.Range(0.2f, 0.5f);
 			}
-			if (cgamer < 80 && cgamer > 71)
+			if (cgamer < 80 && cgamer >= 70)
 			{
 				cgameh = 0.6f;
 			}
-			if (cgamer < 90 && cgamer > 81)
+			if (cgamer < 90 && cgamer >= 80)
 			{
 				cgameh = 0.8f;
 			}
-			if (cgamer <= 100 && cgamer > 91)
+			if (cgamer <= 100 && cgamer >= 90)
 			{
 				cgameh = 0.9f;
 			}
@@ -633,15 +633,15 @@ public partial class company : MonoBehaviour
 			{
 				cgameh = 0.7f;
 			}
-			if (cgamer < 80 && cgamer > 71)
+			if (cgamer < 80 && cgamer >= 70)
 			{
 				cgameh = 0.8f;
 			}
-			if (cgamer < 90 && cgamer > 81)
+			if (cgamer < 90 && cgamer >= 80)
 			{
 				cgameh = 0.9f;
 			}
-			if (cgamer <= 100 && cgamer > 91)
+			if (cgamer <= 100 && cgamer >= 90)
 			{
 				cgameh = 1f;
 			}

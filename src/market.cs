@@ -450,7 +450,7 @@ public class market : MonoBehaviour {
 					}
 
 					if (clist [a].issell > 10) {
-						int n = UnityEngine.Random.Range (0, clist [a].ishare);
+						int n = UnityEngine.Random.Range (0, clist [a].issell);
 						clist [a].issell -= n;
 						clist [a].ishare += n;
 						n = 0;

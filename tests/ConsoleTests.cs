@@ -63,12 +63,14 @@ public class ConsoleTests
     }
 
     // The deal is offered from the console's card: refused at the question, then asked for; with
-    // two exclusives of its own the maker offers a sequel of one, and signing it names the maker as
+    // three exclusives of its own the maker offers a sequel of one, and signing it names the maker as
     // the deal's holder (whose relation and exclusives the release updates).
     [Fact]
     public void AnExclusiveDealCanBeRefusedOrSignedAndNamesItsHolder()
     {
+        // Two seconds on, both asks of the seeded run draw the sequel offer (not a new project).
         string output = Play.Run(Found + @"
+            run 2
             press Msoft info
             press Msoft exclusive deal
             show Msoft deal question
@@ -103,7 +105,7 @@ public class ConsoleTests
         Assert.Contains("IsItExclusive = False", output);
         Assert.Equal(new[] { "(active)", "(inactive)", "(inactive)" }, System.Array.ConvertAll(RivalTests.All(output, "Msoft deal offer"), v => v.Substring(0, v.IndexOf(')') + 1)));
         Assert.Equal("False", Play.Value(output, "Msoft/platformz.NewGame"));
-        Assert.StartsWith("[2]", Play.Value(output, "Msoft/platformz.Myexclusive"));
+        Assert.StartsWith("[3]", Play.Value(output, "Msoft/platformz.Myexclusive"));
         Assert.DoesNotContain("text:  ", Play.Value(output, "Msoft deal game"));
         double penalty = Play.Number(output, "platformz.Penalty");
         Assert.InRange(penalty, 1000000, 2000000);

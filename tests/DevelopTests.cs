@@ -206,6 +206,9 @@ public class DevelopTests
         // Every position has its rating: sub-genre 6 rates gameplay 6 as 2.
         string six = Play.Run(Session("6", PreProduction.Replace("GameplaySlider 1", "GameplaySlider 6")));
         Assert.Equal(2, Play.Number(six, "Game.Officez[0].rgplay"));
+        // Sub-genre 22 rates world 7 as 4, and sub-genre 17 rates sound 8 as 2.
+        Assert.Equal(4, Play.Number(Play.Run(Session("22", Develop(1, 1, 1, 1, 7, 1, 1, 1, 1) + Ratings)), "Game.Officez[0].rworld"));
+        Assert.Equal(2, Play.Number(Play.Run(Session("17", Develop(1, 1, 1, 1, 1, 1, 8, 1, 1) + Ratings)), "Game.Officez[0].rsound"));
     }
 
     // Good and poor slider choices give different reviews. At Finish the review moves the

@@ -77,10 +77,16 @@ public class ReleaseTests
             show Game.objectsales
             show Game.objectsales[0].unitsold
             show Game.objectsales[0].income
+            show Game.objectsales[0].Totalunitsell
             show Sellinfo
             press Close sales
             show Sellinfo
-            " + Studio.Run(200) + @"
+            " + Studio.Run(16) + @"
+            show Game.objectsales[0].saleweektotal
+            show Game.objectsales[0].hype
+            show Game.objectsales[0]._ghype
+            show Game.objectsales[0].saleshype
+            " + Studio.Run(184) + @"
             show Game.objectsales
             show Game.objectsq[0].gamename
             show GameDevText
@@ -134,6 +140,12 @@ public class ReleaseTests
         Assert.Contains("Game.objectsales = [1]", output);
         Assert.True(Play.Number(output, "Game.objectsales[0].unitsold") > 0);
         Assert.True(Play.Number(output, "Game.objectsales[0].income") > 0);
+        // The title's own sales count each week's units once.
+        Assert.Equal(Play.Value(output, "Game.objectsales[0].unitsold"), Play.Value(output, "Game.objectsales[0].Totalunitsell"));
+        // In weeks 6 to 9 the review's hype weight counts at 0.8 to 1 of itself.
+        Assert.InRange(Play.Number(output, "Game.objectsales[0].saleweektotal"), 6, 9);
+        double hype = Play.Number(output, "Game.objectsales[0].hype"), weight = Play.Number(output, "Game.objectsales[0]._ghype");
+        Assert.InRange(Play.Number(output, "Game.objectsales[0].saleshype"), (int)(hype + (int)(weight * 0.8)) / 2, (int)(hype + weight) / 2);
         Assert.Contains("Sellinfo (active)", output);
         Assert.StartsWith("(inactive)", output.Split('\n').Where(l => l.StartsWith("Sellinfo (")).ElementAt(1).Substring(9));
         // Closed out: off the sales list, its fans credited to its genre, in the studio's top ten and history.
@@ -269,6 +281,8 @@ public class ReleaseTests
             show CReputation.Reputation
             press FinishB
             show Game.objectPlot[0].crep
+            show Game.objectPlot[0].gsdepth
+            show Game.objectPlot[0].ggdepth
             press Games button
             press Unreleased
             press Pick 1
@@ -277,6 +291,9 @@ public class ReleaseTests
             show SequelShow");
         Assert.Equal("0", Play.Value(output.Substring(0, output.IndexOf("> press New game")), "Game.gcrep"));
         Assert.Equal(Play.Value(output, "CReputation.Reputation"), Play.Value(output, "Game.objectPlot[0].crep"));
+        // The story's and the game's depth, as picked on the form.
+        Assert.Equal("Deep", Play.Value(output, "Game.objectPlot[0].gsdepth"));
+        Assert.Equal("Hardcore", Play.Value(output, "Game.objectPlot[0].ggdepth"));
         // Its details, with nothing released yet, are read from the unreleased list.
         Assert.EndsWith("text: Name:~ Star Quest", Play.Value(output, "mpname"));
         Assert.EndsWith("text: PLatform:~ PC", Play.Value(output, "zgdsplatform"));

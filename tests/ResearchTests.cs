@@ -148,13 +148,13 @@ public class ResearchTests
         string output = session.Value;
         var money = Array.ConvertAll(Values(output, "money.Amount"), long.Parse);
         var points = Array.ConvertAll(Values(output, "Game.ResearchPoint"), int.Parse);
-        // 2D Graphics 2: shown 1.9K and 27 points (the next version's raised price is not charged).
-        Assert.Equal("(active) | text: 1.9K", Play.Value(output, "Tech 0 cost"));
-        Assert.Equal("(active) | text: 27.0", Play.Value(output, "Tech 0 points"));
-        Assert.Equal(new[] { "1873" }, Values(output, "Research.Tech[0].rcost"));
+        // 2D Graphics 2: shown 2.0K and 25 points (the next version's raised price is not charged).
+        Assert.Equal("(active) | text: 2.0K", Play.Value(output, "Tech 0 cost"));
+        Assert.Equal("(active) | text: 25.0", Play.Value(output, "Tech 0 points"));
+        Assert.Equal(new[] { "1963" }, Values(output, "Research.Tech[0].rcost"));
         Assert.Equal("True", Values(output, "Research.b0.interactable")[0]);
-        Assert.Equal(money[1] - 1873, money[2]);
-        Assert.Equal(points[3] - 27, points[4]);
+        Assert.Equal(money[1] - 1963, money[2]);
+        Assert.Equal(points[3] - 25, points[4]);
         Assert.Equal("2", Values(output, "Research.myT0")[1]);
         Assert.StartsWith("(inactive)", Values(output, "Research panel")[1]);
         // Mono Sound: 3000 and 20 points.
@@ -215,7 +215,8 @@ public class ResearchTests
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine form"));
         var level = Values(output, "Research.MyTec");
         Assert.Equal("0", level[0]);
-        Assert.Equal("1", level[1]);
+        // Twenty or more technologies of their generation: the hardest phase, 8 to 10.
+        Assert.InRange(int.Parse(level[1]), 8, 10);
         Assert.StartsWith("(inactive)", Play.Value(output, "Research toolbar"));
     }
 

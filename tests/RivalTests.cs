@@ -19,7 +19,8 @@ public class RivalTests
         + string.Join("\n", Rivals.SelectMany(r => new[] {
             "show " + r + "/company.NewsContentCompany[0]", "show " + r + "/company.NewsContentCompany[1]", "show " + r + "/company.nullz",
             "show " + r + "/company.NewsContentCompany[11]", "show " + r + "/company.NewsContentCompany[14]", "show " + r + "/company.yaka" }))
-        + "\n" + string.Join("\n", Rivals.SelectMany(r => Enumerable.Range(0, 15).Select(i => "show " + r + "/company.gselllist[" + i + "].name")))
+        + "\n" + string.Join("\n", Rivals.SelectMany(r => Enumerable.Range(0, 15).SelectMany(i => new[] {
+            "show " + r + "/company.gselllist[" + i + "].name", "show " + r + "/company.gselllist[" + i + "].revew", "show " + r + "/company.gselllist[" + i + "].hype" })))
         + "\n" + string.Join("\n", Enumerable.Range(0, 10).SelectMany(i => new[] {
             "show Game.Gamerevew10[" + i + "].revew", "show Game.Gamerevenue10[" + i + "].revenue" }))
         + "\nshow oscar.Emmy"));
@@ -39,6 +40,20 @@ public class RivalTests
         }
         Assert.DoesNotContain("[0]", Play.Value(output, "oscar.Emmy"));
         Assert.DoesNotContain("no button of the scene", output);
+    }
+
+    // A new title's hype comes from its review's band, whatever the studio's personality: 70 to 79
+    // gives 0.5 to 0.8, 80 to 89 gives 0.8 or 0.9, 90 and up 0.9 or 1. The bands' first two
+    // scores (70, 71, 80, 81, 90, 91) are in them too.
+    [Fact]
+    public void ATitleReviewedAtABandsEdgeGetsThatBandsHype()
+    {
+        string output = year.Value;
+        var bands = new[] { new[] { "0.5", "0.6", "0.7", "0.8" }, new[] { "0.8", "0.9" }, new[] { "0.9", "1" } };
+        var edges = Rivals.SelectMany(r => Enumerable.Range(0, 15).Select(i => (review: Play.Value(output, r + "/company.gselllist[" + i + "].revew"), hype: Play.Value(output, r + "/company.gselllist[" + i + "].hype"))))
+            .Where(t => new[] { "70", "71", "80", "81", "90", "91" }.Contains(t.review)).ToList();
+        Assert.NotEmpty(edges);
+        foreach (var (review, hype) in edges) Assert.Contains(hype, bands[int.Parse(review) / 10 - 7]);
     }
 
     [Fact]
@@ -69,12 +84,14 @@ public class RivalTests
     // A steady studio whose launch week is beaten by a rival's review pushes its launch back half the
     // time (2 or 3 weeks), whatever the rival's score; otherwise only a rival above 75 delays it (3 weeks).
     [Fact]
-    public void ASteadyStudioBeatenInItsWeekSometimesDelaysByTwoWeeks()
+    public void ASteadyStudioBeatenInItsWeekSometimesDelaysByTwoOrThreeWeeks()
     {
-        string output = Play.Run(StartTests.Found + "\n" + string.Concat(Enumerable.Repeat(Play.Steps(1, 5) + "show Ubi/company.person\nshow Ubi/company.toadd\n", 20)));
+        string output = Play.Run(StartTests.Found + "\n" + string.Concat(Enumerable.Repeat(Play.Steps(1, 5) + "show Ubi/company.person\nshow Ubi/company.rv\nshow Ubi/company.toadd\n", 20)));
         var person = All(output, "Ubi/company.person");
+        var chance = All(output, "Ubi/company.rv");
         var toadd = All(output, "Ubi/company.toadd");
-        Assert.Contains(Enumerable.Range(0, 20), i => person[i] == "Steady" && toadd[i] == "2");
+        // The half-time chance came true (rv), and it drew the delay.
+        Assert.Contains(Enumerable.Range(0, 20), i => person[i] == "Steady" && chance[i] == "True" && (toadd[i] == "2" || toadd[i] == "3"));
     }
 
     // Every value that "show X" printed, in order.
