@@ -439,7 +439,7 @@ public class Employee : MonoBehaviour
             bool chk;
             if (myemp[i].SatisfictionLvL < 2)
             {
-                chk = (UnityEngine.Random.value > 7);
+                chk = (UnityEngine.Random.value > 0.7f);
                 if (chk)
                 {
                     myemp.RemoveAt(i);
@@ -750,7 +750,7 @@ public class Employee : MonoBehaviour
         myelevel = 1;
         myeCreativity = UnityEngine.Random.Range(2, 4) * tCreative;
         myexperiance = 0;
-        myemptyp = UnityEngine.Random.Range(10, 4);
+        myemptyp = UnityEngine.Random.Range(1, 5);
         empsalary = 0;
         myresearch = UnityEngine.Random.Range(10, 20);
         mysatisfylvl = 5;
@@ -953,6 +953,7 @@ public class Employee : MonoBehaviour
             if (q[i].experiance > 100)
             {
                 q[i].elevel += 1;
+                q[i].experiance = 0;
                 if (q[i].elevel > 5)
                 {
                     q[i].elevel = 5;

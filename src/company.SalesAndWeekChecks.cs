@@ -239,7 +239,7 @@ yaka = UnityEngine.Random.Range(15,21);
 regressionpoint = cmoney * regression;
 cmoney = cmoney - (int)regressionpoint;
 }
-if (rchker <= 50 & rchker > 40) {
+if (rchker <= 45 & rchker > 40) {
 cmoney = UnityEngine.Random.Range( 10000000,16000000);
 creputation++;
 cfrating++;
@@ -247,7 +247,7 @@ yaka = UnityEngine.Random.Range(15,21);
 regressionpoint = cmoney * regression;
 cmoney = cmoney - (int)regressionpoint;
 }
-if (rchker <= 50 & rchker > 40) {
+if (rchker <= 50 & rchker > 45) {
 cmoney = UnityEngine.Random.Range( 25000000,36000000);
 creputation++;
 cfrating++;

@@ -632,6 +632,7 @@ public class contract : MonoBehaviour {
 							ContractWin();
 						}
                                     }
+								}
 
 									if (!contraactwin)
 									{
@@ -640,7 +641,6 @@ public class contract : MonoBehaviour {
 									// Closes this slot until Generator runs again.
 									value1 = false;
 									}
-								}
 
 
 

@@ -17,7 +17,7 @@ public class market : MonoBehaviour {
 	long onepercent, toadd, required;
 	float search, kela;
 	bool tostart;
-	long tochk;
+	long[] tochk = new long[20];
 	bool ifactiv;
 	float activ;
 	public static bool mymonth = true;
@@ -165,7 +165,7 @@ public class market : MonoBehaviour {
 			// therefore starts with the same values for them.
 			clist.Add (new CompanyObj (mname, mfield, msprice, msown, mceopoint, mabition, mpp, mmv, mssell, mhmoney, mwant, mishare, missell, mstate, muown , totalpricepaid,  onemonth,  twomonth,  threemonth,  fourmonth, fivemonth));
 			// Gives the cash-drop check in Market a starting reference.
-			tochk = clist [a].hmoney;
+			tochk [a] = clist [a].hmoney;
 		}
 		// Must run after the loop, because it reads clist[0] to clist[19].
 		test1 ();
@@ -422,13 +422,12 @@ public class market : MonoBehaviour {
 
 					// Records cash after the injection as the new reference for the state check
 					// below.
-					tochk = clist [a].hmoney;
+					tochk [a] = clist [a].hmoney;
 				}
 			}
 
-			// state turns false when this company's cash is below the last recorded tochk. tochk
-			// is one field shared by all companies.
-			if (tochk > clist [a].hmoney) {
+			// state turns false when this company's cash is below its own last recorded tochk.
+			if (tochk [a] > clist [a].hmoney) {
 				clist [a].state = false;
 			} else {
 				clist [a].state = true;
