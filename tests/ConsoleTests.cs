@@ -68,9 +68,9 @@ public class ConsoleTests
     [Fact]
     public void AnExclusiveDealCanBeRefusedOrSignedAndNamesItsHolder()
     {
-        // Two seconds on, both asks of the seeded run draw the sequel offer (not a new project).
+        // Seven seconds on, both asks of the seeded run draw the sequel offer (not a new project).
         string output = Play.Run(Found + @"
-            run 2
+            run 7
             press Msoft info
             press Msoft exclusive deal
             show Msoft deal question
@@ -120,27 +120,27 @@ public class ConsoleTests
         Assert.DoesNotContain("no button of the scene", output);
     }
 
-    // A console's lifespan later brings its maker's next generation (sony's first one lasts to year
+    // A console's lifespan later brings its maker's next generation (Msoft's first one lasts to year
     // 6): the card and the launch story name the new console and its year.
     [Fact]
     public void ANewGenerationHasItsOwnReleaseYearAndStory()
     {
         string output = Play.Run(Found + @"
-            show sony/platformz.pnama[0].name
+            show Msoft/platformz.pnama[0].name
             " + Play.Steps(86, 45) + @"
             show Calendar.yearzsq
-            show sony/platformz.pnama[0].name
-            show sony/platformz.NewsContentPlatform[0]
-            press sony info
-            show sony release year
-            show sony console name");
-        string first = RivalTests.All(output, "sony/platformz.pnama[0].name")[0];
-        string next = Play.Value(output, "sony/platformz.pnama[0].name");
+            show Msoft/platformz.pnama[0].name
+            show Msoft/platformz.NewsContentPlatform[0]
+            press Msoft info
+            show Msoft release year
+            show Msoft console name");
+        string first = RivalTests.All(output, "Msoft/platformz.pnama[0].name")[0];
+        string next = Play.Value(output, "Msoft/platformz.pnama[0].name");
         Assert.Equal("7", Play.Value(output, "Calendar.yearzsq"));
         Assert.NotEqual(first, next);
-        Assert.Equal("sony release next generation console " + next, Play.Value(output, "sony/platformz.NewsContentPlatform[0]"));
-        Assert.EndsWith("text: Release Year 7", Play.Value(output, "sony release year"));
-        Assert.EndsWith("text: " + next, Play.Value(output, "sony console name"));
+        Assert.Equal("Msoft release next generation console " + next, Play.Value(output, "Msoft/platformz.NewsContentPlatform[0]"));
+        Assert.EndsWith("text: Release Year 7", Play.Value(output, "Msoft release year"));
+        Assert.EndsWith("text: " + next, Play.Value(output, "Msoft console name"));
         Assert.Contains("exceptions: 0", output);
     }
 }

@@ -16,6 +16,7 @@ public class FoundingTests
             show Employee.myemp[0].EmpFace
             show Employee.tTechnicalSkill
             show Employee.myemp[0].egfx
+            show Employee.myemp[0].EmployeeType
             show Game.Officez[0].Location
             show Game.Officez[0].officeregion
             show Game.regions[3]
@@ -32,6 +33,8 @@ public class FoundingTests
         // has the skills they give: technical skill 9 makes 2 to 3 times 9 graphics points.
         Assert.Equal("9", Play.Value(output, "Employee.tTechnicalSkill"));
         Assert.InRange(Play.Number(output, "Employee.myemp[0].egfx"), 18, 27);
+        // The founder has one of the four occupations (1 Programmer to 4 Musician).
+        Assert.InRange(Play.Number(output, "Employee.myemp[0].EmployeeType"), 1, 4);
         Assert.Equal("Tokyo", Play.Value(output, "Game.Officez[0].Location"));
         Assert.Equal("Japan", Play.Value(output, "Game.Officez[0].officeregion"));
         // Tokyo is taken off the map of cities for new offices.

@@ -135,6 +135,15 @@ public class MarketTests
         Assert.Equal(new[] { "Spanelshow (active)", "Spanelshow (inactive)" }, o.Split('\n').Where(l => l.StartsWith("Spanelshow (")).Select(l => l.Split(" | ")[0]).ToArray());
     }
 
+    // A company is failing only when its own cash falls below its own last reference: before the
+    // studio is founded no company's cash has moved, so none is failing.
+    [Fact]
+    public void NoCompanyIsFailingWhileItsCashHasNotMoved()
+    {
+        string o = Play.Run("run 1\n" + string.Concat(Enumerable.Range(0, 20).Select(i => "show market.clist[" + i + "].state\n")));
+        for (int i = 0; i < 20; i++) Assert.Equal("True", Play.Value(o, "market.clist[" + i + "].state"));
+    }
+
     [Fact]
     public void PricesFollowEachCompanysOwnCashAndStayInBounds()
     {

@@ -11,7 +11,7 @@ public class ResearchTests
     static readonly string saves = Directory.CreateTempSubdirectory("studio").FullName;
 
     // One session for the whole job: the founder (research 18) earns a point a week; in year 1 the
-    // studio buys "2D Graphics 2" once it has the points, in year 2 the input technologies come, in
+    // studio buys "2D Graphics 3" once it has the points, in year 2 the input technologies come, in
     // year 5 it buys the single-version "Mono Sound", builds an engine from both and saves.
     static readonly Lazy<string> session = new Lazy<string>(() => Play.Run(StartTests.Found + @"
         show Game.ResearchPoint
@@ -32,7 +32,7 @@ public class ResearchTests
         show oscar.ptym
         run 8
         show Game.ResearchPoint
-        " + Months(8) + @"
+        " + Months(12) + @"
         press Research button
         show Tech 0 cost
         show Tech 0 points
@@ -51,7 +51,7 @@ public class ResearchTests
         show Calendar.year
         show Research.Tech[5].rname
         show Research.Tech[1].rname
-        " + Months(51) + @"
+        " + Months(47) + @"
         show Calendar.year
         press Research button
         show Tech 8
@@ -148,14 +148,14 @@ public class ResearchTests
         string output = session.Value;
         var money = Array.ConvertAll(Values(output, "money.Amount"), long.Parse);
         var points = Array.ConvertAll(Values(output, "Game.ResearchPoint"), int.Parse);
-        // 2D Graphics 2: shown 2.0K and 25 points (the next version's raised price is not charged).
-        Assert.Equal("(active) | text: 2.0K", Play.Value(output, "Tech 0 cost"));
-        Assert.Equal("(active) | text: 25.0", Play.Value(output, "Tech 0 points"));
-        Assert.Equal(new[] { "1963" }, Values(output, "Research.Tech[0].rcost"));
+        // 2D Graphics 3: shown 2.4K and 44 points (the next version's raised price is not charged).
+        Assert.Equal("(active) | text: 2.4K", Play.Value(output, "Tech 0 cost"));
+        Assert.Equal("(active) | text: 44.0", Play.Value(output, "Tech 0 points"));
+        Assert.Equal(new[] { "2412" }, Values(output, "Research.Tech[0].rcost"));
         Assert.Equal("True", Values(output, "Research.b0.interactable")[0]);
-        Assert.Equal(money[1] - 1963, money[2]);
-        Assert.Equal(points[3] - 25, points[4]);
-        Assert.Equal("2", Values(output, "Research.myT0")[1]);
+        Assert.Equal(money[1] - 2412, money[2]);
+        Assert.Equal(points[3] - 44, points[4]);
+        Assert.Equal("3", Values(output, "Research.myT0")[1]);
         Assert.StartsWith("(inactive)", Values(output, "Research panel")[1]);
         // Mono Sound: 3000 and 20 points.
         Assert.Equal("5", Play.Value(output, "Calendar.year"));
@@ -200,17 +200,17 @@ public class ResearchTests
     {
         string output = session.Value;
         Assert.Contains("Engine form (active)", output);
-        Assert.StartsWith("(active) | text: 2D Graphics 2", Play.Value(output, "Owned tech 0"));
+        Assert.StartsWith("(active) | text: 2D Graphics 3", Play.Value(output, "Owned tech 0"));
         Assert.StartsWith("(active) | text: Mono Sound", Play.Value(output, "Owned tech 8"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Owned tech 15"));
         Assert.Contains("Engine panel (active)", output);
-        Assert.StartsWith("(active) | text: 2D Graphics 2", Play.Value(output, "Engine tech 0"));
+        Assert.StartsWith("(active) | text: 2D Graphics 3", Play.Value(output, "Engine tech 0"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine tech 15"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine panel"));
         Assert.StartsWith("[1]", Play.Value(output, "Research.myTech"));
         Assert.Equal("Forge One", Play.Value(output, "Research.myTech[0].ename"));
         Assert.Equal("Rpg", Play.Value(output, "Research.myTech[0].zeGener"));
-        Assert.Equal("2D Graphics 2", Play.Value(output, "Research.myTech[0].ze0"));
+        Assert.Equal("2D Graphics 3", Play.Value(output, "Research.myTech[0].ze0"));
         Assert.StartsWith("Mono Sound", Play.Value(output, "Research.myTech[0].ze8"));
         Assert.StartsWith("(inactive)", Play.Value(output, "Engine form"));
         var level = Values(output, "Research.MyTec");
